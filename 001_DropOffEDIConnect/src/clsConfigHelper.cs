@@ -5,7 +5,7 @@ using System.Reflection;
 using DropOff_EDI_Connect.Extension;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models.Feature;
-using DropOff_EDI_Connect.Models.MasterData;
+using static DropOff_EDI_Connect.Models.MasterData;
 using DropOff_EDI_Connect.Common;
 using DropOff_EDI_Connect.Helpers;
 

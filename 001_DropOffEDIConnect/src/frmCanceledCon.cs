@@ -4,7 +4,7 @@ using DropOff_EDI_Connect.Extension.Printer;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Models.Dropoff;
-using DropOff_EDI_Connect.Models.MasterData;
+using static DropOff_EDI_Connect.Models.MasterData;
 using DropOff_EDI_Connect.Properties;
 using BusCom;
 using Newtonsoft.Json;

@@ -1,26 +1,18 @@
 using BarcodeLib;
-using DropOff_EDI_Connect.Barcode;
+using GetConsignmentExtension = DropOff_EDI_Connect.Extension.JalratroFriends.GetConsignmentExtension;
 using DropOff_EDI_Connect.Common;
 using DropOff_EDI_Connect.ErrorEnum;
 using DropOff_EDI_Connect.Extension;
 using DropOff_EDI_Connect.Extension.JalratroFriends;
-using DropOff_EDI_Connect.Extension.JalratroFriends.DataGridView;
+using PrintLicensePlateExtension = DropOff_EDI_Connect.Extension.JalratroFriends.PrintLicensePlateExtension;
 using DropOff_EDI_Connect.Extension.Printer;
-using DropOff_EDI_Connect.Extension.RestApi;
 using DropOff_EDI_Connect.Extension.Serverless;
-using DropOff_EDI_Connect.Extension.Serverless.ConfirmReceived;
-using DropOff_EDI_Connect.Extension.Serverless.HelpMe;
-using DropOff_EDI_Connect.Extension.Serverless.JalratroFriends;
-using DropOff_EDI_Connect.Extension.TripPlan;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Models.Dropoff;
-using DropOff_EDI_Connect.Models.HelpMe;
 using DropOff_EDI_Connect.Models.JalratroFriends;
-using DropOff_EDI_Connect.Models.MasterData;
+using static DropOff_EDI_Connect.Models.MasterData;
 using DropOff_EDI_Connect.Models.Serverless;
-using DropOff_EDI_Connect.Models.TripPlan;
-using DropOff_EDI_Connect.Models.Autorize;
 using DropOff_EDI_Connect.Sound;
 using DropOff_EDI_Connect.Views;
 using Newtonsoft.Json;
@@ -31,9 +23,6 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DropOff_EDI_Connect.Extension.Serverless.Autorize;
-using DropOff_EDI_Connect.Extension.Serverless.Error;
-using DropOff_EDI_Connect.Extension.Serverless.AutoSearch;
 
 namespace DropOff_EDI_Connect
 {

@@ -11,7 +11,7 @@ using DropOff_EDI_Connect.Extension.Printer;
 using DropOff_EDI_Connect.Extension.Serverless;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models.FirstMileModels;
-using DropOff_EDI_Connect.Models.MasterData;
+using static DropOff_EDI_Connect.Models.MasterData;
 using DropOff_EDI_Connect.Models.Serverless;
 using DropOff_EDI_Connect.Models.Serverless.Table;
 using DropOff_EDI_Connect.Sound;

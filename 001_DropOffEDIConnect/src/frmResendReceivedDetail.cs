@@ -4,7 +4,7 @@ using DropOff_EDI_Connect.Extension.Serverless;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Models.Feature;
-using DropOff_EDI_Connect.Models.MasterData;
+using static DropOff_EDI_Connect.Models.MasterData;
 using DropOff_EDI_Connect.Models.Serverless;
 using DropOff_EDI_Connect.Models.Serverless.Table;
 using System;

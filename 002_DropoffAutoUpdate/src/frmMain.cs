@@ -35,7 +35,7 @@ namespace DropoffAutoUpdate
         {
             try
             {
-                string endpoint = "https://pos.courier.example/poswebapi/pos/getLinkDropoff";
+                string endpoint = System.Configuration.ConfigurationManager.AppSettings["getLinkDropoff"] ?? "https://pos.courier.example/poswebapi/pos/getLinkDropoff";
                 string body = @"{""req"": {""info"": {""branch_id"": ""TEST""}}}""'";
 
                 APIHelper api = new APIHelper();

@@ -1,6 +1,5 @@
 using System.Reflection;
 using System.Windows.Forms;
-using DropOff_EDI_Connect.Class;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Views;
 
@@ -92,7 +91,7 @@ namespace DropOff_EDI_Connect.Common
         /// </summary>
         public static void frmSettingOpen(Panel panel)
         {
-            vfrmSetting = new Views.frmSetting();
+            vfrmSetting = new frmSetting();
             vfrmSetting.MdiParent = Form.ActiveForm;
             vfrmSetting.TopLevel = false;
             if (panel != null)
@@ -197,7 +196,7 @@ namespace DropOff_EDI_Connect.Common
         }
         public static void frmQueueOpen(Panel panel)
         {
-            vfrmQueue = new DropOff_EDI_Connect.Views.frmQueue();
+            vfrmQueue = new DropOff_EDI_Connect.frmQueue();
             vfrmQueue.MdiParent = Form.ActiveForm;
             vfrmQueue.BackColor = System.Drawing.Color.FromArgb(237, 109, 0);
             vfrmQueue.TopLevel = false;
@@ -252,7 +251,7 @@ namespace DropOff_EDI_Connect.Common
         }
         public static void frmOrderGrabOpen(Panel panel, string tag = "")
         {
-            vfrmOrderGrab = new DropOff_EDI_Connect.Views.frmOrderGrab();
+            vfrmOrderGrab = new DropOff_EDI_Connect.frmOrderGrab();
             vfrmOrderGrab.MdiParent = Form.ActiveForm;
             vfrmOrderGrab.TopLevel = false;
             vfrmOrderGrab.Tag = tag;
@@ -266,12 +265,12 @@ namespace DropOff_EDI_Connect.Common
         }
         /// <summary>
         /// Always tags the form "SHOW". frmDropoffKFOpen differs from this name only in letter
-        /// case. It builds frmDropoffKF instead, writes the same vfrmDropOffKF field and leaves Tag
+        /// case. It builds the same form, writes the same vfrmDropOffKF field and leaves Tag
         /// unset.
         /// </summary>
         public static void frmDropOffKFOpen(Panel panel)
         {
-            vfrmDropOffKF = new DropOff_EDI_Connect.Views.frmDropOffKF();
+            vfrmDropOffKF = new DropOff_EDI_Connect.frmDropOffKF();
             vfrmDropOffKF.MdiParent = Form.ActiveForm;
             vfrmDropOffKF.TopLevel = false;
             vfrmDropOffKF.Tag = "SHOW";
@@ -334,7 +333,7 @@ namespace DropOff_EDI_Connect.Common
         }
         public static void frmOrderOpen(Panel panel)
         {
-            vfrmOrder = new Views.frmOrder();
+            vfrmOrder = new frmOrder();
             vfrmOrder.MdiParent = Form.ActiveForm;
             vfrmOrder.TopLevel = false;
             panel.Controls.Add(vfrmOrder);
@@ -358,7 +357,7 @@ namespace DropOff_EDI_Connect.Common
         }
         public static void frmCanceledConOpen(Panel panel)
         {
-            vfrmCanceledCon = new Views.frmCanceledCon();
+            vfrmCanceledCon = new frmCanceledCon();
             vfrmCanceledCon.MdiParent = Form.ActiveForm;
             vfrmCanceledCon.TopLevel = false;
             panel.Controls.Add(vfrmCanceledCon);
@@ -454,12 +453,12 @@ namespace DropOff_EDI_Connect.Common
             vfrmShortcut.ShowDialog();
         }
         /// <summary>
-        /// Builds frmDropoffKF, not frmDropOffKF, writes the same field as frmDropOffKFOpen and
+        /// Builds frmDropOffKF like frmDropOffKFOpen, writes the same field and
         /// sets no Tag. StartPosition has no effect once the form is docked.
         /// </summary>
         public static void frmDropoffKFOpen(Panel panel)
         {
-            vfrmDropOffKF = new DropOff_EDI_Connect.Views.frmDropoffKF();
+            vfrmDropOffKF = new DropOff_EDI_Connect.frmDropOffKF();
             vfrmDropOffKF.StartPosition = FormStartPosition.CenterParent;
             vfrmDropOffKF.MdiParent = Form.ActiveForm;
             vfrmDropOffKF.TopLevel = false;
@@ -506,6 +505,13 @@ namespace DropOff_EDI_Connect.Common
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|return: Cancel");
                 return "Cancel";
             }
+        }
+        /// <summary>
+        /// One message line under the heading strHead.
+        /// </summary>
+        public static string vMessageOK(string strMess, string strHead)
+        {
+            return vMessageOK(strMess, "", "", strHead);
         }
         /// <summary>
         /// Same OK/Cancel string mapping as vMessageOK, but with no button text parameter.

@@ -1,4 +1,3 @@
-using DropOff_EDI_Connect.Enum;
 
 namespace DropOff_EDI_Connect.Const
 {

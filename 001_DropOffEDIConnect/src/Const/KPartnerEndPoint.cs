@@ -1,7 +1,5 @@
 using BusCom;
 using DropOff_EDI_Connect.Extension;
-using DropOff_EDI_Connect.Models.Log;
-using DropOff_EDI_Connect.Utility;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;

@@ -1,7 +1,5 @@
-using DropOff_EDI_Connect.AppData;
 using DropOff_EDI_Connect.Common;
 using DropOff_EDI_Connect.Log;
-using DropOff_EDI_Connect.Models.ScanLabelModels;
 using DropOff_EDI_Connect.Sound;
 using System.Data.SqlClient;
 using System.Reflection;

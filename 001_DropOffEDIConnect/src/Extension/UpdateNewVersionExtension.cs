@@ -1,14 +1,9 @@
-using DropOff_EDI_Connect.ADO;
 using DropOff_EDI_Connect.Common;
-using DropOff_EDI_Connect.Common.Dropoff;
 using DropOff_EDI_Connect.Extension.Serverless;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Models.Dropoff;
-using DropOff_EDI_Connect.Printing;
 using DropOff_EDI_Connect.Properties;
-using DropOff_EDI_Connect.SearchProduct;
-using DropOff_EDI_Connect.Serverless;
 using System;
 using System.Net;
 using System.Net.Http;

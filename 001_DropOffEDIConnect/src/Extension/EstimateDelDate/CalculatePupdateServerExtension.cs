@@ -1,5 +1,5 @@
 using BusCom;
-using DropOff_EDI_Connect.Models.MasterData;
+using static DropOff_EDI_Connect.Models.MasterData;
 using System;
 using System.Text;
 

@@ -1,10 +1,8 @@
 using BusCom;
 using DropOff_EDI_Connect.Const;
-using DropOff_EDI_Connect.Data.SP.Tranx_Booking.Inbound.Consignment.Output;
 using DropOff_EDI_Connect.Log;
-using DropOff_EDI_Connect.Models.EndPoint;
 using DropOff_EDI_Connect.Models.Feature;
-using DropOff_EDI_Connect.Models.MasterData;
+using static DropOff_EDI_Connect.Models.MasterData;
 using DropOff_EDI_Connect.Services.CutOffTime;
 using System;
 using System.Data;

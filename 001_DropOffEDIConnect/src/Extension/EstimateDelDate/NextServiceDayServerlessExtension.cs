@@ -1,4 +1,4 @@
-using DropOff_EDI_Connect.Models.MasterData;
+using static DropOff_EDI_Connect.Models.MasterData;
 using System;
 using System.Globalization;
 using System.Linq;

@@ -2,7 +2,7 @@ using DropOff_EDI_Connect.Extension.EstimateDelDate;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models.Dropoff;
 using DropOff_EDI_Connect.Models.JalratroFriends;
-using DropOff_EDI_Connect.Models.MasterData;
+using static DropOff_EDI_Connect.Models.MasterData;
 using System;
 using System.Reflection;
 

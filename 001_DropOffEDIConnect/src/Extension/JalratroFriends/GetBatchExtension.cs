@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Models.JalratroFriends;
-using DropOff_EDI_Connect.Models.MasterData;
+using static DropOff_EDI_Connect.Models.MasterData;
 
 namespace DropOff_EDI_Connect.Extension.JalratroFriends
 {

@@ -1,7 +1,7 @@
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Models.JalratroFriends;
-using DropOff_EDI_Connect.Models.MasterData;
+using static DropOff_EDI_Connect.Models.MasterData;
 using System;
 using System.Net.Http;
 using System.Reflection;

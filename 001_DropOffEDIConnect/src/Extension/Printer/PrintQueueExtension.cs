@@ -1,5 +1,4 @@
 using BusCom;
-using DropOff_EDI_Connect.Account;
 using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Models.Feature;
 using DropOff_EDI_Connect.Models.Queue;

@@ -1,5 +1,3 @@
-using DropOff_EDI_Connect.ADO;
-using DropOff_EDI_Connect.Extension.Dropoff;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models;
 using System;

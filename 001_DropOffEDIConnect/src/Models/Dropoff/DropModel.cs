@@ -1,8 +1,6 @@
-using BusCom.Model;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using static DropOff_EDI_Connect.Enum.StateEnums;
 
 namespace DropOff_EDI_Connect.Models.Dropoff
 {

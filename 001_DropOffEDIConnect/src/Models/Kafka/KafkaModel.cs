@@ -1,5 +1,4 @@
 using System;
-using DropOff_EDI_Connect.Function;
 using Newtonsoft.Json;
 
 namespace DropOff_EDI_Connect.Models.Kafka

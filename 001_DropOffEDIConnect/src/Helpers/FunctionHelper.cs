@@ -1,0 +1,9 @@
+namespace DropOff_EDI_Connect.Helpers
+{
+    public class FunctionHelper
+    {
+        public FunctionHelper()
+        {
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using DropOff_EDI_Connect.Bussiness.Feature;
+using DropOff_EDI_Connect.Common;
+using DropOff_EDI_Connect.Extension;
+using DropOff_EDI_Connect.Extension.Serverless;
+using DropOff_EDI_Connect.Log;
+using DropOff_EDI_Connect.Models;
+using DropOff_EDI_Connect.Models.Feature;
+using DropOff_EDI_Connect.Services.EventHistory;
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace DropOff_EDI_Connect
+{
+    public static class Program
+    {
+        private static readonly ILogService _logger = new FileLogService(MethodBase.GetCurrentMethod().DeclaringType);
+
+        /// <summary>
+        /// True when the settings screen opens instead of home: the local database can't be
+        /// reached, or Config.ini asks for it with [SAFEMODE] CONFIG_DB=TRUE.
+        /// </summary>
+        public static bool SafeMode = false;
+
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            LoadConfig();
+            StartUp();
+            Application.Run(new frmMain());
+        }
+
+        /// <summary>
+        /// Config.ini into clsGlobals and MasterData, the service addresses, then the branch's
+        /// feature settings, which decide between server and serverless mode.
+        /// </summary>
+        public static void LoadConfig()
+        {
+            _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
+            clsConfigHelper.GetFileConfig();
+            var iHelper = new clsIniHelper();
+            clsGlobals.L_En = iHelper.ReadIniString("SYSTEM", "LANGUAGE", "TH").ToUpper() == "EN";
+            clsGlobals.L_Th = !clsGlobals.L_En;
+            clsGlobals.uReprint = iHelper.ReadIniString("UseFORM", "uReprint").StringToBoolean();
+            clsGlobals.uFastlane = iHelper.ReadIniString("UseFORM", "uFastlane").StringToBoolean();
+            clsGlobals.uEasyship = iHelper.ReadIniString("UseFORM", "uEasyShip").StringToBoolean();
+            clsGlobals.uJalratroClub = iHelper.ReadIniString("UseFORM", "uJalratroClub").StringToBoolean();
+            clsGlobals.uDropoff = iHelper.ReadIniString("UseFORM", "uDropoff").StringToBoolean();
+            clsGlobals.uBsd = iHelper.ReadIniString("UseFORM", "uBsd").StringToBoolean();
+            clsGlobals.uELabel = iHelper.ReadIniString("UseFORM", "uELabel", "True").StringToBoolean();
+            clsGlobals.uLess5Box = iHelper.ReadIniString("UseFORM", "uLess5Box", "True").StringToBoolean();
+            clsGlobals.uMore5Box = iHelper.ReadIniString("UseFORM", "uMore5Box", "True").StringToBoolean();
+            clsGlobals.uSCL = iHelper.ReadIniString("UseFORM", "uSCL", "True").StringToBoolean();
+            clsGlobals.uKF = iHelper.ReadIniString("UseFORM", "uKF", "True").StringToBoolean();
+            clsGlobals.uAdsLINEPay = iHelper.ReadIniString("UseAds", "uAdsLINEPay").StringToBoolean();
+            clsGlobals.uAdsRTSPFAM = iHelper.ReadIniString("UseAds", "uAdsRTSPFAM").StringToBoolean();
+            clsGlobals.uAds03 = iHelper.ReadIniString("UseAds", "uAds03").StringToBoolean();
+            clsGlobals.uAds04 = iHelper.ReadIniString("UseAds", "uAds04").StringToBoolean();
+            clsGlobals.uAds05 = iHelper.ReadIniString("UseAds", "uAds05").StringToBoolean();
+            clsGlobals.uAdsBanner = iHelper.ReadIniString("UseAds", "uAdsBanner", "True").StringToBoolean();
+            int adsTimer;
+            clsGlobals.uAdsTimer = int.TryParse(iHelper.ReadIniString("UseAds", "uAdsTimer"), out adsTimer) && adsTimer > 0 ? adsTimer : 5;
+            clsGlobals.picture_HowToKF = Properties.Resources.HowToKF;
+
+            using (var config = new clsConfigHelper())
+            {
+                MasterData.sPrinter = config.ReadPrinterConfig();
+                MasterData.sUser = config.ReadUserConfig();
+                MasterData.sUser.computerName = Environment.MachineName;
+                MasterData.sApiDropOffDetail = config.ReadApiDropOff();
+                MasterData.sApiServerless = config.ReadApiServerless();
+                MasterData.sApiPosWeb = config.ReadApiPosWeb();
+                MasterData.sApiKFDetail = config.ReadApiJalratroFriendsConfig();
+                MasterData.sApiFirstmile = config.ReadApiFirstmile();
+                MasterData.sApiKPartner = config.ReadApiKPartner();
+                MasterData.sApiOTPDetail = config.ReadApiOTP();
+                MasterData.sApiLoyalty = config.ReadApiLoyalty();
+                MasterData.sProfile = new MasterData.Profile { branchId = config.ReadBranchID() };
+            }
+            MasterData.features = MasterData.sProfile.branchId.GetFeatureSettings() ?? new ResGetFeatureSetting();
+            _logger.Info(MethodBase.GetCurrentMethod().Name + "|End");
+        }
+
+        /// <summary>
+        /// The mode's own start: in server mode the local database (test, schema upgrade, version
+        /// check, profile), in serverless mode the version check, master data and log-in. A newer
+        /// version hands over to the updater and ends the program inside the version check.
+        /// </summary>
+        public static void StartUp()
+        {
+            _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
+            string branchId = MasterData.sProfile.branchId;
+            if (!FeatureSettingExtensions.FeatureActive(FeatureNames.JalratroGo))
+            {
+                using (clsDatabase db = new clsDatabase())
+                {
+                    SafeMode = !db.TestConnection() || new clsIniHelper().ReadIniString("SAFEMODE", "CONFIG_DB").StringToBoolean();
+                    if (!SafeMode)
+                    {
+                        db.AlterColumn();
+                        db.AddPayerJalratroFriends();
+                        db.GetUpdateFromServer();
+                        MasterData.sProfile = db.GetProfile();
+                    }
+                }
+            }
+            else
+            {
+                branchId.UpdateNewVersion();
+                MasterData.sProfileServerless = branchId.GetMasterData();
+                if (MasterData.sProfileServerless != null && MasterData.sProfileServerless.profile != null)
+                {
+                    MasterData.sProfile = MasterData.sProfileServerless.profile;
+                }
+                branchId.Login();
+            }
+            EventHistoryService.UploadEvents();
+            _logger.Info(MethodBase.GetCurrentMethod().Name + "|End");
+        }
+    }
+}

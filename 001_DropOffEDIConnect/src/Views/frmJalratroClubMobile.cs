@@ -1,0 +1,20 @@
+using DropOff_EDI_Connect.Common;
+using System;
+using System.Windows.Forms;
+
+namespace DropOff_EDI_Connect.Views
+{
+    public partial class frmJalratroClubMobile : Form
+    {
+        public frmJalratroClubMobile()
+        {
+            InitializeComponent();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+            GlobalsForm.frmHomeOpen(frmMain.panelMain);
+        }
+    }
+}

@@ -1,0 +1,134 @@
+using CrystalDecisions.CrystalReports.Engine;
+using DropOff_EDI_Connect.Extension.Printer;
+using DropOff_EDI_Connect.Models;
+using DropOff_EDI_Connect.Models.Print;
+using DropOff_EDI_Connect.Models.Serverless;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using Xunit;
+
+namespace DropOff.Tests
+{
+    /// <summary>
+    /// Label and receipt printing through the app's own code. Needs the cups-pdf queues Label and
+    /// Receipt and MONO_IOMAP=all (the report paths use backslashes).
+    /// </summary>
+    public class PrintingTests : IDisposable
+    {
+        private readonly string _cwd = Directory.GetCurrentDirectory();
+        private readonly List<Tuple<Dictionary<string, object>, DataSet>> _printed = new List<Tuple<Dictionary<string, object>, DataSet>>();
+        private readonly Action<ReportDocument> _onPrint;
+
+        public PrintingTests()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            _onPrint = r => _printed.Add(Tuple.Create(new Dictionary<string, object>(r.ParameterValues), r.DataSource.Copy()));
+            ReportDocument.Printing += _onPrint;
+            MasterData.sPrinter = new MasterData.Printer { licensePlate = "Label", receipt = "Receipt" };
+            MasterData.sProfile = new MasterData.Profile { operatingDatetime = "08:00 - 18:00" };
+        }
+
+        public void Dispose()
+        {
+            ReportDocument.Printing -= _onPrint;
+            Directory.SetCurrentDirectory(_cwd);
+        }
+
+        private static string Decode(byte[] image)
+        {
+            using (var code = (Bitmap)Image.FromStream(new MemoryStream(image)))
+            using (var page = new Bitmap(code.Width + 40, code.Height + 40))
+            {
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    g.DrawImage(code, 20, 20, code.Width, code.Height);
+                }
+                return new ZXing.BarcodeReader { Options = { TryHarder = true } }.Decode(page)?.Text;
+            }
+        }
+
+        private static LicensePlateModel Label()
+        {
+            return new LicensePlateModel { consignmentNo = "X1234", packageNo = 1, totalPackage = 2, routeCode = "R01", serviceCode = "SD", isBsd = true, receiptMobile = "0812345678" };
+        }
+
+        private static ResSaveReceivedModel Receipt()
+        {
+            return new ResSaveReceivedModel
+            {
+                tb_ReceivedDropOffHead = new ResSaveReceivedHead { receivedNo = "R0001", receivedDate = "2024-03-05 14:30:00", totalShipments = 2, totalBoxes = 3, userId = "U01", userName = "N" },
+                tb_ReceivedDropOffDetail = new List<ResSaveReceivedDetail>
+                {
+                    new ResSaveReceivedDetail { consignmentNo = "X1", qty = 1, recipientName = "A", recipientMobile = "0811111111" },
+                    new ResSaveReceivedDetail { consignmentNo = "X2", qty = 2, recipientName = "B", recipientMobile = "0822222222" }
+                }
+            };
+        }
+
+        [Fact]
+        public void PrintLP_GivesTheReportTheLabelRowAndParameters()
+        {
+            string m1 = "", m2 = "", m3 = "";
+            Assert.True(Label().PrintLP(ref m1, ref m2, ref m3), m1);
+
+            Dictionary<string, object> param = Assert.Single(_printed).Item1;
+            DataRow row = _printed[0].Item2.Tables[0].Rows[0];
+            Assert.Equal("X1234", row["consignment_no"]);
+            Assert.Equal("X1234 1 2 R01", Decode((byte[])row["QR"]));
+            Assert.Equal("X1234 1 2 R01", Decode((byte[])row["LP"]));
+            Assert.Equal(1, param["is_bsd"]);
+            string mobile = (string)param["receipt_mobile"];
+            Assert.NotEqual("0812345678", mobile);
+            Assert.StartsWith("08", mobile);
+            Assert.EndsWith("78", mobile);
+        }
+
+        [Fact]
+        public void PrintDropoffReceipt_PrintsOriginalAndCopyAndExportsPdf()
+        {
+            string m1 = "", m2 = "", m3 = "";
+            Receipt().PrintDropoffReceipt("", ref m1, ref m2, ref m3, false);
+
+            Assert.Equal(2, _printed.Count);
+            DataRow head = _printed[0].Item2.Tables["dt_Head"].Rows[0];
+            Assert.Equal("ต้นฉบับใบนำฝาก (Drop off)", head["drop_head"]);
+            Assert.Equal("05/03/2567 14:30", head["receipt_date"]);
+            Assert.Equal(2, head["tot_shipments"]);
+            Assert.Equal(3, head["tot_boxes"]);
+            Assert.Equal("U01,0", head["user_id"]);
+            Assert.Equal("R=R0001", Decode((byte[])head["qrcode"]));
+            Assert.Equal(2, _printed[0].Item2.Tables["dt_Desc"].Rows.Count);
+            Assert.Equal("0.00", _printed[0].Item1["cash"]);
+            Assert.Equal("สำเนาใบนำฝาก (Drop off)", _printed[1].Item2.Tables["dt_Head"].Rows[0]["drop_head"]);
+            Assert.True(File.Exists(Path.Combine("Export", "R0001.pdf")));
+        }
+
+        [Fact]
+        public void PrintLP_MissingReportFile_SaysReportNotFound()
+        {
+            string empty = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(empty);
+            Directory.SetCurrentDirectory(empty);
+            string m1 = "", m2 = "", m3 = "";
+
+            Assert.False(Label().PrintLP(ref m1, ref m2, ref m3));
+            Assert.Equal("ค้นหาไฟล์ CR ไม่พบ", m3);
+        }
+
+        [Fact]
+        public void PrintDropoffReceipt_UnknownReceiptPrinter_SaysCheckPrinter()
+        {
+            MasterData.sPrinter.receipt = "NoSuchPrinter";
+            string m1 = "", m2 = "", m3 = "";
+
+            Receipt().PrintDropoffReceipt("", ref m1, ref m2, ref m3, false);
+
+            Assert.Empty(_printed);
+            Assert.Equal("ตรวจสอบ Printer/พิมพ์ซ้ำที่ POS", m3);
+        }
+    }
+}
