@@ -40,15 +40,7 @@ namespace DropOff.Tests
         private static string Decode(byte[] image)
         {
             using (var code = (Bitmap)Image.FromStream(new MemoryStream(image)))
-            using (var page = new Bitmap(code.Width + 40, code.Height + 40))
-            {
-                using (Graphics g = Graphics.FromImage(page))
-                {
-                    g.Clear(Color.White);
-                    g.DrawImage(code, 20, 20, code.Width, code.Height);
-                }
-                return new ZXing.BarcodeReader { Options = { TryHarder = true } }.Decode(page)?.Text;
-            }
+                return new ZXing.BarcodeReader { Options = { TryHarder = true, PureBarcode = true } }.Decode(code)?.Text;
         }
 
         private static LicensePlateModel Label()
@@ -110,12 +102,10 @@ namespace DropOff.Tests
         [Fact]
         public void PrintLP_MissingReportFile_SaysReportNotFound()
         {
-            string empty = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(empty);
-            Directory.SetCurrentDirectory(empty);
             string m1 = "", m2 = "", m3 = "";
+            using (new TempWorkingDirectory())
+                Assert.False(Label().PrintLP(ref m1, ref m2, ref m3));
 
-            Assert.False(Label().PrintLP(ref m1, ref m2, ref m3));
             Assert.Equal("ค้นหาไฟล์ CR ไม่พบ", m3);
         }
 

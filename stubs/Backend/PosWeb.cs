@@ -91,9 +91,9 @@ namespace Backend
                 case "kafka/sync-drop-status":
                     {
                         string con = Store.Str(r.Body, "consignment-no");
-                        if (string.IsNullOrWhiteSpace(con)) return new JObject { ["success"] = false, ["message"] = "no consignment-no" };
+                        if (string.IsNullOrWhiteSpace(con)) return Store.St("402", "no consignment-no");
                         st.List("kafka").Add(new JObject { ["consignmentNo"] = con, ["detail"] = r.Body["detail"], ["received"] = Store.Now });
-                        return new JObject { ["success"] = true, ["message"] = "Success" };
+                        return Store.St("200");
                     }
             }
             return null;

@@ -87,7 +87,7 @@ namespace Backend
                     if (path.StartsWith("/files/", StringComparison.OrdinalIgnoreCase))
                     {
                         string name = path.Substring(7);
-                        if (Store.Files.TryGetValue(name, out bytes)) { Reply(ctx, 200, name.EndsWith(".pdf") ? "application/pdf" : "application/zip", bytes); return; }
+                        if (Store.Files.TryGetValue(name, out bytes)) { Console.WriteLine(rq.HttpMethod + " " + path + " -> 200 file"); Reply(ctx, 200, name.EndsWith(".pdf") ? "application/pdf" : "application/zip", bytes); return; }
                         result = null;
                     }
                     else if (path.TrimEnd('/').Equals("/state", StringComparison.OrdinalIgnoreCase))

@@ -75,9 +75,7 @@ namespace Backend
                 case "masterdata/getbranchconfig":
                     {
                         var b = st.Branch(arg);
-                        var o = (JObject)(b?["branchConfig"]?.DeepClone() ?? new JObject());
-                        o["status"] = b == null ? Store.St("403", "branch not found") : Store.St("200");
-                        return o;
+                        return new JObject { ["status"] = b == null ? Store.St("403", "branch not found") : Store.St("200"), ["branchConfig"] = b?["branchConfig"] };
                     }
                 case "eod/geteodalready":
                     // closeStatus true lets the counter work on that day; a closed day answers false, as the callers read it.

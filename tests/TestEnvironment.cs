@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using Xunit;
+
+// The program reads and writes Config.ini and its database relative to the working directory,
+// which is one per process: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DropOff.Tests
+{
+    /// <summary>
+    /// Runs a test in a fresh empty working directory and goes back to the previous one after.
+    /// </summary>
+    public class TempWorkingDirectory : IDisposable
+    {
+        private readonly string _previous = Directory.GetCurrentDirectory();
+        public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dropoff-test-" + Guid.NewGuid().ToString("N"));
+
+        public TempWorkingDirectory()
+        {
+            Directory.CreateDirectory(Path);
+            Directory.SetCurrentDirectory(Path);
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(_previous);
+            try { Directory.Delete(Path, true); } catch (IOException) { }
+        }
+    }
+}
