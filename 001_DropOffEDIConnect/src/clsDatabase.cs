@@ -74,7 +74,7 @@ namespace DropOff_EDI_Connect
             try
             {
                 DataTable dtJsonTable = table.Copy();
-                JSONString = new Newtonsoft.Json.Linq.JObject(dtJsonTable.Columns.Cast<DataColumn>().Select(c => new Newtonsoft.Json.Linq.JProperty(c.ColumnName, Newtonsoft.Json.Linq.JToken.FromObject(table.Rows[0][c])))).ToString(Formatting.None);
+                JSONString = new Newtonsoft.Json.Linq.JObject(dtJsonTable.Columns.Cast<DataColumn>().Select(c => new Newtonsoft.Json.Linq.JProperty(c.ColumnName, Newtonsoft.Json.Linq.JToken.FromObject(dtJsonTable.Rows[0][c])))).ToString(Formatting.None);
             }
             catch (Exception)
             {

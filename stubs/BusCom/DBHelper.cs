@@ -53,10 +53,13 @@ namespace BusCom
             return table == null || table.Rows.Count == 0 || table.Columns.Count == 0 ? "" : Convert.ToString(table.Rows[0][0]);
         }
 
-        /// <summary>A SQL Server connection on the configured string, for the stored-procedure call.</summary>
+        /// <summary>
+        /// A SQL Server connection on the configured string, for the stored-procedure call. No SQL
+        /// Server stands behind it here, so it gives up after a second.
+        /// </summary>
         public SqlConnection GetConnection()
         {
-            return new SqlConnection(_connectionString);
+            return new SqlConnection(new SqlConnectionStringBuilder(_connectionString) { ConnectTimeout = 1 }.ConnectionString);
         }
 
         private DataTable Run(string sql)

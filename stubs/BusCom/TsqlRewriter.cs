@@ -152,7 +152,7 @@ namespace BusCom
             {
                 if (items[i] == "+" && (i > 0 && items[i - 1].StartsWith("'") || i + 1 < items.Count && items[i + 1].StartsWith("'")))
                 {
-                    items[i] = "+";
+                    items[i] = "||";
                 }
             }
             return string.Join(" ", items) + (limit == null ? "" : " LIMIT " + limit);

@@ -143,6 +143,10 @@ namespace DropOff_EDI_Connect.Models
             public string operatingDatetime = string.Empty;
             public bool   isNotPrintCopy   = true;
             public bool   isJalvidorLabel    = false;
+            /// <summary>
+            /// The local database's profile names the same flag isShopeelabel.
+            /// </summary>
+            public bool   isShopeelabel { set { isJalvidorLabel = value; } }
         }
 
         public class TotalShipment

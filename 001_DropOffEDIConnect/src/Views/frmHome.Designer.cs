@@ -26,7 +26,7 @@ namespace DropOff_EDI_Connect.Views
             // 
             // labelHead
             // 
-            this.labelHead.Font = new System.Drawing.Font("Microsoft Sans Serif", 36F, System.Drawing.FontStyle.Bold);
+            this.labelHead.Font = new System.Drawing.Font("Microsoft Sans Serif", 27.75F, System.Drawing.FontStyle.Bold);
             this.labelHead.ForeColor = System.Drawing.Color.White;
             this.labelHead.Location = new System.Drawing.Point(40, 60);
             this.labelHead.Name = "labelHead";
