@@ -7,6 +7,7 @@ using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Models.Feature;
 using DropOff_EDI_Connect.Services.EventHistory;
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -66,6 +67,18 @@ namespace DropOff_EDI_Connect
             int adsTimer;
             clsGlobals.uAdsTimer = int.TryParse(iHelper.ReadIniString("UseAds", "uAdsTimer"), out adsTimer) && adsTimer > 0 ? adsTimer : 5;
             clsGlobals.picture_HowToKF = Properties.Resources.HowToKF;
+
+            // The adverts switched on take turns on the queue screen, in the order frmQueue knows
+            // them. Their pictures are blank placeholders.
+            PictureCommon.picture_promote_ke01 = PictureCommon.picture_promote_ke02 = PictureCommon.picture_promote_ke03 = Properties.Resources.Ads1;
+            PictureCommon.picture_promote_ke04 = PictureCommon.picture_promote_ke05 = Properties.Resources.Ads1;
+            bool[] adsOn = { clsGlobals.uAdsLINEPay, clsGlobals.uAdsRTSPFAM, clsGlobals.uAds03, clsGlobals.uAds04, clsGlobals.uAds05 };
+            Image[] promote = { PictureCommon.picture_promote_ke01, PictureCommon.picture_promote_ke02, PictureCommon.picture_promote_ke03, PictureCommon.picture_promote_ke04, PictureCommon.picture_promote_ke05 };
+            clsGlobals.uAdsCount = 0;
+            for (int i = 0; i < adsOn.Length; i++)
+            {
+                if (adsOn[i]) PictureCommon.images[clsGlobals.uAdsCount++] = promote[i];
+            }
 
             using (var config = new clsConfigHelper())
             {
