@@ -28,24 +28,24 @@ fi
 # The updater runs from the program's folder; both read the stand-in's addresses from their .exe.config.
 cp -u "$UPD"/DropoffAutoUpdateNew.exe* "$OUT/"
 python3 - "$PORT" "$OUT/DropOff_EDI_Connect.exe.config" "$OUT/DropoffAutoUpdateNew.exe.config" <<'PY'
-import sys, xml.etree.ElementTree as ET
-ET.register_namespace("", "urn:schemas-microsoft-com:asm.v1")
+import re, sys
 url = "http://127.0.0.1:%s" % sys.argv[1]
 keys = {"DropOffAPI": "/dropoffwebapi/api", "ServerlessAPI": "/posserverless/api", "POSWebAPI": "/poswebapi",
         "FirstmilePosAPI": "/firstmile-pos-api/api", "LoyaltyAPI": "/LoyaltyAPI/v2/LoyaltyService.svc",
         "DRABENEXFrinedsAPI": "/friend-business-api/api", "KPartnerAPI": "/partner", "OTPAPI": "/OTP-Api/api",
         "getLinkDropoff": "/poswebapi/pos/getLinkDropoff"}
 for path in sys.argv[2:]:
-    tree = ET.parse(path)
-    settings = tree.getroot().find("appSettings")
-    if settings is None:
-        settings = ET.SubElement(tree.getroot(), "appSettings")
-    for key, suffix in keys.items():
-        node = next((n for n in settings.findall("add") if n.get("key") == key), None)
-        if node is None:
-            node = ET.SubElement(settings, "add", key=key)
-        node.set("value", url + suffix)
-    tree.write(path, encoding="utf-8", xml_declaration=True)
+    text = open(path, encoding="utf-8").read()
+    for key in keys:
+        text = re.sub(r'\s*<add key="%s" value="[^"]*"\s*/>' % key, "", text)
+    adds = "".join('\n    <add key="%s" value="%s" />' % (k, url + v) for k, v in keys.items())
+    if "</appSettings>" in text:
+        text = text.replace("</appSettings>", adds + "\n  </appSettings>", 1)
+    elif "<appSettings />" in text:
+        text = text.replace("<appSettings />", "<appSettings>" + adds + "\n  </appSettings>", 1)
+    else:
+        text = text.replace("</configuration>", "  <appSettings>" + adds + "\n  </appSettings>\n</configuration>", 1)
+    open(path, "w", encoding="utf-8").write(text)
 PY
 
 cd "$OUT"
