@@ -10,11 +10,10 @@ namespace Backend
         public static JToken Handle(Store st, Req r)
         {
             if (!Store.Eq(r.Seg(0), "json") || !Store.Eq(r.Seg(1), "KEEDI_POS_Customer_Details")) return null;
-            // Any value of the request (body fields or query) may carry the key: a mobile number or a member QR.
-            var keys = r.Query.AllKeys.Select(k => r.Query[k]).ToList();
-            if (r.Body != null) keys.AddRange(r.Body.Type == JTokenType.Object ? r.Body.SelectTokens("..*").OfType<JValue>().Select(v => v.ToString()) : new[] { r.Body.ToString() });
+            // The kiosk sends the mobile number typed or the member QR scanned; the other one is empty.
+            string mobile = r.B("mobileNo"), qr = r.B("qrCode");
             var member = Store.Arr(st.Seed, "loyaltyMembers").OfType<JObject>()
-                .FirstOrDefault(m => keys.Any(k => !string.IsNullOrWhiteSpace(k) && (Store.Eq(Store.Str(m, "phone"), k) || Store.Eq(Store.Str(m, "qr"), k) || Store.Eq(Store.Str(m, "memberId"), k))));
+                .FirstOrDefault(m => (!string.IsNullOrWhiteSpace(mobile) && Store.Eq(Store.Str(m, "phone"), mobile)) || (!string.IsNullOrWhiteSpace(qr) && Store.Eq(Store.Str(m, "qr"), qr)));
             if (member == null) return new JObject { ["isLoyalty"] = false, ["message"] = "member not found" };
             return new JObject
             {

@@ -1,20 +1,77 @@
 using DropOff_EDI_Connect.Common;
+using DropOff_EDI_Connect.Extension;
+using DropOff_EDI_Connect.Log;
+using DropOff_EDI_Connect.Models;
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DropOff_EDI_Connect.Views
 {
+    /// <summary>
+    /// Club-member entry by the member QR. The scanner types the code into txtQRCode and ends it
+    /// with Enter. A member goes on to frmLoyaltyValidate, anyone else to frmQueseNotJalratroClub.
+    /// </summary>
     public partial class frmJalratroClubQRCode : Form
     {
+        private static readonly ILogService _logger = new FileLogService(MethodBase.GetCurrentMethod().DeclaringType);
+
         public frmJalratroClubQRCode()
         {
             InitializeComponent();
         }
 
+        private void frmJalratroClubQRCode_Load(object sender, EventArgs e)
+        {
+            if (clsGlobals.L_En)
+            {
+                labelHead.Text = "Please scan your Jalratro Club member QR Code";
+                labelScan.Text = "Hold the member QR Code to the scanner";
+                btnMobile.Text = "Enter mobile number instead";
+                btnClose.Text = "Back";
+            }
+            this.ActiveControl = txtQRCode;
+        }
+
+        private void txtQRCode_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar != (char)13 || string.IsNullOrWhiteSpace(txtQRCode.Text))
+                return;
+            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
+            e.Handled = true;
+            if (!LoyaltyExtension.CustomerDetails("", txtQRCode.Text.Trim()))
+            {
+                txtQRCode.Clear();
+                MessageForm.vMessageOK("ไม่สามารถเชื่อมต่อ Server", "กรุณาติดต่อเจ้าหน้าที่ Shop", "ตรวจสอบ Network", "Jalratro Club", "Yes");
+                return;
+            }
+            this.Close();
+            this.Dispose();
+            if (MasterData.oLoyaltyCustomer.isLoyalty)
+                GlobalsForm.frmLoyaltyCheckOpen(frmMain.panelMain);
+            else
+                GlobalsForm.frmNotJalratroClubOpen(frmMain.panelMain);
+            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
+        }
+
+        private void btnMobile_Click(object sender, EventArgs e)
+        {
+            this.Close();
+            this.Dispose();
+            GlobalsForm.frmJalratroClubMobileOpen(frmMain.panelMain);
+        }
+
+        /// <summary>
+        /// Back to the queue screen the club button was pressed on.
+        /// </summary>
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
-            GlobalsForm.frmHomeOpen(frmMain.panelMain);
+            this.Dispose();
+            using (IDisposable openForm = new OpenForm())
+            {
+                ((OpenForm)openForm).OpenActiveForm();
+            }
         }
     }
 }

@@ -1,20 +1,13 @@
-using DropOff_EDI_Connect.Common;
-using System;
-using System.Windows.Forms;
-
 namespace DropOff_EDI_Connect.Views
 {
-    public partial class frmQueueLoyalty3btn : Form
+    /// <summary>
+    /// The Jalratro Club queue screen (frmQueueLoyalty) with one of Fastlane, Easyship and Dropoff on: the club-member entry, the 1-5 and 6+ box tickets and that service.
+    /// </summary>
+    public partial class frmQueueLoyalty3btn : frmQueueLoyalty
     {
         public frmQueueLoyalty3btn()
         {
             InitializeComponent();
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-            GlobalsForm.frmHomeOpen(frmMain.panelMain);
         }
     }
 }

@@ -1,20 +1,13 @@
-using DropOff_EDI_Connect.Common;
-using System;
-using System.Windows.Forms;
-
 namespace DropOff_EDI_Connect.Views
 {
-    public partial class frmQueueLoyalty4btn : Form
+    /// <summary>
+    /// The Jalratro Club queue screen (frmQueueLoyalty) with Dropoff and one of Fastlane and Easyship on: the club-member entry, the 1-5 and 6+ box tickets and those two services.
+    /// </summary>
+    public partial class frmQueueLoyalty4btn : frmQueueLoyalty
     {
         public frmQueueLoyalty4btn()
         {
             InitializeComponent();
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-            GlobalsForm.frmHomeOpen(frmMain.panelMain);
         }
     }
 }

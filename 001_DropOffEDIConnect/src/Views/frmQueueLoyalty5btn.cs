@@ -1,20 +1,13 @@
-using DropOff_EDI_Connect.Common;
-using System;
-using System.Windows.Forms;
-
 namespace DropOff_EDI_Connect.Views
 {
-    public partial class frmQueueLoyalty5btn : Form
+    /// <summary>
+    /// The Jalratro Club queue screen (frmQueueLoyalty) with Fastlane and Easyship on, Dropoff off: the club-member entry, the 1-5 and 6+ box tickets, Fastlane and Easyship.
+    /// </summary>
+    public partial class frmQueueLoyalty5btn : frmQueueLoyalty
     {
         public frmQueueLoyalty5btn()
         {
             InitializeComponent();
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-            GlobalsForm.frmHomeOpen(frmMain.panelMain);
         }
     }
 }
