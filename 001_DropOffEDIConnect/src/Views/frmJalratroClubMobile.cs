@@ -27,7 +27,9 @@ namespace DropOff_EDI_Connect.Views
         {
             if (clsGlobals.L_En)
             {
-                labelHead.Text = "Please enter the mobile number of your Jalratro Club membership";
+                labelHead.Text = "Please enter your Jalratro Club mobile number";
+                btnNum_del.Text = "Del";
+                btnNum_clear.Text = "Clear";
                 btnConfirm.Text = "OK";
                 btnQRCode.Text = "Scan member QR Code";
                 btnClose.Text = "Back";
@@ -74,7 +76,7 @@ namespace DropOff_EDI_Connect.Views
             // The phone number must be exactly 10 characters, all digits.
             if (txtMobile.Text.Length != 10 || !txtMobile.Text.All(char.IsDigit))
             {
-                MessageForm.vMessageOKSmallFonts(MobileEnum.First.Name, MobileEnum.Second.Name, MobileEnum.Third.Name, MobileEnum.Head.Name);
+                MessageForm.vMessageOKSmallFonts(MobileEnum.First.Name, MobileEnum.Second.Name, MobileEnum.Third.Name);
                 return;
             }
             if (!LoyaltyExtension.CustomerDetails(txtMobile.Text, ""))
