@@ -16,6 +16,14 @@ namespace DropOff_EDI_Connect
         }
 
         /// <summary>
+        /// The same pad under another heading (the default asks for the phone number).
+        /// </summary>
+        public frmKeryboard(string head) : this()
+        {
+            labelHead.Text = head;
+        }
+
+        /// <summary>
         /// The key is the part of the button name after "_", as on frmKeyboardV2.
         /// </summary>
         private void btnKey_Click(object sender, EventArgs e)
