@@ -44,8 +44,9 @@ namespace Backend
                     }
                 case "dropoff/saveshipmentgrab":
                     {
+                        // The booking's consignment becomes a shipment of the branch, ready to be received.
                         var con = r.B("consignment");
-                        if (st.Shipment(con) == null && st.SeedCon(con) == null) return Store.St("403", "consignment " + con + " not found");
+                        if (st.EnsureShipment(con, r.B("branchId")) == null) return Store.St("403", "consignment " + con + " not found");
                         st.List("grab").Add(new JObject { ["source"] = "serverless", ["received"] = Store.Now, ["data"] = r.Body });
                         return Store.St("200");
                     }

@@ -17,6 +17,7 @@ namespace DropOff_EDI_Connect.Views
         {
             this.labelHead = new System.Windows.Forms.Label();
             this.btnOrder = new System.Windows.Forms.Button();
+            this.btnGrabToDrop = new System.Windows.Forms.Button();
             this.btnCanceledCon = new System.Windows.Forms.Button();
             this.btnResend = new System.Windows.Forms.Button();
             this.btnReprint = new System.Windows.Forms.Button();
@@ -46,6 +47,19 @@ namespace DropOff_EDI_Connect.Views
             this.btnOrder.Text = "รับพัสดุ";
             this.btnOrder.UseVisualStyleBackColor = false;
             this.btnOrder.Click += new System.EventHandler(this.btnMenu_Click);
+            // 
+            // btnGrabToDrop
+            // 
+            this.btnGrabToDrop.BackColor = System.Drawing.Color.White;
+            this.btnGrabToDrop.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnGrabToDrop.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Bold);
+            this.btnGrabToDrop.Location = new System.Drawing.Point(580, 180);
+            this.btnGrabToDrop.Name = "btnGrabToDrop";
+            this.btnGrabToDrop.Size = new System.Drawing.Size(340, 64);
+            this.btnGrabToDrop.TabIndex = 7;
+            this.btnGrabToDrop.Text = "นำส่งพัสดุ Grab";
+            this.btnGrabToDrop.UseVisualStyleBackColor = false;
+            this.btnGrabToDrop.Click += new System.EventHandler(this.btnMenu_Click);
             // 
             // btnCanceledCon
             // 
@@ -123,6 +137,7 @@ namespace DropOff_EDI_Connect.Views
             this.Controls.Add(this.btnReprint);
             this.Controls.Add(this.btnResend);
             this.Controls.Add(this.btnCanceledCon);
+            this.Controls.Add(this.btnGrabToDrop);
             this.Controls.Add(this.btnOrder);
             this.Controls.Add(this.labelHead);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -134,6 +149,7 @@ namespace DropOff_EDI_Connect.Views
 
         private System.Windows.Forms.Label labelHead;
         private System.Windows.Forms.Button btnOrder;
+        private System.Windows.Forms.Button btnGrabToDrop;
         private System.Windows.Forms.Button btnCanceledCon;
         private System.Windows.Forms.Button btnResend;
         private System.Windows.Forms.Button btnReprint;

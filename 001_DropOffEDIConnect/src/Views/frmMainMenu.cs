@@ -29,6 +29,7 @@ namespace DropOff_EDI_Connect.Views
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start: " + ((Control)sender).Name);
             this.Close();
             if (sender == btnOrder) GlobalsForm.frmOrderOpen(frmMain.panelMain);
+            else if (sender == btnGrabToDrop) GlobalsForm.frmGrabToDropOpen(frmMain.panelMain, string.Empty);
             else if (sender == btnCanceledCon) GlobalsForm.frmCanceledConOpen(frmMain.panelMain);
             else if (sender == btnResend) GlobalsForm.frmResendReceivedDetailOpen(frmMain.panelMain);
             else if (sender == btnReprint) GlobalsForm.frmReprintOpen(frmMain.panelMain);

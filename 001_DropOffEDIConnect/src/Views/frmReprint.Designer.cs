@@ -16,6 +16,8 @@ namespace DropOff_EDI_Connect.Views
         private void InitializeComponent()
         {
             this.labelHead = new System.Windows.Forms.Label();
+            this.labelReceivedNo = new System.Windows.Forms.Label();
+            this.txtReceivedNo = new System.Windows.Forms.TextBox();
             this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -29,6 +31,25 @@ namespace DropOff_EDI_Connect.Views
             this.labelHead.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelHead.Name = "labelHead";
             this.labelHead.TabIndex = 0;
+            // 
+            // labelReceivedNo
+            // 
+            this.labelReceivedNo.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
+            this.labelReceivedNo.ForeColor = System.Drawing.Color.White;
+            this.labelReceivedNo.Location = new System.Drawing.Point(40, 160);
+            this.labelReceivedNo.Name = "labelReceivedNo";
+            this.labelReceivedNo.Size = new System.Drawing.Size(260, 40);
+            this.labelReceivedNo.TabIndex = 2;
+            this.labelReceivedNo.Text = "หมายเลขใบนำฝาก";
+            // 
+            // txtReceivedNo
+            // 
+            this.txtReceivedNo.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
+            this.txtReceivedNo.Location = new System.Drawing.Point(310, 160);
+            this.txtReceivedNo.Name = "txtReceivedNo";
+            this.txtReceivedNo.Size = new System.Drawing.Size(500, 35);
+            this.txtReceivedNo.TabIndex = 0;
+            this.txtReceivedNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtReceivedNo_KeyPress);
             // 
             // btnClose
             // 
@@ -49,16 +70,22 @@ namespace DropOff_EDI_Connect.Views
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(960, 700);
+            this.Controls.Add(this.txtReceivedNo);
+            this.Controls.Add(this.labelReceivedNo);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.labelHead);
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(109)))), ((int)(((byte)(0)))));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "frmReprint";
             this.Text = "frmReprint";
+            this.Load += new System.EventHandler(this.frmReprint_Load);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         private System.Windows.Forms.Label labelHead;
+        private System.Windows.Forms.Label labelReceivedNo;
+        private System.Windows.Forms.TextBox txtReceivedNo;
         private System.Windows.Forms.Button btnClose;
     }
 }

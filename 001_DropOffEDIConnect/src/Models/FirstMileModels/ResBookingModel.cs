@@ -19,9 +19,15 @@ namespace DropOff_EDI_Connect.Models.FirstMileModels
     {
         public string consignment { get; set; }
         public string sender_name { get; set; }
+        public string sender_mobile { get; set; }
         public string recipient_name { get; set; }
         public string recipient_mobile { get; set; }
+        public string recipient_address { get; set; }
+        public string recipient_subdistrict { get; set; }
+        public string recipient_district { get; set; }
+        public string recipient_province { get; set; }
         public string recipient_zipcode { get; set; }
         public double price { get; set; }
+        public string serviceCode { get; set; }
     }
 }
