@@ -29,7 +29,6 @@ fi
 cp -u "$UPD"/DropoffAutoUpdateNew.exe* "$OUT/"
 python3 - "$PORT" "$OUT/DropOff_EDI_Connect.exe.config" "$OUT/DropoffAutoUpdateNew.exe.config" <<'PY'
 import sys, xml.etree.ElementTree as ET
-ET.register_namespace("", "urn:schemas-microsoft-com:asm.v1")
 url = "http://127.0.0.1:%s" % sys.argv[1]
 keys = {"DropOffAPI": "/dropoffwebapi/api", "ServerlessAPI": "/posserverless/api", "POSWebAPI": "/poswebapi",
         "FirstmilePosAPI": "/firstmile-pos-api/api", "LoyaltyAPI": "/LoyaltyAPI/v2/LoyaltyService.svc",
@@ -37,6 +36,13 @@ keys = {"DropOffAPI": "/dropoffwebapi/api", "ServerlessAPI": "/posserverless/api
         "getLinkDropoff": "/poswebapi/pos/getLinkDropoff"}
 for path in sys.argv[2:]:
     tree = ET.parse(path)
+    # Only the binding redirects live in a namespace; it stays declared on them, not on the root,
+    # so the file reads the same on the next run.
+    for node in tree.iter():
+        if node.tag.startswith("{"):
+            uri, node.tag = node.tag[1:].split("}")
+            if node.tag == "assemblyBinding":
+                node.set("xmlns", uri)
     settings = tree.getroot().find("appSettings")
     if settings is None:
         settings = ET.SubElement(tree.getroot(), "appSettings")

@@ -1,5 +1,6 @@
 using DropOff_EDI_Connect;
 using DropOff_EDI_Connect.Models;
+using System.IO;
 using Xunit;
 
 namespace DropOff.Tests
@@ -28,6 +29,27 @@ namespace DropOff.Tests
                     Assert.Equal("BKK01", config.ReadBranchID());
                 }
                 Assert.Equal("5", ini.ReadIniString("UseAds", "uAdsTimer"));
+            }
+        }
+
+        [Fact]
+        public void SettingsScreenShowsConfigIniAndSavesItBackUnchanged()
+        {
+            using (new BackendStandIn())
+            using (new TempWorkingDirectory())
+            {
+                string config = "[DATABASE]\r\nServerIP=.\r\nDatabaseName=WinPos\r\nUserID=sa\r\nPassword=pw\r\n[SAFEMODE]\r\nCONFIG_DB=FALSE\r\nCONFIG_LOG=FALSE\r\n"
+                    + "[PRINTER]\r\nReceipt=Label\r\nBarcode=Receipt\r\n[BRANCH]\r\nBranchId=BKK01\r\n"
+                    + "[UseFORM]\r\nuReprint=True\r\nuFastlane=False\r\nuEasyShip=True\r\nuJalratroClub=False\r\nuDropoff=True\r\nuBsd=False\r\n"
+                    + "uELabel=False\r\nuLess5Box=True\r\nuMore5Box=False\r\nuSCL=True\r\nuKF=False\r\n"
+                    + "[UseAds]\r\nuAdsLINEPay=True\r\nuAdsRTSPFAM=False\r\nuAds03=True\r\nuAds04=False\r\nuAds05=True\r\nuAdsTimer=7\r\nuAdsBanner=False\r\n";
+                File.WriteAllText("Config.ini", config);
+                Program.LoadConfig();
+                using (var form = SettingsStartupTests.OpenSettings())
+                {
+                    SettingsStartupTests.Save(form);
+                }
+                Assert.Equal(config, File.ReadAllText("Config.ini"));
             }
         }
     }

@@ -3,7 +3,9 @@ using DropOff_EDI_Connect.Common;
 using DropOff_EDI_Connect.Const;
 using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Views;
+using System.Configuration;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace DropOff.Tests
@@ -34,6 +36,39 @@ namespace DropOff.Tests
                 Assert.Equal("BKK01", MasterData.sProfile.branchId);
                 Assert.Equal(backend.Url + "/poswebapi", MasterData.sApiPosWeb.urlApi);
                 Assert.NotNull(MasterData.features.FeatureSettings);
+            }
+        }
+
+        [Fact]
+        public void SafeModeOrADatabaseThatFailsOpensTheSettingsInsteadOfHome()
+        {
+            using (new BackendStandIn())
+            using (new TempWorkingDirectory())
+            {
+                File.WriteAllText("Config.ini", "[BRANCH]\r\nBranchId=BKK01\r\n[SAFEMODE]\r\nCONFIG_DB=TRUE\r\n");
+                Program.LoadConfig();
+                Assert.True(Program.StartUp());
+                Assert.True(Program.SafeMode);
+                using (var main = new frmMain())
+                {
+                    main.Show();
+                    Assert.Same(GlobalsForm.vfrmSetting, frmMain.panelMain.Controls.OfType<frmSetting>().Single());
+                }
+
+                new clsIniHelper().IniWriteValue("SAFEMODE", "CONFIG_DB", "FALSE");
+                Assert.True(Program.StartUp());
+                Assert.False(Program.SafeMode);
+                string connection = ConfigurationManager.AppSettings["DbStringCon"];
+                BackendStandIn.SetAppSetting("DbStringCon", "Data Source=.;");
+                try
+                {
+                    Assert.True(Program.StartUp());
+                    Assert.True(Program.SafeMode);
+                }
+                finally
+                {
+                    BackendStandIn.SetAppSetting("DbStringCon", connection);
+                }
             }
         }
 

@@ -8,6 +8,7 @@ using DropOff_EDI_Connect.Models.Feature;
 using DropOff_EDI_Connect.Services.EventHistory;
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -32,8 +33,10 @@ namespace DropOff_EDI_Connect
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             LoadConfig();
-            StartUp();
-            Application.Run(new frmMain());
+            if (StartUp())
+            {
+                Application.Run(new frmMain());
+            }
         }
 
         /// <summary>
@@ -103,11 +106,15 @@ namespace DropOff_EDI_Connect
         /// The mode's own start: in server mode the local database (test, schema upgrade, version
         /// check, profile), in serverless mode the version check, master data and log-in. A newer
         /// version hands over to the updater and ends the program inside the version check.
+        /// False when the branch has closed its day: the program does not open.
         /// </summary>
-        public static void StartUp()
+        public static bool StartUp()
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             string branchId = MasterData.sProfile.branchId;
+            // Fixed to en-US so the report date stays on the Gregorian calendar.
+            CultureInfo culture = new CultureInfo("en-US");
+            bool closed = false;
             if (!FeatureSettingExtensions.FeatureActive(FeatureNames.JalratroGo))
             {
                 using (clsDatabase db = new clsDatabase())
@@ -119,6 +126,10 @@ namespace DropOff_EDI_Connect
                         db.AddPayerJalratroFriends();
                         db.GetUpdateFromServer();
                         MasterData.sProfile = db.GetProfile();
+                        // A new local database has no profile row yet: the branch stays the one
+                        // saved in frmSetting.
+                        if (string.IsNullOrEmpty(MasterData.sProfile.branchId)) MasterData.sProfile.branchId = branchId;
+                        closed = db.ShopClose(DateTime.Now.ToString("yyyy-MM-dd", culture));
                     }
                 }
             }
@@ -130,10 +141,20 @@ namespace DropOff_EDI_Connect
                 {
                     MasterData.sProfile = MasterData.sProfileServerless.profile;
                 }
-                branchId.Login();
+                // As QueueBox reads it, false means the branch has closed the day.
+                closed = !branchId.GetEODAlready(DateTime.Now.ToString("yyyyMMdd", culture));
+                if (!closed) branchId.Login();
+            }
+            if (closed)
+            {
+                _logger.Error(MethodBase.GetCurrentMethod().Name + "|Branch closed " + branchId);
+                MessageBox.Show("สาขาได้ทำการปิดร้านแล้ว วันที่ " + DateTime.Now.ToString("dd/MM/yyyy", culture)
+                    + Environment.NewLine + "กรุณาทำรายการใหม่ในวันพรุ่งนี้", "ไม่สามารถเปิดโปรแกรมได้");
+                return false;
             }
             EventHistoryService.UploadEvents();
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|End");
+            return true;
         }
     }
 }

@@ -461,7 +461,9 @@ namespace DropOff_EDI_Connect
                     // txtReceivedNo and reused for the detail and SIP/SOP grids.
                     gvCon.DataSource = l_clsDatabase.searchCon(txtSearch.Text, ref ReceiveNO);
                     txtReceivedNo.Text = ReceiveNO;
-                    gvDetail.DataSource = l_clsDatabase.searchRecieve(ReceiveNO, txtSearch.Text);
+                    // searchRecieve matches both arguments against Received_No, so the label is
+                    // not passed: the detail grid lists the whole receipt.
+                    gvDetail.DataSource = l_clsDatabase.searchRecieve(ReceiveNO, "");
                     gvSIPSOP.DataSource = l_clsDatabase.searchSIPSOP(ReceiveNO, txtSearch.Text);
                 }
             }
@@ -657,7 +659,7 @@ namespace DropOff_EDI_Connect
                     gvCon.DataSource = l_clsDatabase.searchCon(txtSearch.Text, ref ReceiveNO);
                     // The detail and SIP/SOP grids take the receipt number from the box, not from
                     // the ref value of searchCon.
-                    gvDetail.DataSource = l_clsDatabase.searchRecieve(txtReceivedNo.Text, txtSearch.Text);
+                    gvDetail.DataSource = l_clsDatabase.searchRecieve(txtReceivedNo.Text, "");
                     gvSIPSOP.DataSource = l_clsDatabase.searchSIPSOP(txtReceivedNo.Text, txtSearch.Text);
                 }
             }
@@ -690,7 +692,7 @@ namespace DropOff_EDI_Connect
                                 this.dgvClear();
                                 string ReceiveNO = txtReceivedNo.Text;
                                 gvCon.DataSource = l_clsDatabase.searchCon(txtSearch.Text, ref ReceiveNO);
-                                gvDetail.DataSource = l_clsDatabase.searchRecieve(ReceiveNO, txtSearch.Text);
+                                gvDetail.DataSource = l_clsDatabase.searchRecieve(ReceiveNO, "");
                                 gvSIPSOP.DataSource = l_clsDatabase.searchSIPSOP(ReceiveNO, txtSearch.Text);
                             }
                             else

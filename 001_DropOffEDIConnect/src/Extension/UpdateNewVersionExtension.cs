@@ -41,11 +41,11 @@ namespace DropOff_EDI_Connect.Extension
                     data = new
                     {
                         branchId = branchId,
-                        assemblyVersion = Assembly.GetEntryAssembly().GetName().Version.ToString(),
+                        assemblyVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString(),
                         deviceName = Dns.GetHostName(),
                         ipAddress = Dns.GetHostByName(Dns.GetHostName()).AddressList[0].ToString(),
                         posPath = "DROPOFF",
-                        exe_path = Assembly.GetEntryAssembly().GetName().ToString(),
+                        exe_path = Assembly.GetExecutingAssembly().GetName().ToString(),
                         app_path = System.IO.Directory.GetCurrentDirectory(),
                         productName = ApplicationExtension.ProductName
                     }
