@@ -27,6 +27,8 @@ fi
 
 # The updater runs from the program's folder; both read the stand-in's addresses from their .exe.config.
 cp -u "$UPD"/DropoffAutoUpdateNew.exe* "$OUT/"
+# A new install starts from the shipped .exe.config, before the settings screen writes its connection string.
+[ -z "$FRESH" ] || cp "$ROOT/001_DropOffEDIConnect/obj/Debug/net48/DropOff_EDI_Connect.exe.config" "$OUT/"
 python3 - "$PORT" "$OUT/DropOff_EDI_Connect.exe.config" "$OUT/DropoffAutoUpdateNew.exe.config" <<'PY'
 import sys, xml.etree.ElementTree as ET
 url = "http://127.0.0.1:%s" % sys.argv[1]
