@@ -25,8 +25,11 @@ namespace DropOff.Tests
     /// The settings screen (J11-J13) and the jobs only the start sequence runs (B1-B8), each in a fresh
     /// working directory against the backend stand-in.
     /// </summary>
-    public class SettingsStartupTests
+    public class SettingsStartupTests : IDisposable
     {
+        /// <summary>The next test starts in server mode again, whatever mode this one switched to.</summary>
+        public void Dispose() => MasterData.features = new ResGetFeatureSetting();
+
         /// <summary>
         /// Answers the message boxes a step opens: a timer on the test's own thread closes every modal form
         /// and keeps its caption.

@@ -68,6 +68,7 @@ namespace DropOff.Tests
                 finally
                 {
                     BackendStandIn.SetAppSetting("DbStringCon", connection);
+                    Program.SafeMode = false;
                 }
             }
         }
