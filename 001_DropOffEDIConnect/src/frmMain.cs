@@ -37,6 +37,8 @@ namespace DropOff_EDI_Connect
             if (contactButton != null)
             {
                 contactButton.Visible = true;
+                // Hidden controls miss the anchor layout when the shell is resized.
+                contactButton.Left = contactButton.Parent.ClientSize.Width - contactButton.Width - 10;
                 contactButton.BringToFront();
             }
         }
@@ -44,6 +46,9 @@ namespace DropOff_EDI_Connect
         private void frmMain_Load(object sender, EventArgs e)
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
+            // Maximized needs a window manager to take effect; the kiosk shell fills its screen
+            // either way, so the contact button at the right edge stays on it.
+            Bounds = Screen.FromControl(this).Bounds;
             if (Program.SafeMode)
             {
                 GlobalsForm.frmSettingOpen(panelMain);

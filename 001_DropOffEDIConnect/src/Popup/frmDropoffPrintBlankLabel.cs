@@ -33,6 +33,8 @@ namespace DropOff_EDI_Connect.Popup
             EventHistoryService.SaveEvent(EventClickNames.EventDofNoLabelName);
             Common.GlobalsForm.vfrmDropOff.Close();
             Common.GlobalsForm.vfrmDropOff.Dispose();
+            // The keyboard replaces home, which would otherwise stay behind it in the panel.
+            Common.GlobalsForm.vfrmHome?.Close();
             Common.GlobalsForm.showKeyboardV2(frmMain.panelMain);
            
         }

@@ -20,6 +20,7 @@ namespace DropOff_EDI_Connect.Views
             this.btnQueue = new System.Windows.Forms.Button();
             this.btnDropOffKF = new System.Windows.Forms.Button();
             this.btnStaff = new System.Windows.Forms.Button();
+            this.btnSelfDrop = new System.Windows.Forms.Button();
             this.btnThai = new System.Windows.Forms.Button();
             this.btnEnglish = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -70,11 +71,25 @@ namespace DropOff_EDI_Connect.Views
             this.btnDropOffKF.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(109)))), ((int)(((byte)(0)))));
             this.btnDropOffKF.Location = new System.Drawing.Point(40, 410);
             this.btnDropOffKF.Name = "btnDropOffKF";
-            this.btnDropOffKF.Size = new System.Drawing.Size(880, 160);
+            this.btnDropOffKF.Size = new System.Drawing.Size(420, 160);
             this.btnDropOffKF.TabIndex = 3;
             this.btnDropOffKF.Text = "นำส่งพัสดุ Jalratro Friends";
             this.btnDropOffKF.UseVisualStyleBackColor = false;
             this.btnDropOffKF.Click += new System.EventHandler(this.btnDropOffKF_Click);
+            // 
+            // btnSelfDrop
+            // 
+            this.btnSelfDrop.BackColor = System.Drawing.Color.White;
+            this.btnSelfDrop.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSelfDrop.Font = new System.Drawing.Font("Microsoft Sans Serif", 24F, System.Drawing.FontStyle.Bold);
+            this.btnSelfDrop.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(109)))), ((int)(((byte)(0)))));
+            this.btnSelfDrop.Location = new System.Drawing.Point(500, 410);
+            this.btnSelfDrop.Name = "btnSelfDrop";
+            this.btnSelfDrop.Size = new System.Drawing.Size(420, 160);
+            this.btnSelfDrop.TabIndex = 7;
+            this.btnSelfDrop.Text = "นำฝากพัสดุที่บันทึกไว้";
+            this.btnSelfDrop.UseVisualStyleBackColor = false;
+            this.btnSelfDrop.Click += new System.EventHandler(this.btnSelfDrop_Click);
             // 
             // btnStaff
             // 
@@ -121,6 +136,7 @@ namespace DropOff_EDI_Connect.Views
             this.Controls.Add(this.btnEnglish);
             this.Controls.Add(this.btnThai);
             this.Controls.Add(this.btnStaff);
+            this.Controls.Add(this.btnSelfDrop);
             this.Controls.Add(this.btnDropOffKF);
             this.Controls.Add(this.btnQueue);
             this.Controls.Add(this.btnDropOff);
@@ -137,6 +153,7 @@ namespace DropOff_EDI_Connect.Views
         private System.Windows.Forms.Button btnQueue;
         private System.Windows.Forms.Button btnDropOffKF;
         private System.Windows.Forms.Button btnStaff;
+        private System.Windows.Forms.Button btnSelfDrop;
         private System.Windows.Forms.Button btnThai;
         private System.Windows.Forms.Button btnEnglish;
     }

@@ -35,6 +35,7 @@ namespace DropOff_EDI_Connect.Views
                 btnDropOff.Text = "Drop off a parcel";
                 btnQueue.Text = "Take a queue ticket";
                 btnDropOffKF.Text = "Jalratro Friends drop off";
+                btnSelfDrop.Text = "Drop recorded parcels";
                 btnStaff.Text = "Staff";
             }
             if (clsGlobals.L_Th)
@@ -43,6 +44,7 @@ namespace DropOff_EDI_Connect.Views
                 btnDropOff.Text = "ส่งพัสดุ";
                 btnQueue.Text = "รับบัตรคิว";
                 btnDropOffKF.Text = "นำส่งพัสดุ Jalratro Friends";
+                btnSelfDrop.Text = "นำฝากพัสดุที่บันทึกไว้";
                 btnStaff.Text = "เจ้าหน้าที่";
             }
         }
@@ -71,6 +73,14 @@ namespace DropOff_EDI_Connect.Views
             EventHistoryService.SaveEvent(EventClickNames.EventKfKioskName);
             this.Close();
             GlobalsForm.frmDropOffKFOpen(frmMain.panelMain);
+            _logger.Info(MethodBase.GetCurrentMethod().Name + "|End");
+        }
+
+        private void btnSelfDrop_Click(object sender, EventArgs e)
+        {
+            _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
+            this.Close();
+            GlobalsForm.frmDropOffOpen(frmMain.panelMain);
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|End");
         }
 

@@ -87,12 +87,15 @@ namespace DropOff_EDI_Connect.Views
         private void btnConfirm_Click(object sender, EventArgs e)
         {
             _count = 0;
-            // The idle timer is stopped before the popup opens so the countdown cannot close this
-            // form behind it.
+            // The idle timer is stopped while the popup is open so the countdown cannot close this
+            // form behind it; it runs again afterwards and brings the kiosk home.
             timer1.Stop();
             timer1.Enabled = false;
             EventHistoryService.SaveEvent(EventClickNames.EventDofCompleteName);
             GlobalsForm.showPrintPopup("D");
+
+            timer1.Enabled = true;
+            timer1.Start();
         }
 
         private void btnBack_Click(object sender, EventArgs e)
