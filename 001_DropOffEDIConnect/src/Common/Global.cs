@@ -444,6 +444,7 @@ namespace DropOff_EDI_Connect.Common
             vfrmDropOff.Size = new System.Drawing.Size(485, 620);
             vfrmDropOff.StartPosition = FormStartPosition.CenterParent;
             vfrmDropOff.ShowDialog();
+            vfrmDropOff.Dispose();
         }
         public static void frmShortcutOpen()
         {

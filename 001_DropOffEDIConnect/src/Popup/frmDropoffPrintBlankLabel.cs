@@ -21,9 +21,9 @@ namespace DropOff_EDI_Connect.Popup
         {
             _count = 0;
             EventHistoryService.SaveEvent(EventClickNames.EventDofHaveLabelName);
-            // Both answers close and dispose the drop-off form before the next screen opens.
+            // Both answers close the drop-off form before the next screen opens; frmDropOffOpen
+            // disposes it once its modal loop has ended (disposed inside the loop, Mono's loop never ends).
             Common.GlobalsForm.vfrmDropOff.Close();
-            Common.GlobalsForm.vfrmDropOff.Dispose();
             Common.GlobalsForm.showPrintPopup("D");
         }
 
@@ -32,7 +32,6 @@ namespace DropOff_EDI_Connect.Popup
             _count = 0;
             EventHistoryService.SaveEvent(EventClickNames.EventDofNoLabelName);
             Common.GlobalsForm.vfrmDropOff.Close();
-            Common.GlobalsForm.vfrmDropOff.Dispose();
             // The keyboard replaces home, which would otherwise stay behind it in the panel.
             Common.GlobalsForm.vfrmHome?.Close();
             Common.GlobalsForm.showKeyboardV2(frmMain.panelMain);
