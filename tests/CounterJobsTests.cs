@@ -55,6 +55,7 @@ namespace DropOff.Tests
         public void Dispose()
         {
             _answer.Stop();
+            if (frmMain.panelMain != null) Screens.CloseAll(frmMain.panelMain);
             _host.Dispose();
             MasterData.features = new ResGetFeatureSetting();
             ReportDocument.Printing -= _onPrint;

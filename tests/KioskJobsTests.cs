@@ -61,6 +61,7 @@ namespace DropOff.Tests
             public void Dispose()
             {
                 ReportDocument.Printing -= _onPrint;
+                Screens.CloseAll(frmMain.panelMain);
                 Main.Dispose();
                 MasterData.features = new ResGetFeatureSetting();
                 frmMain.IsOpenPopup = false;

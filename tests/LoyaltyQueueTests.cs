@@ -85,6 +85,7 @@ namespace DropOff.Tests
                 {
                     new OpenForm().OpenActiveForm();
                     Assert.IsType(s.screen, Assert.Single(frmMain.panelMain.Controls));
+                    Screens.CloseAll(frmMain.panelMain);
                 }
             }
             clsGlobals.uJalratroClub = false;

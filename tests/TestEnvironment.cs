@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 // The program reads and writes Config.ini and its database relative to the working directory,
@@ -26,6 +28,18 @@ namespace DropOff.Tests
         {
             Directory.SetCurrentDirectory(_previous);
             try { Directory.Delete(Path, true); } catch (IOException) { }
+        }
+    }
+
+    public static class Screens
+    {
+        /// <summary>
+        /// Closes the screens embedded in host: closing stops the queue screens' advert timers,
+        /// which disposing alone leaves running into the next test.
+        /// </summary>
+        public static void CloseAll(Control host)
+        {
+            foreach (Form screen in host.Controls.OfType<Form>().ToList()) screen.Close();
         }
     }
 }
