@@ -162,11 +162,18 @@ namespace Backend
             return s;
         }
 
+        /// <summary>The branch's next receipt number that no receipt holds yet, server-mode receipts sent in included.</summary>
         public string NextReceivedNo(string branchId)
         {
-            int n = ((int?)Obj("counters")[branchId] ?? 0) + 1;
-            Obj("counters")[branchId] = n;
-            return "D" + branchId + n.ToString("D8");
+            string no;
+            do
+            {
+                int n = ((int?)Obj("counters")[branchId] ?? 0) + 1;
+                Obj("counters")[branchId] = n;
+                no = "D" + branchId + n.ToString("D8");
+            }
+            while (Receipt(no) != null);
+            return no;
         }
 
         /// <summary>Links the consignments to a receipt (new or existing) and marks them received at the branch.</summary>
