@@ -1,9 +1,11 @@
+using DropOff_EDI_Connect.Common;
 using DropOff_EDI_Connect.Const;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models;
 using System;
 using System.Net.Http;
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace DropOff_EDI_Connect.Extension
 {
@@ -51,6 +53,27 @@ namespace DropOff_EDI_Connect.Extension
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
                 return false;
             }
+        }
+
+        /// <summary>
+        /// The club-member entry screens' look-up: a member goes on to frmLoyaltyValidate, anyone
+        /// else to frmQueseNotJalratroClub, and entry closes. False, with the connection message
+        /// shown and entry left open, when the service gave no answer.
+        /// </summary>
+        public static bool OpenMember(this Form entry, string mobileNo, string qrCode)
+        {
+            if (!CustomerDetails(mobileNo, qrCode))
+            {
+                MessageForm.vMessageOK("ไม่สามารถเชื่อมต่อ Server", "กรุณาติดต่อเจ้าหน้าที่ Shop", "ตรวจสอบ Network", "Jalratro Club", "Yes");
+                return false;
+            }
+            entry.Close();
+            entry.Dispose();
+            if (MasterData.oLoyaltyCustomer.isLoyalty)
+                GlobalsForm.frmLoyaltyCheckOpen(frmMain.panelMain);
+            else
+                GlobalsForm.frmNotJalratroClubOpen(frmMain.panelMain);
+            return true;
         }
     }
 }

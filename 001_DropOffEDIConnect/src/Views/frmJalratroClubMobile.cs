@@ -2,7 +2,6 @@ using DropOff_EDI_Connect.Common;
 using DropOff_EDI_Connect.ErrorEnum;
 using DropOff_EDI_Connect.Extension;
 using DropOff_EDI_Connect.Log;
-using DropOff_EDI_Connect.Models;
 using System;
 using System.Linq;
 using System.Reflection;
@@ -79,17 +78,7 @@ namespace DropOff_EDI_Connect.Views
                 MessageForm.vMessageOKSmallFonts(MobileEnum.First.Name, MobileEnum.Second.Name, MobileEnum.Third.Name);
                 return;
             }
-            if (!LoyaltyExtension.CustomerDetails(txtMobile.Text, ""))
-            {
-                MessageForm.vMessageOK("ไม่สามารถเชื่อมต่อ Server", "กรุณาติดต่อเจ้าหน้าที่ Shop", "ตรวจสอบ Network", "Jalratro Club", "Yes");
-                return;
-            }
-            this.Close();
-            this.Dispose();
-            if (MasterData.oLoyaltyCustomer.isLoyalty)
-                GlobalsForm.frmLoyaltyCheckOpen(frmMain.panelMain);
-            else
-                GlobalsForm.frmNotJalratroClubOpen(frmMain.panelMain);
+            this.OpenMember(txtMobile.Text, "");
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
         }
 

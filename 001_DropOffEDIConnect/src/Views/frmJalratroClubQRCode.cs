@@ -1,7 +1,6 @@
 using DropOff_EDI_Connect.Common;
 using DropOff_EDI_Connect.Extension;
 using DropOff_EDI_Connect.Log;
-using DropOff_EDI_Connect.Models;
 using System;
 using System.Reflection;
 using System.Windows.Forms;
@@ -39,18 +38,11 @@ namespace DropOff_EDI_Connect.Views
                 return;
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
             e.Handled = true;
-            if (!LoyaltyExtension.CustomerDetails("", txtQRCode.Text.Trim()))
+            if (!this.OpenMember("", txtQRCode.Text.Trim()))
             {
                 txtQRCode.Clear();
-                MessageForm.vMessageOK("ไม่สามารถเชื่อมต่อ Server", "กรุณาติดต่อเจ้าหน้าที่ Shop", "ตรวจสอบ Network", "Jalratro Club", "Yes");
                 return;
             }
-            this.Close();
-            this.Dispose();
-            if (MasterData.oLoyaltyCustomer.isLoyalty)
-                GlobalsForm.frmLoyaltyCheckOpen(frmMain.panelMain);
-            else
-                GlobalsForm.frmNotJalratroClubOpen(frmMain.panelMain);
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
         }
 
