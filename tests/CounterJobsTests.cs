@@ -35,9 +35,7 @@ namespace DropOff.Tests
 
         public CounterJobsTests()
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            Directory.CreateDirectory("Report");
-            foreach (var file in Directory.GetFiles(Path.Combine(bin, "Report"))) File.Copy(file, Path.Combine("Report", Path.GetFileName(file)));
+            TempWorkingDirectory.CopyReports();
             File.WriteAllText("Config.ini", "[PRINTER]\r\nReceipt=Receipt\r\nBarcode=Label\r\n[BRANCH]\r\nBranchId=BKK01\r\n");
             _onPrint = r => _printed.Add(r.DataSource.Copy());
             ReportDocument.Printing += _onPrint;

@@ -55,15 +55,12 @@ namespace DropOff.Tests
         /// <summary>Starts the program's way (Config.ini, LoadConfig, StartUp) and opens the Friends screen.</summary>
         private void Start(bool serverless)
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            Directory.CreateDirectory("Report");
-            foreach (var rpt in Directory.GetFiles(Path.Combine(bin, "Report")))
-                File.Copy(rpt, Path.Combine("Report", Path.GetFileName(rpt)));
+            TempWorkingDirectory.CopyReports();
             File.WriteAllText("Config.ini", "[PRINTER]\r\nReceipt=Receipt\r\nBarcode=Label\r\n[BRANCH]\r\nBranchId=BKK01\r\n");
             if (serverless)
                 _backend.Server.Store.Obj("features")["BKK01"].First(f => (string)f["name"] == "jalratro_go")["active"] = true;
             else
-                Assert.True(new DBHelper().Execute(File.ReadAllText(Path.Combine(bin, "seed.sql"))));
+                Assert.True(new DBHelper().Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql"))));
             Program.LoadConfig();
             Program.StartUp();
             _form = new frmDropOffKF();

@@ -37,8 +37,7 @@ namespace DropOff.Tests
             public Kiosk(bool serverless, string useForm = "")
             {
                 string app = AppDomain.CurrentDomain.BaseDirectory;
-                Directory.CreateDirectory("Report");
-                foreach (string report in Directory.GetFiles(Path.Combine(app, "Report"))) File.Copy(report, Path.Combine("Report", Path.GetFileName(report)));
+                TempWorkingDirectory.CopyReports();
                 File.WriteAllText("Config.ini", "[PRINTER]\r\nReceipt=Receipt\r\nBarcode=Label\r\n[BRANCH]\r\nBranchId=BKK01\r\n[BTS3HR]\r\nUser="
                     + (serverless ? "U001" : "DROPOFF") + "\r\n[UseFORM]\r\n" + useForm);
                 if (serverless) Backend.Server.Store.Obj("features")["BKK01"] = new JArray(new JObject { ["name"] = FeatureNames.JalratroGo, ["active"] = true });

@@ -24,6 +24,17 @@ namespace DropOff.Tests
             Directory.SetCurrentDirectory(Path);
         }
 
+        /// <summary>
+        /// The report files beside the program, which the printing code loads from the working
+        /// directory's Report folder.
+        /// </summary>
+        public static void CopyReports()
+        {
+            Directory.CreateDirectory("Report");
+            foreach (string report in Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report")))
+                File.Copy(report, System.IO.Path.Combine("Report", System.IO.Path.GetFileName(report)));
+        }
+
         public void Dispose()
         {
             Directory.SetCurrentDirectory(_previous);
