@@ -197,6 +197,7 @@ namespace DropOff.Tests
             Assert.Equal(first, Scalar("select received_ref from tb_ReceivedDropOffHead where Received_No = 'DBKK0100000003'"));
             Assert.Equal("2", Scalar("select count(*) from tb_ReceivedDropOffDetail where Received_No = '" + first + "' and canceled = 1"));
             Assert.Equal(2, ((JObject)_backend.Server.Store.Receipt(first)["canceled"]).Count);
+            Assert.All(((JObject)_backend.Server.Store.Receipt(first)["canceled"]).Values(), v => Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd HH"), (string)v));
             Assert.Equal(new[] { first, first }, Receipts);
             Assert.Equal("0", Scalar("select count(*) from tb_ReceivedDropOffDetail where Received_No = '" + second + "' and canceled = 1"));
 

@@ -79,6 +79,9 @@ namespace DropOff.Tests
             foreach (char c in text) Click(keyboard, (char.IsDigit(c) ? "btnNum_" : "btnChar_") + c);
         }
 
+        private static Timer IdleTimer(Form keyboard) =>
+            (Timer)typeof(frmKeyboardV2).GetField("timer1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(keyboard);
+
         /// <summary>What a scanner does: the text, then Enter.</summary>
         private static void Scan(Form keyboard, string text)
         {
@@ -144,6 +147,7 @@ namespace DropOff.Tests
 
                 Scan(keyboard, "BKK0000000101 1");
                 Assert.StartsWith("พบข้อมูล Scan QR มี Format ไม่ถูกต้อง", Text(keyboard, "conErrorLabel"));
+                Assert.True(IdleTimer(keyboard).Enabled);
                 Scan(keyboard, "BKK0000000101 1 1 R01 X Y");
                 Assert.StartsWith("พบข้อมูล Scan QR มี Format ไม่ถูกต้อง", Text(keyboard, "conErrorLabel"));
 
@@ -151,6 +155,7 @@ namespace DropOff.Tests
                 Answer<frmDropOffErrorQRCode>(d => { told = true; Click(d, "btnOK"); });
                 Scan(keyboard, "KC:KC0001");
                 Assert.True(told);
+                Assert.True(IdleTimer(keyboard).Enabled);
                 Assert.Empty(kiosk.Printed);
 
                 Scan(keyboard, "BKK0000000101 1 1 R01");
@@ -194,12 +199,13 @@ namespace DropOff.Tests
         {
             using (var kiosk = new Kiosk(true))
             {
-                foreach (string type in new[] { "D", "D", "A" }) type.GetQueueBox();
+                foreach (string type in new[] { "D", "D", "A", "E", "E" }) type.GetQueueBox();
 
                 JObject queues = kiosk.Backend.Server.Store.Obj("queues");
                 string day = DateTime.Now.ToString("yyyyMMdd");
                 Assert.Equal(2, (int)queues["BKK01|dropoff|" + day]);
                 Assert.Equal(1, (int)queues["BKK01|prioritylane|" + day]);
+                Assert.Equal(2, (int)queues["BKK01|easyship|" + day]);
             }
         }
 

@@ -204,6 +204,10 @@ namespace DropOff.Tests
                     Assert.Equal(2, Field<DataGridView>(form, "gvDetail").Rows.Count);
                     Assert.Equal(1, Field<DataGridView>(form, "gvSIPSOP").Rows.Count);
 
+                    Field<TextBox>(form, "txtSearch").Text = "KEX9999";
+                    Call(form, "btnSearch_Click", form, EventArgs.Empty);
+                    Assert.Equal(0, Field<DataGridView>(form, "gvDetail").Rows.Count);
+
                     Field<TextBox>(form, "txtSearch").Text = "";
                     Call(form, "btnSearchDetail_Click", form, EventArgs.Empty);
                     Assert.Equal(new[] { "KEX0001", "KEX0002" }, Field<DataGridView>(form, "gvDetail").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));

@@ -643,10 +643,9 @@ namespace DropOff_EDI_Connect
                     vDropoffShipmentHead.PostalCode = sProfile.postalCode;
                     vDropoffShipmentHead.TaxID = sProfile.taxID;
                     vDropoffShipmentHead.Telephone = sProfile.telephone;
-                    // hh is the 12-hour clock with no AM/PM marker, so 14:05:09.37 is written as
-                    // "02:05:09:37". The tracking and status times below use the same hour pattern
-                    // without the fraction.
-                    vDropoffShipmentHead.Received_Date = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss:ff");
+                    // 14:05:09.37 is written as "14:05:09:37". The tracking and status times below
+                    // use the same hour pattern without the fraction.
+                    vDropoffShipmentHead.Received_Date = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:ff");
 
                     vDropoffShipmentHead.TotalBoxes = dgvConsignment.CheckTotalBoxes();
                     vDropoffShipmentHead.TotalShipment = dgvConsignment.CheckTotalShipment();
@@ -713,9 +712,9 @@ namespace DropOff_EDI_Connect
                             model.Add(new CancelShipmentDropDetail() 
                             {
                                 DC = "SHOP-" + vDropoffShipmentHead.BranchID,
-                                Tracking_DateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"),
+                                Tracking_DateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                                 ConsignmentNo = consignment_no,
-                                StatusDate = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"),
+                                StatusDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                                 Status = "DROPC"
                             });
 

@@ -567,9 +567,8 @@ namespace DropOff_EDI_Connect
                     ds.PostalCode = sProfile.postalCode;
                     ds.TaxID = sProfile.taxID;
                     ds.Telephone = sProfile.telephone;
-                    // "hh" is the 12-hour clock with no AM/PM marker, and "ff" gives hundredths
-                    // after a colon. For example, 14:05:09.37 is written 02:05:09:37.
-                    ds.Received_Date = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss:ff");
+                    // "ff" gives hundredths after a colon. For example, 14:05:09.37 is written 14:05:09:37.
+                    ds.Received_Date = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:ff");
                     ds.TotalBoxes = dgvDetailConfirm.CheckTotalBoxes();
                     ds.TotalShipment = dgvDetailConfirm.CheckTotalShipment();
                     ds.UserID = "DROPOFF";

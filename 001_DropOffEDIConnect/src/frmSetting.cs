@@ -462,8 +462,9 @@ namespace DropOff_EDI_Connect
                     gvCon.DataSource = l_clsDatabase.searchCon(txtSearch.Text, ref ReceiveNO);
                     txtReceivedNo.Text = ReceiveNO;
                     // searchRecieve matches both arguments against Received_No, so the label is
-                    // not passed: the detail grid lists the whole receipt.
-                    gvDetail.DataSource = l_clsDatabase.searchRecieve(ReceiveNO, "");
+                    // not passed: the detail grid lists the whole receipt, or nothing when no
+                    // receipt was found (an empty filter would list every receipt).
+                    gvDetail.DataSource = ReceiveNO == "" ? null : l_clsDatabase.searchRecieve(ReceiveNO, "");
                     gvSIPSOP.DataSource = l_clsDatabase.searchSIPSOP(ReceiveNO, txtSearch.Text);
                 }
             }

@@ -139,6 +139,7 @@ namespace DropOff_EDI_Connect.Views
                     {
                         conErrorLabel.Text = "พบข้อมูล Scan QR มี Format ไม่ถูกต้อง :[ " + txtConsignment.Text + " ]";
                         conErrorLabel.Visible = true;
+                        timer1.Start();
                         return;
                     }
                     //Drop off
@@ -150,6 +151,7 @@ namespace DropOff_EDI_Connect.Views
                             txtConsignment.Clear();
                             txtConsignment.Focus();
                         }
+                        timer1.Start();
                         return;
                     }
                     riderPhone = tokens[0];

@@ -375,8 +375,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
 
             QueueIncreaseResponse oQueueIncreased = new QueueIncreaseResponse();
 
-            // ToUpper accepts lowercase lane letters. Only A to D are mapped to a service queue
-            // type.
+            // ToUpper accepts lowercase lane letters. A to E are mapped to a service queue type.
             switch (QueueTypes.ToUpper())
             {
                 case "A":
@@ -390,6 +389,9 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     break;
                 case "D":
                     oQueueIncreased = DropOff_EDI_Connect.Bussiness.Queue.QueueService.IncreaseQueue((EnumCommon.Base.QueueType.Dropoff), sFullname, sMemberTier, sMobileNumber);
+                    break;
+                case "E":
+                    oQueueIncreased = DropOff_EDI_Connect.Bussiness.Queue.QueueService.IncreaseQueue((EnumCommon.Base.QueueType.Easyship), sFullname, sMemberTier, sMobileNumber);
                     break;
             }
             // The ticket number is the lane letter plus the running id padded to three digits. For
