@@ -1,6 +1,7 @@
 using DropoffAutoUpdate;
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -16,13 +17,14 @@ namespace DropOff.Tests
             (T)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         [Fact]
-        public void UpdaterShowsServedVersionThenDownloadsAndExtractsSetup()
+        public void UpdaterShowsServedVersionThenDownloadsExtractsAndStartsSetup()
         {
             string dir = Path.GetDirectoryName(typeof(frmMain).Assembly.Location);
-            string setup = Path.Combine(dir, "setup.exe");
+            string setup = Path.Combine(dir, "setup.exe"), log = Path.Combine(dir, "setup.log");
             try
             {
                 File.Delete(setup);
+                File.Delete(log);
                 using (var backend = new BackendStandIn())
                 using (var form = new frmMain())
                 {
@@ -36,12 +38,22 @@ namespace DropOff.Tests
                     Assert.Equal(backend.Url + "/files/dropoff_setup.zip", link);
                     Assert.True((bool)Call(form, "DownloadFile", link, dir));
                     Assert.True((bool)Call(form, "ExtractFile", dir, dir));
-                    Assert.Contains("1.0.0", File.ReadAllText(setup));
+
+                    // The last step: OK on its message starts the installer (the stand-in writes setup.log).
+                    form.sleep = 0;
+                    Field<Timer>(form, "timer1").Tag = "2";
+                    var ok = new Timer { Interval = 50 };
+                    ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(d => d.Modal).ToList()) f.DialogResult = DialogResult.OK; };
+                    ok.Start();
+                    Call(form, "Timer1_Tick", form, EventArgs.Empty);
+                    ok.Dispose();
+                    for (int i = 0; i < 100 && !File.Exists(log); i++) System.Threading.Thread.Sleep(100);
+                    Assert.Contains("installer stand-in ran for DropOff version 1.0.0", File.ReadAllText(log));
                 }
             }
             finally
             {
-                foreach (var file in new[] { setup, Path.Combine(dir, "dropoff_setup.zip"), dir + "\\dropoff_setup.zip" })
+                foreach (var file in new[] { setup, log, Path.Combine(dir, "dropoff_setup.zip"), dir + "\\dropoff_setup.zip" })
                     File.Delete(file);
             }
         }

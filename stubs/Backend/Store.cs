@@ -231,9 +231,13 @@ namespace Backend
         {
             using (var ms = new MemoryStream())
             {
+                // The installer stand-in (stubs/Setup), with the offered version after its own bytes.
                 using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
-                using (var w = new StreamWriter(zip.CreateEntry("setup.exe").Open()))
-                    w.Write("Placeholder installer for DropOff version " + Str(Seed["version"], "dropoff_version") + " (served by the stand-in backend).");
+                using (var w = new BinaryWriter(zip.CreateEntry("setup.exe").Open()))
+                {
+                    w.Write(File.ReadAllBytes(typeof(Setup.Program).Assembly.Location));
+                    w.Write(Encoding.UTF8.GetBytes(Setup.Program.VersionMark + Str(Seed["version"], "dropoff_version")));
+                }
                 return ms.ToArray();
             }
         }
