@@ -47,6 +47,7 @@ namespace DropOff.Tests
                     ok.Start();
                     Call(form, "Timer1_Tick", form, EventArgs.Empty);
                     ok.Dispose();
+                    Application.DoEvents(); // takes the quit message that the updater's Application.Exit posts
                     for (int i = 0; i < 100 && !File.Exists(log); i++) System.Threading.Thread.Sleep(100);
                     Assert.Contains("installer stand-in ran for DropOff version 1.0.0", File.ReadAllText(log));
                 }
