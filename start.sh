@@ -12,7 +12,7 @@ PORT=${PORT:-18080}
 OUT=$ROOT/001_DropOffEDIConnect/bin/Debug/net48
 UPD=$ROOT/002_DropoffAutoUpdate/bin/Debug/net48
 BACKEND=$ROOT/stubs/Backend/bin/Debug/net48
-for p in curl mono-devel xvfb xauth cups cups-client printer-driver-cups-pdf libmono-sqlite4.0-cil sqlite3 fonts-thai-tlwg fonts-crosextra-carlito; do
+for p in curl mono-devel xvfb xauth cups cups-client printer-driver-cups-pdf libmono-sqlite4.0-cil sqlite3 fonts-thai-tlwg fonts-crosextra-carlito fonts-noto-ui-core; do
     dpkg -s "$p" >/dev/null 2>&1 || MISSING="$MISSING $p"
 done
 [ -z "$MISSING" ] || { apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq --no-install-recommends $MISSING; }
@@ -54,10 +54,12 @@ cd "$OUT"
 if [ -n "$FRESH" ]; then
     rm -f Config.ini WinPos.db
 elif [ ! -f Config.ini ]; then
-    printf '[PRINTER]\r\nReceipt=Receipt\r\nBarcode=Label\r\n[BRANCH]\r\nBranchId=BKK01\r\n[SYSTEM]\r\nLANGUAGE=TH\r\n[UseFORM]\r\nuReprint=True\r\nuFastlane=True\r\nuEasyShip=True\r\nuDropoff=True\r\n[UseAds]\r\nuAdsTimer=5\r\n' > Config.ini
+    printf '[PRINTER]\r\nReceipt=Receipt\r\nBarcode=Label\r\n[BRANCH]\r\nBranchId=BKK01\r\n[BTS3HR]\r\nUser=U001\r\n[SYSTEM]\r\nLANGUAGE=TH\r\n[UseFORM]\r\nuReprint=True\r\nuFastlane=True\r\nuEasyShip=True\r\nuDropoff=True\r\n[UseAds]\r\nuAdsTimer=5\r\n' > Config.ini
 fi
 [ -n "$FRESH" ] || [ -f WinPos.db ] || cat Database/*.sql seed.sql | sqlite3 WinPos.db
 export MONO_IOMAP=all
+# Thai text falls back to a compact font, so captions fit their controls (see the file).
+export FONTCONFIG_FILE=$ROOT/scripts/fonts.conf
 if [ -n "$DISPLAY" ]; then
     exec mono DropOff_EDI_Connect.exe
 else

@@ -3,7 +3,7 @@
 INSERT INTO tb_Profile (BranchID, BranchName, ContactPerson, HomeAddress, Road, District, Amphur, Province, PostalCode, Telephone, Mobile1, CompanyName, TaxID, cutoff_time, Sender_PostalCode, Sender_Province, operating_datetime, is_shopeelabel_enable)
 VALUES ('BKK01', 'สาขาสีลม', 'สมชาย ใจดี', '99/1 อาคารสีลม', 'ถนนสีลม', 'สีลม', 'บางรัก', 'กรุงเทพมหานคร', '10500', '02-000-0001', '0810000001', 'บริษัท ดรอปออฟ จำกัด', '0105500000001', '17:00', '10500', 'กรุงเทพมหานคร', 'เปิดทุกวัน 08:00-20:00', 0);
 
-INSERT INTO tb_User (UserID, UserName, PWD, Status, LastLogin) VALUES ('DROPOFF', 'DROPOFF', 'dropoff', 1, '2024-01-01 08:00:00');
+INSERT INTO tb_User (UserID, UserName, PWD, Status, LastLogin) VALUES ('DROPOFF', 'DROPOFF', 'dropoff', 1, '2024-01-01 08:00:00'), ('U001', 'Counter 1', '', 1, '2024-01-01 08:00:00');
 
 INSERT INTO tb_Devices (cutoff_time) VALUES ('2024-01-01 17:00:00');
 
@@ -24,3 +24,14 @@ INSERT INTO tb_PostalCode (PostalCodeID, PostalCode, District, route_code, lineh
 INSERT INTO tb_Service (Service_Code, transit_day) VALUES ('ND', 1), ('2D', 2), ('3D', 3);
 
 INSERT INTO tb_Branch_Open (Branch_Id, Is_Open_Mon, Is_Open_Tue, Is_Open_Wed, Is_Open_Thu, Is_Open_Fri, Is_Open_Sat, Is_Open_Sun) VALUES ('BKK01', 1, 1, 1, 1, 1, 1, 0);
+
+-- Parcels recorded for the branch user U001 by the program that records them (status 1: waiting for the
+-- self drop-off screen), with the shipments they belong to.
+INSERT INTO tb_shipment_drop_off (consignment_no, cust_id, payerid, payer_name, sender_name, sender_address, sender_province, sender_zipcode, sender_mobile1, recipient_name, recipient_address, recipient_subdistrict, recipient_district, recipient_province, recipient_zipcode, recipient_mobile1, service_code, tot_pkg, qty, ref_no, merchant_id, created_date, created_by, is_bsd, is_save) VALUES
+('BKK0000000105', 'LAZADA', 'LAZADA', 'LAZADA', 'บริษัท ตัวอย่าง จำกัด', '99 ถนนพระราม 4', 'กรุงเทพมหานคร', '10110', '0811111111', 'มาลี ศรีสุข', '3 ถนนสุขุมวิท', 'บางปลาสร้อย', 'เมืองชลบุรี', 'ชลบุรี', '20000', '0821000105', 'ND', 1, 1, 'LZ-7790', '', '2024-01-01 09:00:00', 'U001', 0, 1),
+('BKK0000000107', 'GENERAL', 'GENERAL', 'ลูกค้าทั่วไป', 'บริษัท ตัวอย่าง จำกัด', '99 ถนนพระราม 4', 'กรุงเทพมหานคร', '10110', '0811111111', 'วิภา แสงทอง', '12 ถนนสีลม', 'สีลม', 'เขตบางรัก', 'กรุงเทพมหานคร', '10500', '0821000107', 'ND', 2, 2, '', '', '2024-01-01 09:00:00', 'U001', 0, 1);
+
+INSERT INTO tb_tmp_shipment_dropoff (consignment_no, package_no, package_type, dim_weight, dim_length, dim_breadth, dim_height, user_id, shipment_status) VALUES
+('BKK0000000105', 1, 'S', 0.9, 20, 15, 10, 'U001', 1),
+('BKK0000000107', 1, 'M', 2.0, 40, 30, 20, 'U001', 1),
+('BKK0000000107', 2, 'S', 1.0, 20, 15, 10, 'U001', 1);
