@@ -1,7 +1,6 @@
 using DropoffAutoUpdate;
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -42,11 +41,7 @@ namespace DropOff.Tests
                     // The last step: OK on its message starts the installer (the stand-in writes setup.log).
                     form.sleep = 0;
                     Field<Timer>(form, "timer1").Tag = "2";
-                    var ok = new Timer { Interval = 50 };
-                    ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(d => d.Modal).ToList()) f.DialogResult = DialogResult.OK; };
-                    ok.Start();
-                    Call(form, "Timer1_Tick", form, EventArgs.Empty);
-                    ok.Dispose();
+                    using (new SettingsStartupTests.Dialogs(DialogResult.OK)) Call(form, "Timer1_Tick", form, EventArgs.Empty);
                     Application.DoEvents(); // takes the quit message that the updater's Application.Exit posts
                     for (int i = 0; i < 100 && !File.Exists(log); i++) System.Threading.Thread.Sleep(100);
                     Assert.Contains("installer stand-in ran for DropOff version 1.0.0", File.ReadAllText(log));

@@ -31,7 +31,7 @@ namespace DropOff.Tests
         public void Dispose() => MasterData.features = new ResGetFeatureSetting();
 
         /// <summary>
-        /// Answers the message boxes a step opens: a timer on the test's own thread closes every modal form
+        /// Answers the message boxes a step opens: a timer on the test's own thread closes (or answers) every modal form
         /// and keeps its caption.
         /// </summary>
         public sealed class Dialogs : IDisposable
@@ -39,14 +39,15 @@ namespace DropOff.Tests
             public readonly List<string> Captions = new List<string>();
             private readonly Timer _timer = new Timer { Interval = 50 };
 
-            public Dialogs()
+            /// <param name="answer">None closes each dialog; any other result is set as its answer.</param>
+            public Dialogs(DialogResult answer = DialogResult.None)
             {
                 _timer.Tick += (s, e) =>
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
                         Captions.Add(form.Text);
-                        form.Close();
+                        if (answer == DialogResult.None) form.Close(); else form.DialogResult = answer;
                     }
                 };
                 _timer.Start();
