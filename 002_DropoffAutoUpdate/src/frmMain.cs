@@ -36,7 +36,7 @@ namespace DropoffAutoUpdate
             try
             {
                 string endpoint = System.Configuration.ConfigurationManager.AppSettings["getLinkDropoff"] ?? "https://pos.courier.example/poswebapi/pos/getLinkDropoff";
-                string body = @"{""req"": {""info"": {""branch_id"": ""TEST""}}}""'";
+                string body = @"{""req"": {""info"": {""branch_id"": ""TEST""}}}";
 
                 APIHelper api = new APIHelper();
                 string résultat = api.WebApiHelper(endpoint, body, "POST");
@@ -44,8 +44,9 @@ namespace DropoffAutoUpdate
                 return résultat;
 
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                AppendText("Error: " + ex.Message);
                 return string.Empty;
             }
             
@@ -72,9 +73,10 @@ namespace DropoffAutoUpdate
 
                 AppendText("กำลังดาวน์โหลดไฟล์ -> " + localFilePath);
 
-                WebClient client = new WebClient();
-                client.DownloadFile(remoteFilePath, localFilePath);
-                client.Dispose();
+                using (WebClient client = new WebClient())
+                {
+                    client.DownloadFile(remoteFilePath, localFilePath);
+                }
 
 
                 AppendText("ดาวน์โหลดสำเร็จ");
