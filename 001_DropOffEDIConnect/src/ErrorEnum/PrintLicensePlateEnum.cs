@@ -13,7 +13,7 @@ namespace DropOff_EDI_Connect.ErrorEnum
         /// assembly.
         /// </summary>
         private PrintLicensePlateEnum(int value, string name) : base(value, name) { }
-        public static readonly PrintLicensePlateEnum Head = new PrintLicensePlateEnum(1, "ไม่สามารถปริ้นได้");
+        public static readonly PrintLicensePlateEnum Head = new PrintLicensePlateEnum(0, "ไม่สามารถปริ้นได้");
         public static readonly PrintLicensePlateEnum First = new PrintLicensePlateEnum(1, "ไม่สามารถดึงข้อมูลปริ้น");
         public static readonly PrintLicensePlateEnum Second = new PrintLicensePlateEnum(2, "LicensePlate");
         public static readonly PrintLicensePlateEnum Third = new PrintLicensePlateEnum(3, "กรุณาติดต่อเจ้าหน้าที่");

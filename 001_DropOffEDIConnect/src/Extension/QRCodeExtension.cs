@@ -49,6 +49,7 @@ namespace DropOff_EDI_Connect.Extension
                 MemoryStream memoryStream = new MemoryStream();
                 image.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                 byte[] stream = memoryStream.ToArray();
+                image.Dispose();
 
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|Generate Qr code complete");
                 return stream;
@@ -86,6 +87,7 @@ namespace DropOff_EDI_Connect.Extension
                 MemoryStream memoryStream = new MemoryStream();
                 image.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                 byte[] stream = memoryStream.ToArray();
+                image.Dispose();
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|Generate Qr code ConsignmentNo Complete");
                 return stream;
             }
@@ -120,6 +122,7 @@ namespace DropOff_EDI_Connect.Extension
                 MemoryStream memoryStream = new MemoryStream();
                 image.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                 byte[] stream = memoryStream.ToArray();
+                image.Dispose();
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|Generate Qr code batch complete");
                 return stream;
             }
@@ -208,6 +211,8 @@ namespace DropOff_EDI_Connect.Extension
                 fs.Close();
 
                 fs.Close();
+                picbox1.Image.Dispose();
+                picbox1.Dispose();
 
                 _logger.Info(string.Format("{0}|Save image barcode before print {1}, Length {2}", MethodBase.GetCurrentMethod().Name, strBarcode, strBarcode.Length));
 
