@@ -1,6 +1,7 @@
 using CrystalDecisions.CrystalReports.Engine;
 using DropOff_EDI_Connect.Extension.Printer;
 using DropOff_EDI_Connect.Models;
+using DropOff_EDI_Connect.Models.Dropoff;
 using DropOff_EDI_Connect.Models.Print;
 using DropOff_EDI_Connect.Models.Serverless;
 using System;
@@ -97,6 +98,28 @@ namespace DropOff.Tests
             Assert.Equal("0.00", _printed[0].Item1["cash"]);
             Assert.Equal("สำเนาใบนำฝาก (Drop off)", _printed[1].Item2.Tables["dt_Head"].Rows[0]["drop_head"]);
             Assert.True(File.Exists(Path.Combine("Export", "R0001.pdf")));
+        }
+
+        [Fact]
+        public void PrintLicensePlate_FirstOfTwoLabelsFails_ReturnsFalseWithItsMessage()
+        {
+            int labels = 0;
+            Action<ReportDocument> jam = r => { if (labels++ == 0) throw new Exception("Invalid printer specified. Label"); };
+            ReportDocument.Printing += jam;
+            string m1 = "", m2 = "", m3 = "";
+            try
+            {
+                var shipment = new ShipmentInfoDetail { consignmentNo = "X1234", totalPackage = 2, serviceCode = "SD", routeCode = "R01" };
+                Assert.False(shipment.PrintLicensePlate(ref m1, ref m2, ref m3));
+            }
+            finally
+            {
+                ReportDocument.Printing -= jam;
+            }
+
+            Assert.Equal(2, labels);
+            Assert.Equal("X1234", m2);
+            Assert.Equal("กรุณาตรวจสอบ Printer", m3);
         }
 
         [Fact]

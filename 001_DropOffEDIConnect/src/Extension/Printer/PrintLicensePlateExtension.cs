@@ -81,10 +81,10 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 // default(DateTime) stands for "no estimate". PrintLP checks for this value and
                 // sends an empty date parameter.
                 vLP.estDelDate = shipmentInfo?.estDelDate ?? new DateTime();
-                if (vLP.PrintLP(ref printResultMsg1, ref printResultMsg2, ref printResultMsg3))
+                if (vLP.PrintLP(ref printResultMsg1, ref printResultMsg2, ref printResultMsg3) && (i == 0 || result))
                 {
-                    // After a successful print the messages are cleared so the caller does not
-                    // show earlier failure text.
+                    // While every label so far has printed, the messages are cleared. After a
+                    // failed label the result stays false and its failure text is kept.
                     printResultMsg1 = string.Empty;
                     printResultMsg2 = string.Empty;
                     printResultMsg3 = string.Empty;
@@ -106,6 +106,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
         public static bool PrintLP(this LicensePlateModel vLP, ref string strReturnMsg1, ref string strReturnMsg2, ref string strReturnMsg3)
         {
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
+            ReportDocument crystalRpt = null;
             try
             {
                 // The template path is relative to the current working directory. If the process
@@ -165,7 +166,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     }
                     else
                     {
-                        ReportDocument crystalRpt = new ReportDocument();
+                        crystalRpt = new ReportDocument();
                         crystalRpt.Load(strReport);
                         crystalRpt.SetDataSource(_dataTable);
                         crystalRpt.SetParameterValue("branch_id", vLP.branchId);
@@ -234,6 +235,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
             }
             catch (Exception ex)
             {
+                crystalRpt?.Dispose();
                 // The failure is classified by matching text in the exception message, so the
                 // mapping depends on the exact English wording the Crystal runtime uses. Any other
                 // message falls to the last branch, which shows the raw message.
@@ -321,7 +323,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
             try
             {
                 List<StandardLP> _Listlp = new List<StandardLP>();
-                string sizeGroup = MasterData.RateSurcharge.FirstOrDefault(x => x.packageType == _lp.dimBreadth)?.sizeGroup ?? string.Empty;
+                string sizeGroup = MasterData.RateSurcharge?.FirstOrDefault(x => x.packageType == _lp.sizeId)?.sizeGroup ?? string.Empty;
                 StandardLP _SLP = new StandardLP();
                 _SLP.ConsignmentNo = _lp.consignmentNo.ToUpper();
                 _SLP.QRCode = string.Format("{0} {1} {2} {3}", _lp.consignmentNo.ToUpper(), _lp.packageNo, _lp.totalPackage, _lp.routeCode);
@@ -381,8 +383,8 @@ namespace DropOff_EDI_Connect.Extension.Printer
         }
 
         /// <summary>
-        /// Looks up the package record whose consignment number (upper-cased on the package side)
-        /// and package number match. The package number is totalPackage, i.e. the last package. A
+        /// Looks up the package record whose consignment number (upper-cased on both sides) and
+        /// package number match. The package number is totalPackage, i.e. the last package. A
         /// null package list gives an empty Package. No match gives null, and the ?? defaults then
         /// yield 0 or empty values.
         /// </summary>
@@ -398,7 +400,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 int packageNo = _shipment.totalPackage;
                 Package package = resPrintLicensePlateModel.tb_ShipmentDropOffPackage != null ?
                     resPrintLicensePlateModel.tb_ShipmentDropOffPackage
-                    .Where(x => x.consignmentNo.ToUpper().Equals(_shipment.consignmentNo) && x.packageNo.Equals(packageNo))
+                    .Where(x => x.consignmentNo.ToUpper().Equals(_shipment.consignmentNo.ToUpper()) && x.packageNo.Equals(packageNo))
                     .FirstOrDefault()
                     :
                     new Package();
@@ -438,7 +440,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 string sizeGroup = string.Empty;
                 // A null surcharge table leaves sizeGroup empty instead of throwing.
                 if (MasterData.RateSurcharge != null)
-                    sizeGroup = MasterData.RateSurcharge.FirstOrDefault(x => x.packageType == _lp.dimBreadth)?.sizeGroup ?? string.Empty;
+                    sizeGroup = MasterData.RateSurcharge.FirstOrDefault(x => x.packageType == _lp.sizeId)?.sizeGroup ?? string.Empty;
 
                 StandardLP _SLP = new StandardLP();
                 _SLP.ConsignmentNo = _lp.consignmentNo.ToUpper();
@@ -499,8 +501,8 @@ namespace DropOff_EDI_Connect.Extension.Printer
         /// <summary>
         /// Picks one of two routes. If the feature flag is on or the printer name starts with
         /// "Microsoft" (case-sensitive), the PDF is downloaded into memory and printed with
-        /// Spire.PDF. Otherwise it is saved to disk and handed to the installed reader. All errors
-        /// are only logged; the operator sees nothing.
+        /// Spire.PDF. Otherwise it is saved to disk and handed to the installed reader. Errors are
+        /// logged and the operator is told that the label did not print.
         /// </summary>
         private static void PrintLicensePlatePDF(string pdfUrl, string consignmentNo)
         {
@@ -512,8 +514,8 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     if (FeatureSettingExtensions.FeatureActive(FeatureNames.SkipUsingAdobeAcrobat) || printerName.StartsWith("Microsoft"))
                     {
                         byte[] dataBytes = client.DownloadData(pdfUrl);
-                        MemoryStream ms = new MemoryStream(dataBytes);
-                        PrintPdfDocument(ms, printerName);
+                        using (MemoryStream ms = new MemoryStream(dataBytes))
+                            PrintPdfDocument(ms, printerName);
                     }
                     else
                     {
@@ -539,6 +541,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
             catch (Exception ex)
             {
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name} Error: {ex.Message}");
+                MessageForm.vMessageOK("ไม่สามารถพิมพ์ลาเบลพัสดุดังกล่าวได้ในขณะนี้ กรุณาลองใหม่อีกครั้ง", "Print Label Package Error");
             }
         }
 
@@ -547,19 +550,24 @@ namespace DropOff_EDI_Connect.Extension.Printer
         /// </summary>
         private static void PrintPdfDocument(MemoryStream memoryStream, string printerName)
         {
+            PdfDocument pdfDocument = null;
             try
             {
-                PdfDocument pdfDocument = new PdfDocument();
+                pdfDocument = new PdfDocument();
                 pdfDocument.LoadFromStream(memoryStream);
                 pdfDocument.PrintSettings.PrinterName = printerName;
                 pdfDocument.PrintSettings.Landscape = true;
                 pdfDocument.PageSettings.Orientation = PdfPageOrientation.Landscape;
                 pdfDocument.Print();
-                pdfDocument.Close();
             }
             catch (Exception ex)
             {
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name} Error: {ex.Message}");
+                MessageForm.vMessageOK("ไม่สามารถพิมพ์ลาเบลพัสดุดังกล่าวได้ในขณะนี้ กรุณาลองใหม่อีกครั้ง", "Print Label Package Error");
+            }
+            finally
+            {
+                pdfDocument?.Close();
             }
         }
 
