@@ -1,7 +1,10 @@
+using BusCom;
 using CrystalDecisions.CrystalReports.Engine;
+using DropOff_EDI_Connect;
 using DropOff_EDI_Connect.Extension.Printer;
 using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Models.Dropoff;
+using DropOff_EDI_Connect.Models.Feature;
 using DropOff_EDI_Connect.Models.Print;
 using DropOff_EDI_Connect.Models.Serverless;
 using System;
@@ -9,6 +12,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace DropOff.Tests
@@ -21,12 +25,17 @@ namespace DropOff.Tests
     {
         private readonly string _cwd = Directory.GetCurrentDirectory();
         private readonly List<Tuple<Dictionary<string, object>, DataSet>> _printed = new List<Tuple<Dictionary<string, object>, DataSet>>();
+        private readonly List<ReportDocument> _reports = new List<ReportDocument>();
         private readonly Action<ReportDocument> _onPrint;
 
         public PrintingTests()
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            _onPrint = r => _printed.Add(Tuple.Create(new Dictionary<string, object>(r.ParameterValues), r.DataSource.Copy()));
+            _onPrint = r =>
+            {
+                _printed.Add(Tuple.Create(new Dictionary<string, object>(r.ParameterValues), r.DataSource.Copy()));
+                _reports.Add(r);
+            };
             ReportDocument.Printing += _onPrint;
             MasterData.sPrinter = new MasterData.Printer { licensePlate = "Label", receipt = "Receipt" };
             MasterData.sProfile = new MasterData.Profile { operatingDatetime = "08:00 - 18:00" };
@@ -35,6 +44,7 @@ namespace DropOff.Tests
         public void Dispose()
         {
             ReportDocument.Printing -= _onPrint;
+            MasterData.features = new ResGetFeatureSetting();
             Directory.SetCurrentDirectory(_cwd);
         }
 
@@ -120,6 +130,45 @@ namespace DropOff.Tests
             Assert.Equal(2, labels);
             Assert.Equal("X1234", m2);
             Assert.Equal("กรุณาตรวจสอบ Printer", m3);
+        }
+
+        [Fact]
+        public void PrintDropoffReceipt_BothWays_DisposesTheOriginalAndTheCopy()
+        {
+            string m1 = "", m2 = "", m3 = "";
+            Receipt().PrintDropoffReceipt("", ref m1, ref m2, ref m3, false);
+            using (new TempWorkingDirectory())
+            {
+                TempWorkingDirectory.CopyReports();
+                Assert.True(new DBHelper().Execute(
+                    "INSERT INTO tb_ReceivedDropOffHead (Received_No, Received_Date, BranchID, UserID, UserName, TotalShipment, TotalBoxes, is_bsd) VALUES ('R0002', '2024-03-05 14:30:00', 'BKK01', 'U01', 'N', 1, 2, 0);" +
+                    "INSERT INTO tb_ReceivedDropOffDetail (Received_No, ConsignmentNo, QTY, Recepient_Name, Recepient_Mobile, canceled) VALUES ('R0002', 'X2', 2, 'B', '0822222222', 0);"));
+                "R0002".PrintDropoffReceipt("BKK01", "Received", ref m1, ref m2, ref m3, false);
+            }
+
+            Assert.Equal(new[] { "R0001", "R0001", "R0002", "R0002" }, _printed.Select(p => (string)p.Item2.Tables["dt_Head"].Rows[0]["received_no"]));
+            // The stand-in's Dispose lets go of the report's data.
+            Assert.All(_reports, r => Assert.Null(r.DataSource));
+        }
+
+        [Fact]
+        public void PrintLPSFCloudPrint_SendsTheRecipientAddress()
+        {
+            using (var backend = new BackendStandIn())
+            using (var config = new clsConfigHelper())
+            {
+                MasterData.sApiServerless = config.ReadApiServerless();
+                MasterData.sApiPosWeb = config.ReadApiPosWeb();
+                MasterData.sProfile.branchId = "BKK01";
+                MasterData.sUser = new MasterData.User { userId = "U001" };
+                MasterData.features = new ResGetFeatureSetting { FeatureSettings = new List<FeatureSettings> { new FeatureSettings { Name = FeatureNames.SkipUsingAdobeAcrobat, Active = true } } };
+                backend.Server.Store.EnsureShipment("BKK0000000104", "BKK01");
+
+                "BKK0000000104".PrintLPSFCloudPrint();
+
+                var print = Assert.Single(backend.Server.Store.List("sfPrints"));
+                Assert.Equal("101 ถนนเพชรเกษม หาดใหญ่ หาดใหญ่ สงขลา", (string)print["data"]["shipment_mde"]["recipient_address"]);
+            }
         }
 
         [Fact]

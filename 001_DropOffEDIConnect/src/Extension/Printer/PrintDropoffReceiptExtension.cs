@@ -401,6 +401,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                             , user_nm
                             , "", thanks, operating, foot, contact, qrcode });
 
+            ReportDocument reportFileReceipt = null, reportCopyPrintDocument = null;
             try
             {
                 bool okRPT = false;
@@ -428,7 +429,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 {
                     #region print receipt
 
-                    ReportDocument reportFileReceipt = new ReportDocument();
+                    reportFileReceipt = new ReportDocument();
 
                     reportFileReceipt.Load(reportPathReceipt);
                     reportFileReceipt.SetDataSource(ds);
@@ -470,7 +471,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                         // all three parameters set again.
                         if (!isBSD)
                         {
-                            ReportDocument reportCopyPrintDocument = new ReportDocument();
+                            reportCopyPrintDocument = new ReportDocument();
                             reportCopyPrintDocument.Load(reportCopyPathReceipt);
                             reportCopyPrintDocument.PrintOptions.PrinterName = MasterData.sPrinter.receipt;
                             reportCopyPrintDocument.PrintOptions.PaperSize = PaperSize.DefaultPaperSize;
@@ -547,6 +548,11 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 _logger.Fatal(ex, "Error: " + strReturnMsg1);
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name}()");
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
+            }
+            finally
+            {
+                reportFileReceipt?.Dispose();
+                reportCopyPrintDocument?.Dispose();
             }
         }
 
@@ -753,6 +759,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     , resSaveReceivedModel.tb_ReceivedDropOffHead.userName
                     , "", thanks, operating, foot, contact, qrcode });
 
+            ReportDocument reportFileReceipt = null, reportCopyPrintDocument = null;
             try
             {
                 bool okRPT = false;
@@ -776,7 +783,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 {
                     #region print receipt
 
-                    ReportDocument reportFileReceipt = new ReportDocument();
+                    reportFileReceipt = new ReportDocument();
                     reportFileReceipt.Load(reportPathReceipt);
                     reportFileReceipt.SetDataSource(ds);
                     string isBsdParam = isBSD ? "1" : "0";
@@ -805,7 +812,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                         ds.dt_Head.Rows[0]["drop_head"] = copy;
                         if (!isBSD)
                         {
-                            ReportDocument reportCopyPrintDocument = new ReportDocument();
+                            reportCopyPrintDocument = new ReportDocument();
                             reportCopyPrintDocument.Load(reportCopyPathReceipt);
                             reportCopyPrintDocument.PrintOptions.PrinterName = MasterData.sPrinter.receipt;
                             reportCopyPrintDocument.PrintOptions.PaperSize = PaperSize.DefaultPaperSize;
@@ -878,6 +885,11 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name}()");
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
             }
+            finally
+            {
+                reportFileReceipt?.Dispose();
+                reportCopyPrintDocument?.Dispose();
+            }
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
         }
         #region License Plate
@@ -948,8 +960,8 @@ namespace DropOff_EDI_Connect.Extension.Printer
             try
             {
                 var lpItems = new List<StandardLP>();
-                var sizeGroup = MasterData.RateSurcharge
-                    .Where(x => x.packageType == _lp.dimBreadth)
+                var sizeGroup = MasterData.RateSurcharge?
+                    .Where(x => x.packageType == _lp.sizeId)
                     .FirstOrDefault()?
                     .sizeGroup ?? string.Empty;
 
@@ -970,7 +982,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     DimWtPackageDesc = _lp.sizeDesc,
                     SenderMobile = _lp.senderMobile,
                     RecipientMobile = _lp.receiptMobile,
-                    RecipientAddress = _lp.package,
+                    RecipientAddress = _lp.receiptAddress,
                     RecipientTumbon = _lp.receiptTumbon,
                     RecipientAmphur = _lp.receiptAmphur,
                     RecipientProvince = _lp.receiptProvince,
@@ -1014,6 +1026,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name}()");
             }
 
+            reportDocument.Dispose();
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
         }
 
@@ -1037,7 +1050,8 @@ namespace DropOff_EDI_Connect.Extension.Printer
                         MemoryStream pdfConverted = new MemoryStream(pdfbytes);
 
                         //Print document
-                        PrintPdfDocument(pdfConverted, printerName);
+                        using (pdfConverted)
+                            PrintPdfDocument(pdfConverted, printerName);
                     }
                     //Use Adobe Acrobat
                     else
@@ -1065,28 +1079,34 @@ namespace DropOff_EDI_Connect.Extension.Printer
             catch (Exception ex)
             {
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name} Error: {ex.Message}");
+                MessageForm.vMessageOK("ไม่สามารถพิมพ์ลาเบลพัสดุดังกล่าวได้ในขณะนี้ กรุณาลองใหม่อีกครั้ง", "Print Label Package Error", "", "", "Yes");
             }
         }
 
         /// <summary>
-        /// Prints a PDF held in memory to printerName. Errors are logged and not passed on.
+        /// Prints a PDF held in memory to printerName. Errors are logged and shown, not passed on.
         /// </summary>
         private static void PrintPdfDocument(MemoryStream memoryStream, string printerName)
         {
+            PdfDocument pdfDocument = null;
             try
             {
-                PdfDocument pdfDocument = new PdfDocument();
+                pdfDocument = new PdfDocument();
                 pdfDocument.LoadFromStream(memoryStream);
                 pdfDocument.PrintSettings.PrinterName = printerName;
                 // Both the printer setting and the page are set to landscape.
                 pdfDocument.PrintSettings.Landscape = true;
                 pdfDocument.PageSettings.Orientation = PdfPageOrientation.Landscape;
                 pdfDocument.Print();
-                pdfDocument.Close();
             }
             catch (Exception ex)
             {
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name} Error: {ex.Message}");
+                MessageForm.vMessageOK("ไม่สามารถพิมพ์ลาเบลพัสดุดังกล่าวได้ในขณะนี้ กรุณาลองใหม่อีกครั้ง", "Print Label Package Error", "", "", "Yes");
+            }
+            finally
+            {
+                pdfDocument?.Close();
             }
         }
 
