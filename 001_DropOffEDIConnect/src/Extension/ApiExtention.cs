@@ -58,9 +58,9 @@ namespace DropOff_EDI_Connect.Extension
                         !string.IsNullOrWhiteSpace(apiRequestModel.htParameter[keys].ToString()))
                     {
                         if (count == 0)
-                            url = $"{url}?{keys}={apiRequestModel.htParameter[keys]}";
+                            url = $"{url}?{keys}={Uri.EscapeDataString(apiRequestModel.htParameter[keys].ToString())}";
                         else
-                            url = $"{url}&{keys}={apiRequestModel.htParameter[keys]}";
+                            url = $"{url}&{keys}={Uri.EscapeDataString(apiRequestModel.htParameter[keys].ToString())}";
                         count++;
                     }
                 }
@@ -117,10 +117,12 @@ namespace DropOff_EDI_Connect.Extension
                         streamData.Close();
                         break;
                 }
-                var response = request.GetResponse() as HttpWebResponse;
-                var httpReader = new StreamReader(response.GetResponseStream());
-                var readerResult = httpReader.ReadToEnd().ToString();
-                response.Close();
+                string readerResult;
+                using (var response = request.GetResponse() as HttpWebResponse)
+                using (var httpReader = new StreamReader(response.GetResponseStream()))
+                {
+                    readerResult = httpReader.ReadToEnd().ToString();
+                }
                 var result = JsonConvert.DeserializeObject<TResult>(readerResult);
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Web Api return: {JsonConvert.SerializeObject(result, Formatting.Indented)}");
                 return result;
@@ -132,6 +134,9 @@ namespace DropOff_EDI_Connect.Extension
                     _logger.Fatal(ex, $"Timeout urlApi: {url}| json: {JsonConvert.SerializeObject(apiRequestModel.data, Formatting.Indented)}");
                     MessageBox.Show("API url : " + url, "Timeout", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
+                else
+                    _logger.Fatal(ex, $"Error urlApi: {url}| json: {JsonConvert.SerializeObject(apiRequestModel.data, Formatting.Indented)}");
+                ex.Response?.Close();
                 return default(TResult);
             }
             catch (Exception ex)
