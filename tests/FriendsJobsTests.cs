@@ -1,13 +1,17 @@
 using BusCom;
 using CrystalDecisions.CrystalReports.Engine;
 using DropOff_EDI_Connect;
+using DropOff_EDI_Connect.Extension;
 using DropOff_EDI_Connect.Extension.JalratroFriends;
+using DropOff_EDI_Connect.Models;
+using DropOff_EDI_Connect.Models.JalratroFriends;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -189,6 +193,21 @@ namespace DropOff.Tests
             Assert.True("KFS0000000302".PrintLicensePlate());
             "B0001".GetConsignment(Ctl<DataGridView>(_form, "dgvDetailReceive"), Ctl<DataGridView>(_form, "dgvDetailConfirm"), Ctl<CheckBox>(_form, "chkAll"));
             Assert.Equal(new[] { "KFS0000000302" }, Column("dgvDetailReceive", 3));
+        }
+
+        [Fact]
+        public void ConsignmentDetailRequest_CarriesTheNumberUnderTheKeyTheDetailEndpointReads()
+        {
+            var detail = new ApiRequestModel
+            {
+                method = HttpMethod.Post,
+                endpoint = "DropOff/get-shipment-kf",
+                baseUrl = _backend.Url + "/posserverless/api",
+                data = new JalratroFriendsModel.ConsignmentDetailRequest { ConsignmentNo = "KFS0000000302" }
+            }.Send<ConsignmentDetailResponse>();
+
+            Assert.True(detail.Success, detail.ErrorMsg);
+            Assert.Equal("KFS0000000302", detail.Data.ConsignmentNo);
         }
 
         [Theory]

@@ -210,7 +210,7 @@ namespace DropOff_EDI_Connect.Models.JalratroFriends
 
         public class ConsignmentDetailRequest
         {
-            [JsonProperty("")]
+            [JsonProperty("consignmentNo")]
             public string ConsignmentNo { get; set; }
         }
         //update Consignment Status
