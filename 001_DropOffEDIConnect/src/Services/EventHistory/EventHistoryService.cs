@@ -133,6 +133,7 @@ namespace DropOff_EDI_Connect.Services.EventHistory
                 if (string.IsNullOrEmpty(eventName)) return false;
 
                 //GET FILE NAME AND PATH
+                GetFiles(); //sets _path before the file name is built from it
                 var currentDate = DateTime.Now.ToString("yyyy-MM-dd"); //filename
                 string filename = $"{currentDate}.json";
 
