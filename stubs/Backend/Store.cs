@@ -80,7 +80,7 @@ namespace Backend
         /// <summary>
         /// The create-shipment answer shared by DropOff API v2/Shipment and Serverless DropOff/Shipment:
         /// 200 with the shipment, 004 when already received (or a Friends parcel), 002 unknown consignment,
-        /// 003 payer not allowed, 503 no route for the recipient's postal code.
+        /// 003 payer not allowed, 503 no route (or part of it missing) for the recipient's postal code.
         /// </summary>
         public JObject CreateShipment(string no, string branchId, bool bsd)
         {
@@ -107,7 +107,7 @@ namespace Backend
             }
             var ship = existing ?? NewShipment(con, payer, branchId, bsd);
             res["shipmentInfo"] = Info(ship);
-            if (!bsd && string.IsNullOrEmpty(Str(ship, "routeCode")))
+            if (!bsd && new[] { "routeCode", "linehualRoute", "dcCode", "batchType" }.Any(k => string.IsNullOrEmpty(Str(ship, k))))
             {
                 res["status"] = St("503", "no route for postal code " + Str(ship, "recipientPostalCode"));
                 return res;

@@ -218,29 +218,28 @@ namespace DropOff_EDI_Connect.Extension
 
                                 var errMsgPart = string.Empty;
                              
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.dcCode))
                                 {
                                     errMsgPart += "DC";
                                 }
 
-                                // Every check in this block reads routeCode, so the part names are
-                                // added together or not at all.
+                                // Each check names the routing field it finds empty.
                                 if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
                                 {
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart)? "": ",") + "DelRoute";
                                 }
 
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.linehualRoute))
                                 {
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart) ? "" : ",") + "LineHual";
                                 }
 
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.batchType))
                                 {
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart) ? "" : ",") + "PresortOption";
                                 }
 
-                                errMsg += " เป็นค่าว่าง";
+                                errMsg += errMsgPart + " เป็นค่าว่าง";
                             }
 
                             MessageForm.vMessageOK("code:" + statusCode, errMsg, "กรุณาติดต่อผู้ดูแลระบบ", "Print Label", "Yes");
@@ -432,7 +431,7 @@ namespace DropOff_EDI_Connect.Extension
 
                                 var errMsgPart = string.Empty;
 
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.dcCode))
                                 {
                                     errMsgPart += "DC";
                                 }
@@ -442,17 +441,17 @@ namespace DropOff_EDI_Connect.Extension
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart) ? "" : ",") + "DelRoute";
                                 }
 
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.linehualRoute))
                                 {
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart) ? "" : ",") + "LineHual";
                                 }
 
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.batchType))
                                 {
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart) ? "" : ",") + "PresortOption";
                                 }
 
-                                errMsg += " เป็นค่าว่าง";
+                                errMsg += errMsgPart + " เป็นค่าว่าง";
                             }
 
                             // The contact-admin text is always appended, so when errMsg is empty
