@@ -152,6 +152,7 @@ namespace DropOff_EDI_Connect.Extension
 
                                 frmShowDialogConfirm fm = new frmShowDialogConfirm("ไม่สามารถนำส่งพัสดุที่เมนูนี้ได้", "เนื่องจากพัสดุนี้เป็นพัสดุของ" + Environment.NewLine + "Jalratro Friends (" + responseModel.receivedInfo.consignmentNo + ")" + Environment.NewLine + "โปรดนำส่งโดยการเรียกรถเข้ารับ" + Environment.NewLine + "ผ่านแอพลิเคชัน Jalratro Friends เท่านั้น", false);
                                 fm.ShowDialog();
+                                fm.Dispose();
                                 branch = responseModel.receivedInfo.payerId;
                                 return false;
 
@@ -365,6 +366,7 @@ namespace DropOff_EDI_Connect.Extension
 
                                 frmPopupSOK frm = new frmPopupSOK("เนื่องจากพัสดุนี้เป็นพัสดุของ Jalratro", "Friends (" + responseModel.receivedInfo.consignmentNo + ") โปรดนำส่งพัสดุที่", "เมนู Jalratro Friends เท่านั้น", "ไม่สามารถนำส่งพัสดุที่เมนูนี้ได้", "นำส่งพัสดุ Jalratro Friends");
                                 frm.ShowDialog();
+                                frm.Dispose();
                                 // Unlike the dialog in CreateShipment, this popup only diverts to
                                 // the payer's flow when the user presses OK. Any other result
                                 // falls through to the normal already-dropped handling below.

@@ -84,6 +84,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
                             {
                                 var frmFriends = new frmShowDialogConfirm("ไม่สามารถนำส่งพัสดุที่เมนูนี้ได้", $"เนื่องจากพัสดุนี้เป็นพัสดุของ{Environment.NewLine}Jalratro Friends ({objResultModel.receivedInfo.consignmentNo}){Environment.NewLine}โปรดนำส่งโดยการเรียกรถเข้ารับ{Environment.NewLine}ผ่านแอพลิเคชัน Jalratro Friends เท่านั้น",false);
                                 frmFriends.ShowDialog();
+                                frmFriends.Dispose();
                                 // A non-empty branch together with false lets the caller tell this
                                 // case apart from an ordinary failure.
                                 branch = objResultModel.receivedInfo.payerId;
@@ -201,6 +202,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
                                     $"Friends ({objResultModel.receivedInfo.consignmentNo}) โปรดนำส่งพัสดุที่",
                                     "เมนู Jalratro Friends เท่านั้น", "ไม่สามารถนำส่งพัสดุที่เมนูนี้ได้", "นำส่งพัสดุ Jalratro Friends");
                                 frmFriends.ShowDialog();
+                                frmFriends.Dispose();
                                 // Only when staff press OK does the method return early with
                                 // branch set and no message. Any other button falls through to the
                                 // already-dropped message below.
