@@ -382,7 +382,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
         /// <summary>
         /// Fetches licence-plate data for the consignment at the profile's branch. It saves one
         /// temp shipment per package, numbered from 1, and prints only after every save succeeds.
-        /// All failures end the method without a result, and exceptions are only logged.
+        /// All failures end the method without a result and with a message.
         /// </summary>
         public static void PrintLicensePlate(this string consignment, bool isPrint,List<Models.Dropoff.Package> package = null)
         {
@@ -413,7 +413,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
                     int iCountLicenceplate = oLicenceplate.tb_ShipmentDropOff.totalPackage;
                     // When package is given, it must hold at least totalPackage entries. With
                     // totalPackage 3 and 2 entries, two saves happen, the third index throws, and
-                    // the error is only logged, with no dialog or print.
+                    // the error is logged and shown, with no print.
                     for (int i = 0; i < iCountLicenceplate; i++)
                     {
                         bool result = false;
@@ -476,6 +476,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
             {
 				_logger.Fatal(ex,$"{MethodInfo.GetCurrentMethod().Name}() Error:  {ex.Message}");
 				_logger.Info($"{MethodInfo.GetCurrentMethod().Name}|End");
+                MessageForm.vMessageOK("หมายเลขคอน", consignment, "ไม่สามารถพิมพ์ Label ได้", "กรุณาติดต่อเจ้าหน้าที่", "Yes");
                 return;
             }           
 
