@@ -152,6 +152,7 @@ namespace DropOff_EDI_Connect.Extension
 
                                 frmShowDialogConfirm fm = new frmShowDialogConfirm("ไม่สามารถนำส่งพัสดุที่เมนูนี้ได้", "เนื่องจากพัสดุนี้เป็นพัสดุของ" + Environment.NewLine + "Jalratro Friends (" + responseModel.receivedInfo.consignmentNo + ")" + Environment.NewLine + "โปรดนำส่งโดยการเรียกรถเข้ารับ" + Environment.NewLine + "ผ่านแอพลิเคชัน Jalratro Friends เท่านั้น", false);
                                 fm.ShowDialog();
+                                fm.Dispose();
                                 branch = responseModel.receivedInfo.payerId;
                                 return false;
 
@@ -218,29 +219,28 @@ namespace DropOff_EDI_Connect.Extension
 
                                 var errMsgPart = string.Empty;
                              
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.dcCode))
                                 {
                                     errMsgPart += "DC";
                                 }
 
-                                // Every check in this block reads routeCode, so the part names are
-                                // added together or not at all.
+                                // Each check names the routing field it finds empty.
                                 if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
                                 {
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart)? "": ",") + "DelRoute";
                                 }
 
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.linehualRoute))
                                 {
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart) ? "" : ",") + "LineHual";
                                 }
 
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.batchType))
                                 {
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart) ? "" : ",") + "PresortOption";
                                 }
 
-                                errMsg += " เป็นค่าว่าง";
+                                errMsg += errMsgPart + " เป็นค่าว่าง";
                             }
 
                             MessageForm.vMessageOK("code:" + statusCode, errMsg, "กรุณาติดต่อผู้ดูแลระบบ", "Print Label", "Yes");
@@ -366,6 +366,7 @@ namespace DropOff_EDI_Connect.Extension
 
                                 frmPopupSOK frm = new frmPopupSOK("เนื่องจากพัสดุนี้เป็นพัสดุของ Jalratro", "Friends (" + responseModel.receivedInfo.consignmentNo + ") โปรดนำส่งพัสดุที่", "เมนู Jalratro Friends เท่านั้น", "ไม่สามารถนำส่งพัสดุที่เมนูนี้ได้", "นำส่งพัสดุ Jalratro Friends");
                                 frm.ShowDialog();
+                                frm.Dispose();
                                 // Unlike the dialog in CreateShipment, this popup only diverts to
                                 // the payer's flow when the user presses OK. Any other result
                                 // falls through to the normal already-dropped handling below.
@@ -432,7 +433,7 @@ namespace DropOff_EDI_Connect.Extension
 
                                 var errMsgPart = string.Empty;
 
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.dcCode))
                                 {
                                     errMsgPart += "DC";
                                 }
@@ -442,17 +443,17 @@ namespace DropOff_EDI_Connect.Extension
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart) ? "" : ",") + "DelRoute";
                                 }
 
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.linehualRoute))
                                 {
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart) ? "" : ",") + "LineHual";
                                 }
 
-                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.routeCode))
+                                if (string.IsNullOrWhiteSpace(responseModel?.shipmentInfo?.batchType))
                                 {
                                     errMsgPart += (string.IsNullOrEmpty(errMsgPart) ? "" : ",") + "PresortOption";
                                 }
 
-                                errMsg += " เป็นค่าว่าง";
+                                errMsg += errMsgPart + " เป็นค่าว่าง";
                             }
 
                             // The contact-admin text is always appended, so when errMsg is empty
