@@ -164,6 +164,26 @@ namespace DropOff.Tests
             }
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void J8_AFriendsParcelOnTheKeyboardOpensTheFriendsScreenInTheKeyboardsPlace(bool serverless)
+        {
+            using (new Kiosk(serverless))
+            {
+                Answer<frmDropoffPrintBlankLabel>(d => Click(d, "btnNotHave"));
+                Click(GlobalsForm.vfrmHome, "btnDropOff");
+                Form keyboard = GlobalsForm.vfrmKeyboardV2;
+
+                Press(keyboard, "KFS0000000301");
+                Answer<frmPopupSOK>(d => Click(d, "btnOK"));
+                Click(keyboard, "btnPrint");
+
+                Assert.True(keyboard.IsDisposed);
+                Assert.IsType<frmDropOffKF>(frmMain.panelMain.Controls.OfType<Form>().Single(f => !f.IsDisposed));
+            }
+        }
+
         [Fact]
         public void J9_HasLabel_PrintsADropoffTicketThenHome()
         {

@@ -125,7 +125,7 @@ namespace DropOff_EDI_Connect.Views
         private void ReprintReceived(bool qrCode)
         {
             _logger.Info($"{System.Reflection.MethodBase.GetCurrentMethod().Name}|Start");
-            if (txtConsignment.Text.Length >= 8)
+            if (txtConsignment.Text.Length >= 8 && txtConsignment.Text != placeText)
             {
                 bool isPrint = true;
                 var riderPhone = string.Empty;
@@ -184,8 +184,8 @@ namespace DropOff_EDI_Connect.Views
                             // The display text is compared case-insensitively. A match opens the
                             // KF drop-off screen instead of showing an error and returns before
                             // the input is cleared.
-                            GlobalsForm.vfrmDropOff.Close();
-                            GlobalsForm.vfrmDropOff.Dispose();
+                            GlobalsForm.vfrmKeyboardV2.Close();
+                            GlobalsForm.vfrmKeyboardV2.Dispose();
                             GlobalsForm.frmDropOffKFOpen(frmMain.panelMain);
                             return;
                         }
@@ -213,8 +213,8 @@ namespace DropOff_EDI_Connect.Views
                         //KF
                         if (displayText.ToUpper() == MasterData.JalratroFriends.ToUpper())
                         {
-                            GlobalsForm.vfrmDropOff.Close();
-                            GlobalsForm.vfrmDropOff.Dispose();
+                            GlobalsForm.vfrmKeyboardV2.Close();
+                            GlobalsForm.vfrmKeyboardV2.Dispose();
                             GlobalsForm.frmDropOffKFOpen(frmMain.panelMain);
                             return;
                         }
