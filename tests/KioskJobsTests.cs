@@ -110,6 +110,9 @@ namespace DropOff.Tests
 
         private static string Scalar(string sql) => new DBHelper().ExecuteScalar(sql);
 
+        private static void Call(Form form, string handler, EventArgs e) =>
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, e });
+
         [Fact]
         public void J8_NoLabel_TypedAndScannedParcelsGetTheirLabels_Serverless()
         {
@@ -181,6 +184,43 @@ namespace DropOff.Tests
 
                 Assert.True(keyboard.IsDisposed);
                 Assert.IsType<frmDropOffKF>(frmMain.panelMain.Controls.OfType<Form>().Single(f => !f.IsDisposed));
+            }
+        }
+
+        [Fact]
+        public void SelfDropFriends_InEnglishAFailedReceivedUpdateIsToldAndNothingIsConfirmedOrPrinted()
+        {
+            using (var kiosk = new Kiosk(false))
+            {
+                Click(GlobalsForm.vfrmHome, "btnEnglish");
+                Click(GlobalsForm.vfrmHome, "btnDropOffKF");
+                Form kf = GlobalsForm.vfrmDropOffKF;
+                // Nothing is chosen yet: the print button has nothing to print.
+                Click(kf, "btnPrint");
+
+                Call(kf, "JalratroFriendsQR_Click", EventArgs.Empty);
+                kf.Controls.Find("txtJalratroFriendsQR", true)[0].Text = "KFS:KF0001";
+                Call(kf, "txtJalratroFriendsQR_KeyPress", new KeyPressEventArgs('\r'));
+                ((CheckBox)kf.Controls.Find("chkAll", true)[0]).Checked = true;
+                Answer<frmShowDialogCustom>(d => Click(d, "btnOK"));
+                Click(kf, "btnPrint");
+                foreach (string scan in new[] { "KFS0000000301 1 1 R", "KFS0000000302 1 2 R" })
+                {
+                    kf.Controls.Find("txtQRConsignment", true)[0].Text = scan;
+                    Call(kf, "txtQRConsignment_KeyPress", new KeyPressEventArgs('\r'));
+                }
+                kiosk.Printed.Clear();
+
+                // The received-update service stops answering.
+                MasterData.sApiDropOffDetail.urlApi += "/down";
+                string told = null;
+                Answer<frmShowDialogCustom>(d => Click(d, "btnOK"));
+                using (Answer<frmPopupSOK>(d => { told = Text(d, "labelMessage1"); Click(d, "btnOK"); }))
+                    Click(kf, "btnConfirm");
+
+                Assert.Equal("ไม่สามารถบันทึกที่ส่วนกลางได้", told);
+                Assert.Equal("dropoff_waiting", (string)kiosk.Backend.Server.Store.Obj("friends")["KFS0000000301"]["statusCode"]);
+                Assert.DoesNotContain(kiosk.Printed, d => d.Tables.Contains("dt_Head"));
             }
         }
 

@@ -64,6 +64,8 @@ namespace DropOff_EDI_Connect
             txtTelNum.Focus();
             txtTelNum.Select();
             btnConfirm.Enabled = false;
+            btnPrint.Enabled = false;
+            txtQRConsignment.Enabled = false;
             pictureBoxProgress.Visible = false;
             txtTelNum.PlaceHolder(placeTextTelNum);
             // Only runs with the JalratroGo feature on. The date is formatted with en-US so it
@@ -99,7 +101,8 @@ namespace DropOff_EDI_Connect
         {
             txtJalratroFriendsQR.Clear();
             txtJalratroFriendsQR.Disabled();
-            txtTelNum.ClearAndFocus();
+            if (txtTelNum.Text == placeTextTelNum)
+                txtTelNum.ClearAndFocus();
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
@@ -300,6 +303,7 @@ namespace DropOff_EDI_Connect
                 // returns OK.
                 txtTelNum.Text = frmKeryboard.consignmentNo.ToString().Trim();
             }
+            frmKeryboard.Dispose();
         }
 
         private void txtQRConsignment_KeyPress(object sender, KeyPressEventArgs e)
@@ -322,7 +326,7 @@ namespace DropOff_EDI_Connect
                 {
                     if (!PrintLicensePlateExtension.PrintLicensePlate(txtQRConsignment.Text))
                     {
-                        MessageForm.vMessageOK(JalratroFriendsEnum.PrintLicensePlateNotComplete.First.Name, string.Format(JalratroFriendsEnum.PrintLicensePlateNotComplete.Third.Name, txtQRConsignment.Text), JalratroFriendsEnum.PrintLicensePlateNotComplete.Third.Name, "แจ้งเตือน");
+                        MessageForm.vMessageOK(JalratroFriendsEnum.PrintLicensePlateNotComplete.First.Name, string.Format(JalratroFriendsEnum.PrintLicensePlateNotComplete.Second.Name, txtQRConsignment.Text), JalratroFriendsEnum.PrintLicensePlateNotComplete.Third.Name, "แจ้งเตือน");
                     }
                     //เรียกพัสดุอีกครั้งเพื่ออัพเดท สถานะ กรณีพิมพ์ใบปะหน้าไม่ทัน
                     GetConsignmentExtension.GetConsignment(dgvDetailWaiting.CurrentRow.Cells["Batch_No"].Value.ToString(), dgvDetailReceive, dgvDetailConfirm, chkAll);
@@ -568,7 +572,7 @@ namespace DropOff_EDI_Connect
                     ds.TaxID = sProfile.taxID;
                     ds.Telephone = sProfile.telephone;
                     // "ff" gives hundredths after a colon. For example, 14:05:09.37 is written 14:05:09:37.
-                    ds.Received_Date = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:ff");
+                    ds.Received_Date = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:ff", CultureInfo.InvariantCulture);
                     ds.TotalBoxes = dgvDetailConfirm.CheckTotalBoxes();
                     ds.TotalShipment = dgvDetailConfirm.CheckTotalShipment();
                     ds.UserID = "DROPOFF";
@@ -655,11 +659,10 @@ namespace DropOff_EDI_Connect
                             }
                             var CheckUpdate = XML_OnlineDropOff.CheckUpdateReceived();
                             if (!CheckUpdate)
-                                if (clsGlobals.L_Th)
-                                {
-                                    XML_OnlineDropOff.ScanLabelUpdateReceiveError();
-                                    return;
-                                }
+                            {
+                                XML_OnlineDropOff.ScanLabelUpdateReceiveError();
+                                return;
+                            }
                             sound.Sound_SIP_Success();
                             // Statuses are updated before the receipt prints. If the update fails,
                             // nothing is printed and no export flag is set.
@@ -738,6 +741,7 @@ namespace DropOff_EDI_Connect
                 Image = clsGlobals.picture_HowToKF
             };
             frm.ShowDialog();
+            frm.Dispose();
         }
     }
 }
