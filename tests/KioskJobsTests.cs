@@ -113,6 +113,12 @@ namespace DropOff.Tests
         private static void Call(Form form, string handler, EventArgs e) =>
             form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, e });
 
+        /// <summary>Runs the message loop for the given time, as the screen does while the customer waits.</summary>
+        private static void Wait(double seconds)
+        {
+            for (DateTime until = DateTime.Now.AddSeconds(seconds); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+        }
+
         [Fact]
         public void J8_NoLabel_TypedAndScannedParcelsGetTheirLabels_Serverless()
         {
@@ -286,6 +292,30 @@ namespace DropOff.Tests
                 clsGlobals.uEasyship = true;
                 Click(GlobalsForm.vfrmHome, "btnQueue");
                 Assert.IsType<frmQueue>(frmMain.panelMain.Controls.OfType<Form>().Single(f => !f.IsDisposed));
+            }
+        }
+
+        [Fact]
+        public void J10_ATapDuringTheWaitAfterATicketIssuesNoSecondTicket()
+        {
+            using (new Kiosk(false, "uFastlane=True\r\nuEasyShip=True\r\n"))
+            {
+                Click(GlobalsForm.vfrmHome, "btnQueue");
+                Form queue = GlobalsForm.vfrmQueue;
+                var ticketA = (Button)queue.Controls.Find("btnQueueA", true)[0];
+                var ticketDone = typeof(frmQueue).GetField("IsClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+                // The customer taps again once the ticket is out, while the button still waits.
+                new System.Threading.Thread(() =>
+                {
+                    System.Threading.SpinWait.SpinUntil(() => (bool)ticketDone.GetValue(queue), 5000);
+                    queue.BeginInvoke((Action)(() => ticketA.PerformClick()));
+                }).Start();
+                ticketA.PerformClick();
+                Wait(3);
+
+                Assert.Equal("A001", Scalar("select group_concat(QueueNo) from tb_JalratroQueue"));
+                Assert.True(ticketA.Enabled);
             }
         }
 

@@ -3,6 +3,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
+using System.Threading.Tasks;
 using DropOff_EDI_Connect.Properties;
 using DropOff_EDI_Connect.Queue;
 using DropOff_EDI_Connect.Log;
@@ -94,33 +95,34 @@ namespace DropOff_EDI_Connect
             GlobalsForm.frmHomeOpen(frmMain.panelMain);
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
         }
-        private void btnQueueA_Click(object sender, EventArgs e)
+        private async void btnQueueA_Click(object sender, EventArgs e)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
+            _logger.Info($"{nameof(btnQueueA_Click)}|Start");
            
             pictureBoxProgressQA.Visible = true;
             btnQueueA.Enabled = false; 
             QueueBox.GetQueueBox("A");
             IsClick = true;
             // The button stays disabled and the progress picture stays up for 2 s after the ticket
-            // request, blocking this thread for that time.
-            Thread.Sleep((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
+            // request. The wait does not block this thread: the picture paints, and taps on the
+            // disabled button are dropped instead of issuing more tickets afterwards.
+            await Task.Delay((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
             btnQueueA.Enabled = true;
             pictureBoxProgressQA.Visible = false;
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
+            _logger.Info($"{nameof(btnQueueA_Click)}|End");
         }
-        private void btnQueueB_Click(object sender, EventArgs e)
+        private async void btnQueueB_Click(object sender, EventArgs e)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
+            _logger.Info($"{nameof(btnQueueB_Click)}|Start");
            
             pictureBoxProgressQB.Visible = true;
             btnQueueB.Enabled = false;
             QueueBox.GetQueueBox("B");
             IsClick = true;
-            Thread.Sleep((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
+            await Task.Delay((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
             btnQueueB.Enabled = true;
             pictureBoxProgressQB.Visible = false;
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
+            _logger.Info($"{nameof(btnQueueB_Click)}|End");
         }
         private void frmQueue_Load(object sender, EventArgs e)
         {
@@ -289,25 +291,26 @@ namespace DropOff_EDI_Connect
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
         }
         #endregion
-        private void btnQueueF_Click(object sender, EventArgs e)
+        private async void btnQueueF_Click(object sender, EventArgs e)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
+            _logger.Info($"{nameof(btnQueueF_Click)}|Start");
             // Button F issues ticket "C" on OK and falls back to ticket "A" on Cancel. Any other
             // dialog result issues no ticket.
             frmPopupYN frmp = new frmPopupYN("F");
             // ShowDialog
             DialogResult result = frmp.ShowDialog();
+            frmp.Dispose();
             //OK
             if (result == DialogResult.OK)
             {
                
                 pictureBoxProgressQC.Visible = true;
-               btnQueueB.Enabled = false;
+               btnQueueF.Enabled = false;
                 IsClick = true;
                 QueueBox.GetQueueBox("C");
-                Thread.Sleep((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
+                await Task.Delay((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
                 pictureBoxProgressQC.Visible = false;
-                btnQueueB.Enabled = true;
+                btnQueueF.Enabled = true;
             }
             //Cancel
             else if (result == DialogResult.Cancel)
@@ -317,21 +320,22 @@ namespace DropOff_EDI_Connect
                    btnQueueA.Enabled = false;
                     IsClick = true;
                     QueueBox.GetQueueBox("A");
-                    Thread.Sleep((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
+                    await Task.Delay((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
                     btnQueueA.Enabled = true;
                     pictureBoxProgressQA.Visible = false;
 
             }
 
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
+            _logger.Info($"{nameof(btnQueueF_Click)}|End");
         }
-        private void btnQueueE_Click(object sender, EventArgs e)
+        private async void btnQueueE_Click(object sender, EventArgs e)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
+            _logger.Info($"{nameof(btnQueueE_Click)}|Start");
             //New instance Form 
             frmPopupYN frmp = new frmPopupYN("E");
             // ShowDialog
             DialogResult result = frmp.ShowDialog();
+            frmp.Dispose();
             //OK
             if (result == DialogResult.OK)
             {
@@ -340,12 +344,12 @@ namespace DropOff_EDI_Connect
                 btnQueueE.Enabled = false;
                 IsClick = true;
                 QueueBox.GetQueueBox("E");
-                Thread.Sleep((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
+                await Task.Delay((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
                 pictureBoxProgressQD.Visible = false;
                 btnQueueE.Enabled = true;
 
             }
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
+            _logger.Info($"{nameof(btnQueueE_Click)}|End");
         }
         private void frmQueue_FormClosed(object sender, FormClosedEventArgs e)
         {

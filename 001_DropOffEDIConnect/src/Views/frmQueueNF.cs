@@ -4,7 +4,7 @@ using DropOff_EDI_Connect.Properties;
 using DropOff_EDI_Connect.Queue;
 using System;
 using System.Reflection;
-using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace DropOff_EDI_Connect.Views
@@ -91,28 +91,28 @@ namespace DropOff_EDI_Connect.Views
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
         }
 
-        private void btnQueueA_Click(object sender, EventArgs e)
+        private async void btnQueueA_Click(object sender, EventArgs e)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
+            _logger.Info($"{nameof(btnQueueA_Click)}|Start");
             pictureBoxProgressQA.Visible = true;
             btnQueueA.Enabled = false;
             QueueBox.GetQueueBox("A");
-            Thread.Sleep((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
+            await Task.Delay((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
             btnQueueA.Enabled = true;
             pictureBoxProgressQA.Visible = false;
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
+            _logger.Info($"{nameof(btnQueueA_Click)}|End");
         }
 
-        private void btnQueueB_Click(object sender, EventArgs e)
+        private async void btnQueueB_Click(object sender, EventArgs e)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
+            _logger.Info($"{nameof(btnQueueB_Click)}|Start");
             pictureBoxProgressQB.Visible = true;
             btnQueueB.Enabled = false;
             QueueBox.GetQueueBox("B");
-            Thread.Sleep((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
+            await Task.Delay((int)(TimeSpan.FromSeconds(2).TotalMilliseconds));
             btnQueueB.Enabled = true;
             pictureBoxProgressQB.Visible = false;
-            _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
+            _logger.Info($"{nameof(btnQueueB_Click)}|End");
         }
 
         private void frmQueueNF_FormClosed(object sender, FormClosedEventArgs e)
