@@ -188,6 +188,26 @@ namespace DropOff.Tests
         }
 
         [Fact]
+        public void TheCloseButtonShowsOnTheToolTabAndHidesOnTheDatabaseTab()
+        {
+            using (new BackendStandIn())
+            using (new TempWorkingDirectory())
+            {
+                Program.LoadConfig();
+                using (var form = OpenSettings())
+                {
+                    var tabs = Field<TabControl>(form, "tabControl1");
+                    var close = Field<Button>(form, "btnClose");
+                    Assert.False(close.Visible);
+                    tabs.SelectedTab = Field<TabPage>(form, "tabTool");
+                    Assert.True(close.Visible);
+                    tabs.SelectedTab = Field<TabPage>(form, "tabDatabase");
+                    Assert.False(close.Visible);
+                }
+            }
+        }
+
+        [Fact]
         public void SearchFindsAConsignmentAndAReceiptInTheLocalDatabase()
         {
             using (new BackendStandIn())

@@ -386,7 +386,7 @@ namespace DropOff_EDI_Connect
 
         /// <summary>
         /// When the database tab is the selected one, every field is reloaded from the INI,
-        /// replacing unsaved edits. btnClose is shown only for a page named "tabPromote".
+        /// replacing unsaved edits. btnClose is shown only on the tool page, "tabTool".
         /// </summary>
         private void tabControl1_Selecting(object sender, TabControlCancelEventArgs e)
         {
@@ -396,7 +396,7 @@ namespace DropOff_EDI_Connect
                 btnClose.Hide();
                 CheckConfig();
             }
-            else if (tabControl1.SelectedTab == tabControl1.TabPages["tabPromote"])
+            else if (tabControl1.SelectedTab == tabControl1.TabPages["tabTool"])
             {
                 btnClose.Show();
             }
