@@ -383,6 +383,7 @@ namespace DropOff_EDI_Connect.Common
             vfrmPrintPopup.Size = new System.Drawing.Size(601, 302);
             vfrmPrintPopup.StartPosition = FormStartPosition.CenterParent;
             vfrmPrintPopup.ShowDialog();
+            vfrmPrintPopup.Dispose();
         }
 
         /// <summary>
@@ -495,6 +496,7 @@ namespace DropOff_EDI_Connect.Common
 
             frmPopupSOK _frmPopupSOK = new frmPopupSOK(strMess1, strMess2, strMess3, strHead, strButton);
             DialogResult dialogResult = _frmPopupSOK.ShowDialog();
+            _frmPopupSOK.Dispose();
 
             if (dialogResult == DialogResult.OK)
             {
@@ -523,6 +525,7 @@ namespace DropOff_EDI_Connect.Common
 
             frmPopupSOKSmallFonts _frmPopupSOK = new frmPopupSOKSmallFonts(strMess1, strMess2, strMess3, strHead);
             DialogResult dialogResult = _frmPopupSOK.ShowDialog();
+            _frmPopupSOK.Dispose();
 
             if (dialogResult == DialogResult.OK)
             {
@@ -546,6 +549,7 @@ namespace DropOff_EDI_Connect.Common
 
             frmPopupSYOK _frmPopupMessageOK = new frmPopupSYOK(strMess1, strMess2, strMess3, strHead);
             DialogResult dialogResult = _frmPopupMessageOK.ShowDialog();
+            _frmPopupMessageOK.Dispose();
 
             if (dialogResult == DialogResult.OK)
             {
