@@ -110,6 +110,15 @@ namespace DropOff.Tests
 
         private static string Scalar(string sql) => new DBHelper().ExecuteScalar(sql);
 
+        private static void Call(Form form, string handler, EventArgs e) =>
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, e });
+
+        /// <summary>Runs the message loop for the given time, as the screen does while the customer waits.</summary>
+        private static void Wait(double seconds)
+        {
+            for (DateTime until = DateTime.Now.AddSeconds(seconds); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+        }
+
         [Fact]
         public void J8_NoLabel_TypedAndScannedParcelsGetTheirLabels_Serverless()
         {
@@ -161,6 +170,63 @@ namespace DropOff.Tests
                 Scan(keyboard, "BKK0000000101 1 1 R01");
                 Assert.Equal(new[] { "BKK0000000101/1" }, Labels(kiosk));
                 Assert.Equal("GENERAL", Scalar("select payerid from tb_shipment_drop_off where consignment_no = 'BKK0000000101'"));
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void J8_AFriendsParcelOnTheKeyboardOpensTheFriendsScreenInTheKeyboardsPlace(bool serverless)
+        {
+            using (new Kiosk(serverless))
+            {
+                Answer<frmDropoffPrintBlankLabel>(d => Click(d, "btnNotHave"));
+                Click(GlobalsForm.vfrmHome, "btnDropOff");
+                Form keyboard = GlobalsForm.vfrmKeyboardV2;
+
+                Press(keyboard, "KFS0000000301");
+                Answer<frmPopupSOK>(d => Click(d, "btnOK"));
+                Click(keyboard, "btnPrint");
+
+                Assert.True(keyboard.IsDisposed);
+                Assert.IsType<frmDropOffKF>(frmMain.panelMain.Controls.OfType<Form>().Single(f => !f.IsDisposed));
+            }
+        }
+
+        [Fact]
+        public void SelfDropFriends_InEnglishAFailedReceivedUpdateIsToldAndNothingIsConfirmedOrPrinted()
+        {
+            using (var kiosk = new Kiosk(false))
+            {
+                Click(GlobalsForm.vfrmHome, "btnEnglish");
+                Click(GlobalsForm.vfrmHome, "btnDropOffKF");
+                Form kf = GlobalsForm.vfrmDropOffKF;
+                // Nothing is chosen yet: the print button has nothing to print.
+                Click(kf, "btnPrint");
+
+                Call(kf, "JalratroFriendsQR_Click", EventArgs.Empty);
+                kf.Controls.Find("txtJalratroFriendsQR", true)[0].Text = "KFS:KF0001";
+                Call(kf, "txtJalratroFriendsQR_KeyPress", new KeyPressEventArgs('\r'));
+                ((CheckBox)kf.Controls.Find("chkAll", true)[0]).Checked = true;
+                Answer<frmShowDialogCustom>(d => Click(d, "btnOK"));
+                Click(kf, "btnPrint");
+                foreach (string scan in new[] { "KFS0000000301 1 1 R", "KFS0000000302 1 2 R" })
+                {
+                    kf.Controls.Find("txtQRConsignment", true)[0].Text = scan;
+                    Call(kf, "txtQRConsignment_KeyPress", new KeyPressEventArgs('\r'));
+                }
+                kiosk.Printed.Clear();
+
+                // The received-update service stops answering.
+                MasterData.sApiDropOffDetail.urlApi += "/down";
+                string told = null;
+                Answer<frmShowDialogCustom>(d => Click(d, "btnOK"));
+                using (Answer<frmPopupSOK>(d => { told = Text(d, "labelMessage1"); Click(d, "btnOK"); }))
+                    Click(kf, "btnConfirm");
+
+                Assert.Equal("ไม่สามารถบันทึกที่ส่วนกลางได้", told);
+                Assert.Equal("dropoff_waiting", (string)kiosk.Backend.Server.Store.Obj("friends")["KFS0000000301"]["statusCode"]);
+                Assert.DoesNotContain(kiosk.Printed, d => d.Tables.Contains("dt_Head"));
             }
         }
 
@@ -226,6 +292,30 @@ namespace DropOff.Tests
                 clsGlobals.uEasyship = true;
                 Click(GlobalsForm.vfrmHome, "btnQueue");
                 Assert.IsType<frmQueue>(frmMain.panelMain.Controls.OfType<Form>().Single(f => !f.IsDisposed));
+            }
+        }
+
+        [Fact]
+        public void J10_ATapDuringTheWaitAfterATicketIssuesNoSecondTicket()
+        {
+            using (new Kiosk(false, "uFastlane=True\r\nuEasyShip=True\r\n"))
+            {
+                Click(GlobalsForm.vfrmHome, "btnQueue");
+                Form queue = GlobalsForm.vfrmQueue;
+                var ticketA = (Button)queue.Controls.Find("btnQueueA", true)[0];
+                var ticketDone = typeof(frmQueue).GetField("IsClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+                // The customer taps again once the ticket is out, while the button still waits.
+                new System.Threading.Thread(() =>
+                {
+                    System.Threading.SpinWait.SpinUntil(() => (bool)ticketDone.GetValue(queue), 5000);
+                    queue.BeginInvoke((Action)(() => ticketA.PerformClick()));
+                }).Start();
+                ticketA.PerformClick();
+                Wait(3);
+
+                Assert.Equal("A001", Scalar("select group_concat(QueueNo) from tb_JalratroQueue"));
+                Assert.True(ticketA.Enabled);
             }
         }
 
