@@ -191,6 +191,8 @@ namespace DropOff.Tests
             Scan(cancel, "BKK0000000103");
             Assert.Contains(_popups, p => p.Contains("ใบนำฝากไม่ตรงกัน"));
             Scan(cancel, "BKK0000000101");
+            Call(cancel, "dgvConsignment_CellContentClick", new DataGridViewCellEventArgs(3, 1));
+            Scan(cancel, "BKK0000000101");
             Assert.Equal(2, Grid(cancel).RowCount);
             Call(cancel, "btnConfirm_Click", EventArgs.Empty);
 
@@ -205,6 +207,21 @@ namespace DropOff.Tests
             Scan(cancel, "BKK0000000104 1 3");
             Assert.Equal(0, Grid(cancel).RowCount);
             Assert.Contains(_popups, p => p.Contains("ไม่พบข้อมูล"));
+        }
+
+        [Fact]
+        public void CancelWhosePackageSaveFails_KeepsTheShipment()
+        {
+            Start(false);
+            SavedReceipt("BKK0000000101");
+            GlobalsForm.frmCanceledConOpen(frmMain.panelMain);
+            Scan(GlobalsForm.vfrmCanceledCon, "BKK0000000101");
+            Assert.True(new DBHelper().Execute("ALTER TABLE tb_shipment_drop_off_package RENAME TO tb_package_offline"));
+
+            Call(GlobalsForm.vfrmCanceledCon, "btnConfirm_Click", EventArgs.Empty);
+
+            Assert.Contains(_popups, p => p.Contains("บันทึกผิดพลาด"));
+            Assert.Equal("1", Scalar("select count(*) from tb_shipment_drop_off where consignment_no = 'BKK0000000101'"));
         }
 
         [Fact]

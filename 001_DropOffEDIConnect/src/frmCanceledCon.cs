@@ -519,11 +519,14 @@ namespace DropOff_EDI_Connect
                         DialogResult dr = MessageForm.vMessageOK_Cancel(vMessage, vMessageTitle, vMessageID, "Delete Package");
                         if (dr == DialogResult.Yes)
                         {
-                            // The receipt number is cleared on every delete, even when rows
-                            // remain. The next scan then meets the receipt check in
-                            // AddConsignmentToGrid with an empty label.
-                            lblReceivedNo.Text = "";
-                            lblReceivedNo.Visible = false;
+                            // The receipt number is cleared only when the last row goes. The
+                            // rows that remain keep it for the receipt check in
+                            // AddConsignmentToGrid and for the save.
+                            if (dgvConsignment.RowCount == 1)
+                            {
+                                lblReceivedNo.Text = "";
+                                lblReceivedNo.Visible = false;
+                            }
                             dgvConsignment.Rows.Remove(dgvConsignment.Rows[e.RowIndex]);
                             dgvConsignment.Refresh();
 
@@ -759,9 +762,9 @@ namespace DropOff_EDI_Connect
                                             _logger.Error($"{MethodBase.GetCurrentMethod().Name}|Save SIP: " + vMessage_SIP + " " + vMessageTitle_SIP + " " + vMessageID_SIP);
                                         }
 
-                                        // Runs whenever the detail was saved, whether or not
-                                        // SavePackageDropoff_SIP succeeded just above.
-                                        if (vdbHelper.delShipmentDropoff(consignment_no))
+                                        // Runs only when SavePackageDropoff_SIP succeeded just
+                                        // above, so a failed package save keeps the shipment.
+                                        if (_flag_save_DropOff && vdbHelper.delShipmentDropoff(consignment_no))
                                         {
                                             #region [delShipmentDropoff]
                                             _logger.Error($"{MethodBase.GetCurrentMethod().Name}|Delete DropOff package, ConsignmentNo: {consignment_no}");
