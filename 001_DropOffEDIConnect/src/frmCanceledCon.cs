@@ -28,7 +28,8 @@ namespace DropOff_EDI_Connect
 
         /// <summary>
         /// Row counters for the grid. Each accepted scan adds one to both and each delete takes one
-        /// from both, whatever the row's Boxes value. A completed save resets both to 0.
+        /// from both, whatever the row's Boxes value. A completed save, or a failed detail save that
+        /// empties the grid, resets both to 0.
         /// packageAllCount is what the total label shows as boxes, and packageConCountNo fills the
         /// No. column.
         /// </summary>
@@ -622,6 +623,7 @@ namespace DropOff_EDI_Connect
         private void ScanBarcode()
         {
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
+            string resultDropoffHead = "";
             try
             {
                 UserModel vUser = new UserModel();
@@ -630,7 +632,6 @@ namespace DropOff_EDI_Connect
                 DropOffDetail vDropOffDetail = new DropOffDetail();
                 vUser = vdbHelper.getUser();
 
-                string resultDropoffHead = "";
                 #region[SaveData]
 
                 #region[SaveData_Shipment_Drop_Off_Package]
@@ -783,9 +784,12 @@ namespace DropOff_EDI_Connect
                                         txtScanBarcode.Text = "";
                                         txtScanBarcode.SelectAll();
                                         txtScanBarcode.Focus();
-                                        // Only this failure path empties the grid. The other
-                                        // failure paths leave the rows in place.
+                                        // Only this failure path empties the grid, and resets
+                                        // its counters with it. The other failure paths leave
+                                        // the rows in place.
                                         dgvConsignment.Rows.Clear();
+                                        packageAllCount = 0;
+                                        packageConCountNo = 0;
                                         ConfigGridView();
                                         dgvConsignment.Refresh();
                                     }
@@ -857,8 +861,8 @@ namespace DropOff_EDI_Connect
                             // Must run before resultDropoffHead is emptied on the next line.
                             vdbHelper.SaveEXP004ExportFlag("ShipmentDropoffCancel", resultDropoffHead);
                             resultDropoffHead = "";
-                            // Counters are reset only on this success path. After a failure they
-                            // keep their values.
+                            // Counters are reset here and where a failed detail save empties the
+                            // grid. After the other failures they keep their values.
                             packageAllCount = 0;
                             packageConCountNo = 0;
                             if (vReceived_Message != "")
@@ -964,6 +968,15 @@ namespace DropOff_EDI_Connect
                 pictureBoxProgress.Visible = false;
                 _logger.Fatal(ex, "Error: Scan Con");
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name}()");
+                // A throw after the head was written cancels it as a failed save does.
+                if (resultDropoffHead != "")
+                {
+                    new clsDatabase().setCancelReceivedHead(resultDropoffHead);
+                    if (clsGlobals.L_Th)
+                    {
+                        MessageForm.vMessageOK("บันทึกข้อมูลไม่สมบรูณ์", "Received_No[" + resultDropoffHead + "]", "กรุณาติดต่อเจ้าหน้าที่", "Can't Save Received");
+                    }
+                }
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
             }
         }
