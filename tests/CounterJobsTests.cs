@@ -163,6 +163,28 @@ namespace DropOff.Tests
         }
 
         [Fact]
+        public void ReceiveServerless_ConfirmsAgainAfterARefusedBoxCountAndAFailedSave()
+        {
+            Start(true);
+            GlobalsForm.frmOrderOpen(frmMain.panelMain);
+            Form order = GlobalsForm.vfrmOrder;
+            Scan(order, "BKK0000000106 1 2");
+            Scan(order, "BKK0000000106 1 2");
+            Call(order, "btnConfirm_Click", EventArgs.Empty);
+            Assert.Contains(_popups, p => p.Contains("ไม่เท่ากับจำนวนกล่องทั้งหมด"));
+            Scan(order, "BKK0000000106 2 2");
+            JObject shipment = _backend.Server.Store.Shipment("BKK0000000106");
+            shipment["receivedNo"] = "DBKK0200000001";
+            Call(order, "btnConfirm_Click", EventArgs.Empty);
+            Assert.Contains(_popups, p => p.Contains("already received"));
+
+            shipment["receivedNo"] = "";
+            Call(order, "btnConfirm_Click", EventArgs.Empty);
+
+            Assert.Equal(new[] { "BKK0000000106" }, _backend.Server.Store.Receipt("DBKK0100000001")["consignments"].Select(c => (string)c));
+        }
+
+        [Fact]
         public void ReceiveRefusesAScanPastSeventyShipments()
         {
             clsGlobals.L_Th = true;

@@ -386,10 +386,10 @@ namespace DropOff_EDI_Connect
             }
             catch (Exception ex)
             {
+                _logger.Fatal(ex, "Error: Scan Con, Barcode " + txtScanBarcode.Text);
                 txtScanBarcode.Text = "";
                 txtScanBarcode.SelectAll();
                 txtScanBarcode.Focus();
-                _logger.Fatal(ex, "Error: Scan Con, Barcode " + txtScanBarcode.Text);
                 _logger.Fatal(ex, System.Reflection.MethodBase.GetCurrentMethod().Name + "()");
                 _logger.Info(System.Reflection.MethodBase.GetCurrentMethod().Name + "|End");
             }
@@ -599,6 +599,7 @@ namespace DropOff_EDI_Connect
         private void ScanBarcode()
         {
             _logger.Info(System.Reflection.MethodBase.GetCurrentMethod().Name + "|Start");
+            var resBranch = "";
             try
             {
                 UserModel user = new UserModel();
@@ -606,7 +607,6 @@ namespace DropOff_EDI_Connect
                 {
                     user = db.getUser();
 
-                    var resBranch = "";
                     // A branch id from the profile is required before anything is saved.
                     if (MasterData.sProfile.branchId != "")
                     {
@@ -784,6 +784,16 @@ namespace DropOff_EDI_Connect
                 pictureBoxProgress.Visible = false;
                 _logger.Fatal(ex, "Error: Scan Con");
                 _logger.Fatal(ex, System.Reflection.MethodBase.GetCurrentMethod().Name + "()");
+                // A throw after the head was saved cancels it and tells staff, as a failed save
+                // does.
+                if (resBranch != "")
+                {
+                    using (clsDatabase db = new clsDatabase())
+                    {
+                        db.setCancelReceivedHead(resBranch);
+                    }
+                    txtScanBarcode.ScanLabelSaveReceiveError(resBranch);
+                }
                 _logger.Info(System.Reflection.MethodBase.GetCurrentMethod().Name + "|End");
             }
         }
@@ -797,7 +807,7 @@ namespace DropOff_EDI_Connect
                 {
                     // flag_state_save blocks a second save from starting while the popup or a save
                     // is still running. It is set before the popup and cleared at the end of this
-                    // branch.
+                    // branch, or before an early return.
                     if (!flag_state_save)
                     {
                         flag_state_save = true;
@@ -835,7 +845,7 @@ namespace DropOff_EDI_Connect
                                     // conList and stops the confirm when its check fails. Only
                                     // status code "200" counts as saved.
                                     var conList = new List<string>();
-                                    if (!Extension.Serverless.CheckBoxByConsignmentExtension.CheckBoxByConsignment(dgvConsignment, ref conList)) { sound.Sound_SIP_Error2(); pictureBoxProgress.Visible = false; return; }
+                                    if (!Extension.Serverless.CheckBoxByConsignmentExtension.CheckBoxByConsignment(dgvConsignment, ref conList)) { sound.Sound_SIP_Error2(); pictureBoxProgress.Visible = false; flag_state_save = false; return; }
                                     var resSaveReceived = SaveReceivedExtension.SaveReceived(conList);
 
                                     if (resSaveReceived != null && resSaveReceived.status != null && resSaveReceived.status.statusCode == "200")
@@ -857,6 +867,8 @@ namespace DropOff_EDI_Connect
                                     {
                                         // On a failed save the rows and the screen are kept.
                                         labelTotal.SaveReceivedError();
+                                        pictureBoxProgress.Visible = false;
+                                        flag_state_save = false;
                                         return;
                                     }
                                     GlobalsForm.vfrmOrder.Close();
