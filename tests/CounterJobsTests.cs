@@ -287,6 +287,12 @@ namespace DropOff.Tests
             Assert.Equal(new[] { "DBKK0100000001", "DBKK0100000001" }, Receipts);
             Assert.IsType<DropOff_EDI_Connect.Views.frmGrabToDrop>(GlobalsForm.vfrmGrabToDrop);
             Assert.Equal("NOTSHOW", GlobalsForm.vfrmGrabToDrop.Tag);
+
+            MasterData.sApiDropOffDetail.urlApi = _backend.Url + "/offline";
+            Scan(GlobalsForm.vfrmGrabToDrop, "BK0002", "txtBookingNo");
+            Scan(GlobalsForm.vfrmOrderGrab, "GRB0000000203");
+            Call(GlobalsForm.vfrmOrderGrab, "btnConfirm_Click", EventArgs.Empty);
+            Assert.Contains(_popups, p => p.Contains("ไม่สามารถบันทึกที่ส่วนกลางได้") && p.Contains("DBKK0100000002"));
         }
 
         [Fact]

@@ -167,7 +167,12 @@ namespace DropOff_EDI_Connect
 
                             if (SaveBookingExtension.SaveBooking(sProfile.branchId, lblBookingNo.Text))
                             {
-                                SaveShipmentToServer(receiptNo, sProfile.branchId);
+                                // A failed send is reported as the receive screen reports a failed
+                                // central update; the drop itself stands.
+                                if (!SaveShipmentToServer(receiptNo, sProfile.branchId))
+                                {
+                                    receiptNo.ScanLabelUpdateReceiveError();
+                                }
                                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|แจ้งเตือน: นำฝาก " + bookingNo + " สำเร็จ");
                                 MessageForm.vMessageOK("นำฝาก", bookingNo + "", "สำเร็จ", "แจ้งเตือน", "Yes");
                                 SetAlready();
@@ -219,7 +224,10 @@ namespace DropOff_EDI_Connect
 
                             if (SaveBookingExtension.SaveBooking(sProfile.branchId, lblBookingNo.Text))
                             {
-                                SaveShipmentToServer(receiptNo, sProfile.branchId);
+                                if (!SaveShipmentToServer(receiptNo, sProfile.branchId))
+                                {
+                                    receiptNo.ScanLabelUpdateReceiveError();
+                                }
                                 SetAlready();
                                 sound.Sound_SIP_Success();
                             }
@@ -329,8 +337,8 @@ namespace DropOff_EDI_Connect
 
         /// <summary>
         /// Builds one request holding every shipment on the receipt and sends it. It returns false,
-        /// with nothing sent, when the local query finds no rows or when any single consignment
-        /// lookup fails.
+        /// with nothing sent, when the local query finds no rows or when the receipt lookup or any
+        /// single consignment lookup fails.
         /// </summary>
         private Boolean SaveShipmentToServer(string receiptNo, string branchId)
         {
@@ -451,6 +459,10 @@ namespace DropOff_EDI_Connect
                         shipmentDetail = mDetailList
                     };
 
+                }
+                else
+                {
+                    return false;
                 }
             }
 
