@@ -163,6 +163,28 @@ namespace DropOff.Tests
         }
 
         [Fact]
+        public void ReceiveServerless_ConfirmsAgainAfterARefusedBoxCountAndAFailedSave()
+        {
+            Start(true);
+            GlobalsForm.frmOrderOpen(frmMain.panelMain);
+            Form order = GlobalsForm.vfrmOrder;
+            Scan(order, "BKK0000000106 1 2");
+            Scan(order, "BKK0000000106 1 2");
+            Call(order, "btnConfirm_Click", EventArgs.Empty);
+            Assert.Contains(_popups, p => p.Contains("ไม่เท่ากับจำนวนกล่องทั้งหมด"));
+            Scan(order, "BKK0000000106 2 2");
+            JObject shipment = _backend.Server.Store.Shipment("BKK0000000106");
+            shipment["receivedNo"] = "DBKK0200000001";
+            Call(order, "btnConfirm_Click", EventArgs.Empty);
+            Assert.Contains(_popups, p => p.Contains("already received"));
+
+            shipment["receivedNo"] = "";
+            Call(order, "btnConfirm_Click", EventArgs.Empty);
+
+            Assert.Equal(new[] { "BKK0000000106" }, _backend.Server.Store.Receipt("DBKK0100000001")["consignments"].Select(c => (string)c));
+        }
+
+        [Fact]
         public void ReceiveRefusesAScanPastSeventyShipments()
         {
             clsGlobals.L_Th = true;
@@ -191,6 +213,8 @@ namespace DropOff.Tests
             Scan(cancel, "BKK0000000103");
             Assert.Contains(_popups, p => p.Contains("ใบนำฝากไม่ตรงกัน"));
             Scan(cancel, "BKK0000000101");
+            Call(cancel, "dgvConsignment_CellContentClick", new DataGridViewCellEventArgs(3, 1));
+            Scan(cancel, "BKK0000000101");
             Assert.Equal(2, Grid(cancel).RowCount);
             Call(cancel, "btnConfirm_Click", EventArgs.Empty);
 
@@ -205,6 +229,21 @@ namespace DropOff.Tests
             Scan(cancel, "BKK0000000104 1 3");
             Assert.Equal(0, Grid(cancel).RowCount);
             Assert.Contains(_popups, p => p.Contains("ไม่พบข้อมูล"));
+        }
+
+        [Fact]
+        public void CancelWhosePackageSaveFails_KeepsTheShipment()
+        {
+            Start(false);
+            SavedReceipt("BKK0000000101");
+            GlobalsForm.frmCanceledConOpen(frmMain.panelMain);
+            Scan(GlobalsForm.vfrmCanceledCon, "BKK0000000101");
+            Assert.True(new DBHelper().Execute("ALTER TABLE tb_shipment_drop_off_package RENAME TO tb_package_offline"));
+
+            Call(GlobalsForm.vfrmCanceledCon, "btnConfirm_Click", EventArgs.Empty);
+
+            Assert.Contains(_popups, p => p.Contains("บันทึกผิดพลาด"));
+            Assert.Equal("1", Scalar("select count(*) from tb_shipment_drop_off where consignment_no = 'BKK0000000101'"));
         }
 
         [Fact]
@@ -248,6 +287,12 @@ namespace DropOff.Tests
             Assert.Equal(new[] { "DBKK0100000001", "DBKK0100000001" }, Receipts);
             Assert.IsType<DropOff_EDI_Connect.Views.frmGrabToDrop>(GlobalsForm.vfrmGrabToDrop);
             Assert.Equal("NOTSHOW", GlobalsForm.vfrmGrabToDrop.Tag);
+
+            MasterData.sApiDropOffDetail.urlApi = _backend.Url + "/offline";
+            Scan(GlobalsForm.vfrmGrabToDrop, "BK0002", "txtBookingNo");
+            Scan(GlobalsForm.vfrmOrderGrab, "GRB0000000203");
+            Call(GlobalsForm.vfrmOrderGrab, "btnConfirm_Click", EventArgs.Empty);
+            Assert.Contains(_popups, p => p.Contains("ไม่สามารถบันทึกที่ส่วนกลางได้") && p.Contains("DBKK0100000002"));
         }
 
         [Fact]

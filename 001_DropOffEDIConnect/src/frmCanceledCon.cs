@@ -28,7 +28,8 @@ namespace DropOff_EDI_Connect
 
         /// <summary>
         /// Row counters for the grid. Each accepted scan adds one to both and each delete takes one
-        /// from both, whatever the row's Boxes value. A completed save resets both to 0.
+        /// from both, whatever the row's Boxes value. A completed save, or a failed detail save that
+        /// empties the grid, resets both to 0.
         /// packageAllCount is what the total label shows as boxes, and packageConCountNo fills the
         /// No. column.
         /// </summary>
@@ -519,11 +520,14 @@ namespace DropOff_EDI_Connect
                         DialogResult dr = MessageForm.vMessageOK_Cancel(vMessage, vMessageTitle, vMessageID, "Delete Package");
                         if (dr == DialogResult.Yes)
                         {
-                            // The receipt number is cleared on every delete, even when rows
-                            // remain. The next scan then meets the receipt check in
-                            // AddConsignmentToGrid with an empty label.
-                            lblReceivedNo.Text = "";
-                            lblReceivedNo.Visible = false;
+                            // The receipt number is cleared only when the last row goes. The
+                            // rows that remain keep it for the receipt check in
+                            // AddConsignmentToGrid and for the save.
+                            if (dgvConsignment.RowCount == 1)
+                            {
+                                lblReceivedNo.Text = "";
+                                lblReceivedNo.Visible = false;
+                            }
                             dgvConsignment.Rows.Remove(dgvConsignment.Rows[e.RowIndex]);
                             dgvConsignment.Refresh();
 
@@ -619,6 +623,7 @@ namespace DropOff_EDI_Connect
         private void ScanBarcode()
         {
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
+            string resultDropoffHead = "";
             try
             {
                 UserModel vUser = new UserModel();
@@ -627,7 +632,6 @@ namespace DropOff_EDI_Connect
                 DropOffDetail vDropOffDetail = new DropOffDetail();
                 vUser = vdbHelper.getUser();
 
-                string resultDropoffHead = "";
                 #region[SaveData]
 
                 #region[SaveData_Shipment_Drop_Off_Package]
@@ -759,9 +763,9 @@ namespace DropOff_EDI_Connect
                                             _logger.Error($"{MethodBase.GetCurrentMethod().Name}|Save SIP: " + vMessage_SIP + " " + vMessageTitle_SIP + " " + vMessageID_SIP);
                                         }
 
-                                        // Runs whenever the detail was saved, whether or not
-                                        // SavePackageDropoff_SIP succeeded just above.
-                                        if (vdbHelper.delShipmentDropoff(consignment_no))
+                                        // Runs only when SavePackageDropoff_SIP succeeded just
+                                        // above, so a failed package save keeps the shipment.
+                                        if (_flag_save_DropOff && vdbHelper.delShipmentDropoff(consignment_no))
                                         {
                                             #region [delShipmentDropoff]
                                             _logger.Error($"{MethodBase.GetCurrentMethod().Name}|Delete DropOff package, ConsignmentNo: {consignment_no}");
@@ -780,9 +784,12 @@ namespace DropOff_EDI_Connect
                                         txtScanBarcode.Text = "";
                                         txtScanBarcode.SelectAll();
                                         txtScanBarcode.Focus();
-                                        // Only this failure path empties the grid. The other
-                                        // failure paths leave the rows in place.
+                                        // Only this failure path empties the grid, and resets
+                                        // its counters with it. The other failure paths leave
+                                        // the rows in place.
                                         dgvConsignment.Rows.Clear();
+                                        packageAllCount = 0;
+                                        packageConCountNo = 0;
                                         ConfigGridView();
                                         dgvConsignment.Refresh();
                                     }
@@ -854,8 +861,8 @@ namespace DropOff_EDI_Connect
                             // Must run before resultDropoffHead is emptied on the next line.
                             vdbHelper.SaveEXP004ExportFlag("ShipmentDropoffCancel", resultDropoffHead);
                             resultDropoffHead = "";
-                            // Counters are reset only on this success path. After a failure they
-                            // keep their values.
+                            // Counters are reset here and where a failed detail save empties the
+                            // grid. After the other failures they keep their values.
                             packageAllCount = 0;
                             packageConCountNo = 0;
                             if (vReceived_Message != "")
@@ -961,6 +968,15 @@ namespace DropOff_EDI_Connect
                 pictureBoxProgress.Visible = false;
                 _logger.Fatal(ex, "Error: Scan Con");
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name}()");
+                // A throw after the head was written cancels it as a failed save does.
+                if (resultDropoffHead != "")
+                {
+                    new clsDatabase().setCancelReceivedHead(resultDropoffHead);
+                    if (clsGlobals.L_Th)
+                    {
+                        MessageForm.vMessageOK("บันทึกข้อมูลไม่สมบรูณ์", "Received_No[" + resultDropoffHead + "]", "กรุณาติดต่อเจ้าหน้าที่", "Can't Save Received");
+                    }
+                }
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
             }
         }
