@@ -556,9 +556,9 @@ namespace DropOff_EDI_Connect
         private void ScanBarcode(bool EcommerceKF)
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
+            string XML_OnlineDropOff = "";
             try
             {
-                string XML_OnlineDropOff = "";
                 if (sProfile.branchId != "")
                 {
                     DropoffShipmentHead ds = new DropoffShipmentHead(); //Get Profile Branch to Save Header
@@ -717,6 +717,16 @@ namespace DropOff_EDI_Connect
             {
                 _logger.Fatal(ex, "Error: Scan Con");
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name}()");
+                // A throw after the head was saved cancels it and tells the customer, as a failed
+                // save does.
+                if (XML_OnlineDropOff != "")
+                {
+                    using (clsDatabase db = new clsDatabase())
+                    {
+                        db.setCancelReceivedHead(XML_OnlineDropOff);
+                    }
+                    txtQRConsignment.ScanLabelSaveReceiveError(XML_OnlineDropOff);
+                }
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|End");
             }
         }
