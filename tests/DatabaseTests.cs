@@ -119,5 +119,24 @@ namespace DropOff.Tests
                 Assert.Equal(16, db.getCanceledDate("KEX0001", receivedNo).Length);
             }
         }
+
+        [Fact]
+        public void AConsignmentNumberWithAQuoteIsReceivedFoundAndCancelled()
+        {
+            using (new TempWorkingDirectory())
+            {
+                Seed();
+                var db = new clsDatabase();
+                string found = "";
+                string receivedNo = SaveReceipt(db, "KEX'0001", true);
+                Assert.Equal("DBKK0100000001", receivedNo);
+                Assert.Equal(receivedNo, db.GetReceivedFromConsignment("KEX'0001"));
+                Assert.Equal("ผู้ส่ง O'Neil", db.GetShipmentInfoDetail("KEX'0001").senderName);
+                Assert.Equal("2", Scalar("select count(*) from tb_shipment_drop_off_package where Consignment_No = 'KEX''0001'"));
+                Assert.Equal("KEX'0001", db.searchCon("X'0", ref found).Rows[0]["ConsignmentNo"]);
+                Assert.True(db.setCancelShipment(receivedNo, "KEX'0001"));
+                Assert.Equal("", db.GetReceivedFromConsignment("KEX'0001"));
+            }
+        }
     }
 }

@@ -68,6 +68,15 @@ namespace DropOff_EDI_Connect
 
 
 
+        /// <summary>
+        /// A value for the SQL as a parameter. Null goes in as '', as it did when the values were
+        /// written into the SQL text.
+        /// </summary>
+        private static SqlParameter Parameter(string name, object value)
+        {
+            return new SqlParameter(name, value ?? string.Empty);
+        }
+
         public string DataTableToJSON(DataTable table)
         {
             string JSONString = string.Empty;
@@ -91,9 +100,9 @@ namespace DropOff_EDI_Connect
             /*--PayerInfo--*/
             sql = "SELECT [payerid],[payer_name],[payer_prefix],[payer_address1],[payer_address2],[payer_zipcode],[payer_country],[payer_telephone]\r\n" +
                                 "FROM [tb_payer] (nolock)\r\n" +
-                                "WHERE cust_id = '" + shipmentInfo.custId + "'";
+                                "WHERE cust_id = @custId";
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-            using (DataTable dtPayer = vDb.OpenDataTable(sql, "tbPayer"))
+            using (DataTable dtPayer = vDb.OpenDataTable(sql, "tbPayer", Parameter("@custId", shipmentInfo.custId)))
             {
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dtPayer, Formatting.Indented));
                 if (dtPayer.Rows.Count > 0)
@@ -124,9 +133,9 @@ namespace DropOff_EDI_Connect
                             /* ---- Get Route From Postalcode ID ---- */
                             sql = "SELECT TOP(1) [route_code],[linehual_route]\r\n" +
                                                     "FROM [tb_PostalCode] (nolock)\r\n" +
-                                                    "WHERE PostalCodeID = '" + shipmentInfo.recipientPostalCodeId + "'";
+                                                    "WHERE PostalCodeID = @recipientPostalCodeId";
                             _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-                            DataTable dtBsa = vDb.OpenDataTable(sql, "tbBsa");
+                            DataTable dtBsa = vDb.OpenDataTable(sql, "tbBsa", Parameter("@recipientPostalCodeId", shipmentInfo.recipientPostalCodeId));
                             _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dtBsa, Formatting.Indented));
                             shipmentInfo.routeCode = dtBsa.GetDataRow(0, "route_code");
                             shipmentInfo.linehualRoute = dtBsa.GetDataRow(0, "linehual_route");
@@ -135,21 +144,19 @@ namespace DropOff_EDI_Connect
                     }
 
                     // Exist Shipment
-                    sql = "SELECT consignment_no FROM tb_shipment_drop_off (nolock) WHERE consignment_no = '" + shipmentInfo.consignmentNo + "'";
+                    sql = "SELECT consignment_no FROM tb_shipment_drop_off (nolock) WHERE consignment_no = @consignmentNo";
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-                    DataTable dtShipment = vDb.OpenDataTable(sql, "tbShipment");
+                    DataTable dtShipment = vDb.OpenDataTable(sql, "tbShipment", Parameter("@consignmentNo", shipmentInfo.consignmentNo));
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dtShipment, Formatting.Indented));
                     if (dtShipment.Rows.Count > 0)
                     {
                         isSuccess = false;
                         saveResult = "Found Shipment at tb_shipment_drop_off";
-                        sql = string.Format("UPDATE tb_shipment_drop_off SET qty = {0}, tot_pkg = {1},batch_type = '{2}'  WHERE consignment_no = '{3}'"
+                        sql = string.Format("UPDATE tb_shipment_drop_off SET qty = {0}, tot_pkg = {1},batch_type = @batchType  WHERE consignment_no = @consignmentNo"
                             , shipmentInfo.totalPackage
-                            , shipmentInfo.totalPackage
-                            , shipmentInfo.batchType
-                            , shipmentInfo.consignmentNo);
+                            , shipmentInfo.totalPackage);
                         _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-                        vDb.Execute(sql);
+                        vDb.Execute(sql, Parameter("@batchType", shipmentInfo.batchType), Parameter("@consignmentNo", shipmentInfo.consignmentNo));
                     }
                     else
                     {
@@ -219,120 +226,121 @@ namespace DropOff_EDI_Connect
                                         )
                                         VALUES
                                         (
-	                                         '{0}'
-	                                        ,'{1}'
-	                                        ,'{2}'
-	                                        ,N'{3}'
-	                                        ,'{4}'
-	                                        ,N'{5}'
-	                                        ,N'{6}'
-	                                        ,'{7}'
-	                                        ,N'{8}'
-	                                        ,'{9}'
-	                                        ,N'{10}'
-	                                        ,N'{11}'
+	                                         @custId
+	                                        ,@consignmentNo
+	                                        ,@payerid
+	                                        ,@payerName
+	                                        ,@payerPrefix
+	                                        ,@payerAddress1
+	                                        ,@payerAddress2
+	                                        ,@payerZipcode
+	                                        ,@payerCountry
+	                                        ,@payerTelephone
+	                                        ,@senderName
+	                                        ,@senderAddress
 	                                        ,N''
 	                                        ,N''
 	                                        ,N''
 	                                        ,N''
 	                                        ,N''
 	                                        ,N''
-	                                        ,N'{12}'
-	                                        ,N'{13}'
-	                                        ,'{14}'
-	                                        ,'{15}'
-	                                        ,'{16}'
-	                                        ,'{17}'
-	                                        ,N'{18}'
-	                                        ,N'{19}'
-	                                        ,N'{20}'
+	                                        ,@senderProvince
+	                                        ,@senderPostalCode
+	                                        ,@senderMobile1
+	                                        ,@senderMobile2
+	                                        ,@senderTelephone
+	                                        ,@senderEmail
+	                                        ,@senderContactPerson
+	                                        ,@recipientName
+	                                        ,@recipientAddress
 	                                        ,N''
 	                                        ,N''
 	                                        ,N''
 	                                        ,N''
-	                                        ,N'{21}'
-	                                        ,N'{22}'
-	                                        ,N'{23}'
-	                                        ,N'{24}'
-	                                        ,N'{25}'
-	                                        ,N'{26}'
-	                                        ,N'{27}'
-	                                        ,N'{28}'
-	                                        ,N'{29}'
-	                                        ,N'{30}'
-	                                        ,'{31}'
-	                                        ,{32}
-	                                        ,'{33}'
-	                                        ,{34}
-	                                        ,{35}
+	                                        ,@recipientSubDistrict
+	                                        ,@recipientDistrict
+	                                        ,@recipientProvince
+	                                        ,@recipientPostalCode
+	                                        ,@recipientMobile1
+	                                        ,@recipientMobile2
+	                                        ,@recipientTelephone
+	                                        ,@recipientEmail
+	                                        ,@recipientContactPerson
+	                                        ,@specialNote
+	                                        ,@serviceCode
+	                                        ,@codAmount
+	                                        ,@codType
+	                                        ,@totalPackage
+	                                        ,@totalPackage
 	                                        ,GETDATE()
-	                                        ,{36}
-	                                        ,'{37}'
-	                                        ,'{38}'
-	                                        ,'{39}'
-	                                        ,'{40}'
-	                                        ,'{41}'
-	                                        ,'{42}'
-	                                        ,'{43}'
-	                                        ,{44}
-                                            ,'{45}'
-                                            ,'{46}'
-                                            ,'{47}'
-                                            ,'{48:yyyy-MM-dd}'
+	                                        ,@declareValue
+	                                        ,@refNo
+	                                        ,@merchantId
+	                                        ,@routeCode
+	                                        ,@routeCode
+	                                        ,@linehualRoute
+	                                        ,@isBsd
+	                                        ,@paymentType
+	                                        ,@totalAmount
+                                            ,@dcCode
+                                            ,@dcZone
+                                            ,@batchType
+                                            ,@estDelDate
                                         )";
-                        sql = string.Format(sqlShipment,
-                                shipmentInfo.custId,
-                                shipmentInfo.consignmentNo,
-                                payerid,
-                                payerName,
-                                payerPrefix,
-                                payerAddress1,
-                                payerAddress2,
-                                payerZipcode,
-                                payerCountry,
-                                payerTelephone,
-                                shipmentInfo.senderName.RemoveSingleQuote(),
-                                shipmentInfo.senderAddress.RemoveSingleQuote(),
-                                shipmentInfo.senderProvince.RemoveSingleQuote(),
-                                shipmentInfo.senderPostalCode,
-                                shipmentInfo.senderMobile1,
-                                shipmentInfo.senderMobile2,
-                                shipmentInfo.senderTelephone,
-                                shipmentInfo.senderEmail,
-                                shipmentInfo.senderContactPerson,
-                                shipmentInfo.recipientName.RemoveSingleQuote(),
-                                shipmentInfo.recipientAddress.RemoveSingleQuote(),
-                                shipmentInfo.recipientSubDistrict.RemoveSingleQuote(),
-                                shipmentInfo.recipientDistrict.RemoveSingleQuote(),
-                                shipmentInfo.recipientProvince.RemoveSingleQuote(),
-                                shipmentInfo.recipientPostalCode,
-                                shipmentInfo.recipientMobile1,
-                                shipmentInfo.recipientMobile2,
-                                shipmentInfo.recipientTelephone,
-                                shipmentInfo.recipientEmail,
-                                shipmentInfo.recipientContactPerson,
-                                shipmentInfo.specialNote,
-                                shipmentInfo.serviceCode,
-                                shipmentInfo.codAmount ?? 0,
-                                shipmentInfo.codType,
-                                shipmentInfo.totalPackage,
-                                shipmentInfo.totalPackage,
-                                shipmentInfo.declareValue ?? 0,
-                                shipmentInfo.refNo,
-                                shipmentInfo.merchantId,
-                                shipmentInfo.routeCode,
-                                shipmentInfo.routeCode,
-                                shipmentInfo.linehualRoute,
-                                shipmentInfo.isBsd,
-                                shipmentInfo.paymentType,
-                                shipmentInfo.totalAmount ?? 0,
-                                shipmentInfo.dcCode,
-                                shipmentInfo.dcZone,
-                                shipmentInfo.batchType,
-                                shipmentInfo?.estDelDate ?? DateTime.MinValue);
+                        sql = sqlShipment;
+                        SqlParameter[] shipmentParameters =
+                        {
+                                Parameter("@custId", shipmentInfo.custId),
+                                Parameter("@consignmentNo", shipmentInfo.consignmentNo),
+                                Parameter("@payerid", payerid),
+                                Parameter("@payerName", payerName),
+                                Parameter("@payerPrefix", payerPrefix),
+                                Parameter("@payerAddress1", payerAddress1),
+                                Parameter("@payerAddress2", payerAddress2),
+                                Parameter("@payerZipcode", payerZipcode),
+                                Parameter("@payerCountry", payerCountry),
+                                Parameter("@payerTelephone", payerTelephone),
+                                Parameter("@senderName", shipmentInfo.senderName),
+                                Parameter("@senderAddress", shipmentInfo.senderAddress),
+                                Parameter("@senderProvince", shipmentInfo.senderProvince),
+                                Parameter("@senderPostalCode", shipmentInfo.senderPostalCode),
+                                Parameter("@senderMobile1", shipmentInfo.senderMobile1),
+                                Parameter("@senderMobile2", shipmentInfo.senderMobile2),
+                                Parameter("@senderTelephone", shipmentInfo.senderTelephone),
+                                Parameter("@senderEmail", shipmentInfo.senderEmail),
+                                Parameter("@senderContactPerson", shipmentInfo.senderContactPerson),
+                                Parameter("@recipientName", shipmentInfo.recipientName),
+                                Parameter("@recipientAddress", shipmentInfo.recipientAddress),
+                                Parameter("@recipientSubDistrict", shipmentInfo.recipientSubDistrict),
+                                Parameter("@recipientDistrict", shipmentInfo.recipientDistrict),
+                                Parameter("@recipientProvince", shipmentInfo.recipientProvince),
+                                Parameter("@recipientPostalCode", shipmentInfo.recipientPostalCode),
+                                Parameter("@recipientMobile1", shipmentInfo.recipientMobile1),
+                                Parameter("@recipientMobile2", shipmentInfo.recipientMobile2),
+                                Parameter("@recipientTelephone", shipmentInfo.recipientTelephone),
+                                Parameter("@recipientEmail", shipmentInfo.recipientEmail),
+                                Parameter("@recipientContactPerson", shipmentInfo.recipientContactPerson),
+                                Parameter("@specialNote", shipmentInfo.specialNote),
+                                Parameter("@serviceCode", shipmentInfo.serviceCode),
+                                Parameter("@codAmount", shipmentInfo.codAmount ?? 0),
+                                Parameter("@codType", shipmentInfo.codType),
+                                Parameter("@totalPackage", shipmentInfo.totalPackage),
+                                Parameter("@declareValue", shipmentInfo.declareValue ?? 0),
+                                Parameter("@refNo", shipmentInfo.refNo),
+                                Parameter("@merchantId", shipmentInfo.merchantId),
+                                Parameter("@routeCode", shipmentInfo.routeCode),
+                                Parameter("@linehualRoute", shipmentInfo.linehualRoute),
+                                Parameter("@isBsd", shipmentInfo.isBsd),
+                                Parameter("@paymentType", shipmentInfo.paymentType),
+                                Parameter("@totalAmount", shipmentInfo.totalAmount ?? 0),
+                                Parameter("@dcCode", shipmentInfo.dcCode),
+                                Parameter("@dcZone", shipmentInfo.dcZone),
+                                Parameter("@batchType", shipmentInfo.batchType),
+                                new SqlParameter("@estDelDate", SqlDbType.Date) { Value = shipmentInfo?.estDelDate ?? DateTime.MinValue }
+                        };
 
                         _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-                        if (vDb.Execute(sql))
+                        if (vDb.Execute(sql, shipmentParameters))
                         {
                             isSuccess = true;
                             saveResult = "Save Label Complete";
@@ -377,9 +385,9 @@ namespace DropOff_EDI_Connect
                 {
                     string strReturnNo = "";
                     sql.Clear();
-                    sql.Append("SELECT 'D" + dataTable.GetDataRow(0, "BranchID") + "'+right('00000000' + cast(cast(right(isnull(max(Received_No),'00000000'),8) as int) + 1 as varchar),8) as Received_No from tb_ReceivedDropOffHead");
+                    sql.Append("SELECT 'D' + @branchId + right('00000000' + cast(cast(right(isnull(max(Received_No),'00000000'),8) as int) + 1 as varchar),8) as Received_No from tb_ReceivedDropOffHead");
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                    dataTable = vDb.OpenDataTable(sql.ToString(), "tb");
+                    dataTable = vDb.OpenDataTable(sql.ToString(), "tb", Parameter("@branchId", dataTable.GetDataRow(0, "BranchID")));
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dataTable, Formatting.Indented));
                     if (dataTable.Rows.Count > 0)
                     {
@@ -405,26 +413,38 @@ namespace DropOff_EDI_Connect
                         sql.Append(",[canceled_con]");
                         sql.Append(",[received_ref])");
                         sql.Append("  VALUES (");
-                        sql.Append("'" + strReturnNo + "'");
+                        sql.Append("@receivedNo");
                         sql.Append(",getdate()");
-                        sql.Append(",'" + vShipmentHead.CompanyName + "'");
-                        sql.Append(",'" + vShipmentHead.BranchID + "'");
-                        sql.Append(",'" + vShipmentHead.BranchName.GetStringFromLen(50) + "'");
-                        sql.Append(",'" + vShipmentHead.Address1.Replace("'", "''") + "'");
-                        sql.Append(",'" + vShipmentHead.Address2.Replace("'", "''") + "'");
-                        sql.Append(",'" + vShipmentHead.PostalCode + "'");
-                        sql.Append(",'" + vShipmentHead.Telephone + "'");
-                        sql.Append(",'" + vShipmentHead.TaxID + "'");
-                        sql.Append(",'" + vShipmentHead.UserID + "'");
-                        sql.Append(",'" + vShipmentHead.UserName + "'");
+                        sql.Append(",@companyName");
+                        sql.Append(",@branchId");
+                        sql.Append(",@branchName");
+                        sql.Append(",@address1");
+                        sql.Append(",@address2");
+                        sql.Append(",@postalCode");
+                        sql.Append(",@telephone");
+                        sql.Append(",@taxId");
+                        sql.Append(",@userId");
+                        sql.Append(",@userName");
                         sql.Append("," + vShipmentHead.TotalShipment);
                         sql.Append("," + vShipmentHead.TotalBoxes);
                         sql.Append("," + vShipmentHead.is_bsd);
                         sql.Append("," + vShipmentHead.canceled_con);
-                        sql.Append(",'" + vShipmentHead.received_ref + "'");
+                        sql.Append(",@receivedRef");
                         sql.Append(")");
                         _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                        if (vDb.Execute(sql.ToString()))
+                        if (vDb.Execute(sql.ToString(),
+                            Parameter("@receivedNo", strReturnNo),
+                            Parameter("@companyName", vShipmentHead.CompanyName),
+                            Parameter("@branchId", vShipmentHead.BranchID),
+                            Parameter("@branchName", vShipmentHead.BranchName.GetStringFromLen(50)),
+                            Parameter("@address1", vShipmentHead.Address1),
+                            Parameter("@address2", vShipmentHead.Address2),
+                            Parameter("@postalCode", vShipmentHead.PostalCode),
+                            Parameter("@telephone", vShipmentHead.Telephone),
+                            Parameter("@taxId", vShipmentHead.TaxID),
+                            Parameter("@userId", vShipmentHead.UserID),
+                            Parameter("@userName", vShipmentHead.UserName),
+                            Parameter("@receivedRef", vShipmentHead.received_ref)))
                         {
                             _logger.Error(MethodBase.GetCurrentMethod().Name + "|Save DropOff Header Complete BranchID: " + vShipmentHead.BranchID + ", Received_No: " + strReturnNo);
                             return strReturnNo;
@@ -455,12 +475,12 @@ namespace DropOff_EDI_Connect
                 var sql = new StringBuilder();
                 sql.Append(" SELECT TOP(1) d.Received_No FROM tb_ReceivedDropOffDetail(nolock) as d");
                 sql.Append(" left join tb_ReceivedDropOffHead as rh on d.Received_No = rh.Received_No");
-                sql.Append(" WHERE ConsignmentNo = '" + ConsignmentNo + "'");
+                sql.Append(" WHERE ConsignmentNo = @consignmentNo");
                 sql.Append(" and isnull(rh.canceled,0)= 0");
                 sql.Append(" and isnull(d.canceled,0) = 0");
                 sql.Append(" and isnull(rh.received_ref,'') = ''");
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                DataTable dataTable = vDb.OpenDataTable(sql.ToString(), "tb");
+                DataTable dataTable = vDb.OpenDataTable(sql.ToString(), "tb", Parameter("@consignmentNo", ConsignmentNo));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dataTable, Formatting.Indented));
                 if (dataTable.Rows.Count > 0)
                 {
@@ -486,18 +506,26 @@ namespace DropOff_EDI_Connect
                 sql.Append(",[merchant_id]");
                 sql.Append(")");
                 sql.Append("  VALUES ( ");
-                sql.Append("'" + Received_No + "'");
-                sql.Append(",'" + ConsignmentNo + "'");
+                sql.Append("@receivedNo");
+                sql.Append(",@consignmentNo");
                 sql.Append("," + vDropOffDetail.QTY);
-                sql.Append(",'" + vDropOffDetail.payerid + "'");
-                sql.Append(",'" + vDropOffDetail.PostalCode + "'");
-                sql.Append(",'" + strRecepientName.Replace("'", "''") + "'");
-                sql.Append(",'" + strSenderName.Replace("'", "''") + "'");
-                sql.Append(",'" + vDropOffDetail.Recepient_Mobile + "'");
-                sql.Append(",'" + vDropOffDetail.merchant_id + "'");
+                sql.Append(",@payerid");
+                sql.Append(",@postalCode");
+                sql.Append(",@recepientName");
+                sql.Append(",@senderName");
+                sql.Append(",@recepientMobile");
+                sql.Append(",@merchantId");
                 sql.Append(")");
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                if (vDb.Execute(sql.ToString()))
+                if (vDb.Execute(sql.ToString(),
+                    Parameter("@receivedNo", Received_No),
+                    Parameter("@consignmentNo", ConsignmentNo),
+                    Parameter("@payerid", vDropOffDetail.payerid),
+                    Parameter("@postalCode", vDropOffDetail.PostalCode),
+                    Parameter("@recepientName", strRecepientName),
+                    Parameter("@senderName", strSenderName),
+                    Parameter("@recepientMobile", vDropOffDetail.Recepient_Mobile),
+                    Parameter("@merchantId", vDropOffDetail.merchant_id)))
                 {
                     strReturnMsg1 = "DropOffDetail Save Complete";
                     strReturnMsg2 = "Received_No[" + Received_No + "]";
@@ -537,9 +565,9 @@ namespace DropOff_EDI_Connect
                     sql.Append("select Consignment_No, ");
                     sql.Append(" Pkg_No");
                     sql.Append(" from tb_shipment_drop_off_package with(nolock) ");
-                    sql.Append(" where Consignment_No = '" + consignment + "' and Pkg_No =" + (i + 1));
+                    sql.Append(" where Consignment_No = @consignment and Pkg_No =" + (i + 1));
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                    chkTable = vDb.OpenDataTable(sql.ToString(), "tb_shipment_drop_off_package");
+                    chkTable = vDb.OpenDataTable(sql.ToString(), "tb_shipment_drop_off_package", Parameter("@consignment", consignment));
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(chkTable, Formatting.Indented));
 
                     if (chkTable.Rows.Count == 0)
@@ -553,13 +581,13 @@ namespace DropOff_EDI_Connect
                         sql.Append(" ,ScanSIP");
                         sql.Append(",ScanSIPDate)");
                         sql.Append(" VALUES(");
-                        sql.Append(" '" + consignment + "'");
+                        sql.Append(" @consignment");
                         sql.Append(" ," + (i + 1));
                         sql.Append(" ,1");
                         sql.Append(",getdate())");
 
                         _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                        bool isSave = vDb.Execute(sql.ToString());
+                        bool isSave = vDb.Execute(sql.ToString(), Parameter("@consignment", consignment));
                         if (isSave)
                         {
                             chk_count++;
@@ -584,16 +612,16 @@ namespace DropOff_EDI_Connect
                     sql.Append(" set qty=" + tot_package + ",");
                     sql.Append(" box_weight=0");
                     sql.Append(" ,is_save=1");
-                    sql.Append(" ,drop_off_location = '" + branchID + "'");
-                    sql.Append(" ,Received_DropOff_No='" + Received_No + "'");
+                    sql.Append(" ,drop_off_location = @branchId");
+                    sql.Append(" ,Received_DropOff_No=@receivedNo");
                     sql.Append(" ,status_code = '000'");
                     sql.Append(" ,status_datetime = GETDATE()");
                     sql.Append(" ,picked_up = 1");
                     sql.Append(" ,picked_up_date = GETDATE()");
-                    sql.Append(" where consignment_no='" + consignment + "'");
+                    sql.Append(" where consignment_no=@consignment");
 
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                    bool resultUpdate = vDb.Execute(sql.ToString());
+                    bool resultUpdate = vDb.Execute(sql.ToString(), Parameter("@branchId", branchID), Parameter("@receivedNo", Received_No), Parameter("@consignment", consignment));
 
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Update ({consignment}, {tot_package}), Status: {isUpdate.ToString().ToUpper()}");
                 }
@@ -632,10 +660,10 @@ namespace DropOff_EDI_Connect
                 sql = "select Consignment_No,"
                     + " Pkg_No"
                     + " from tb_shipment_drop_off_package with(nolock) "
-                    + " where Consignment_No = '" + consignment + "'";
+                    + " where Consignment_No = @consignment";
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                chkTable = vDb.OpenDataTable(sql, "tb_shipment_drop_off_package");
+                chkTable = vDb.OpenDataTable(sql, "tb_shipment_drop_off_package", Parameter("@consignment", consignment));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(chkTable, Formatting.Indented));
                 if (chkTable.Rows.Count == 0)
                 {
@@ -647,13 +675,13 @@ namespace DropOff_EDI_Connect
                     + " ,ScanSIP"
                     + ",ScanSIPDate)" +
                     " VALUES(" +
-                    " '" + consignment + "'" +
+                    " @consignment" +
                     " ,1" +
                     " ,1" +
                     ",getdate())";
 
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                    bool isSave = vDb.Execute(sql.ToString());
+                    bool isSave = vDb.Execute(sql.ToString(), Parameter("@consignment", consignment));
 
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|return: {isSave}");
                     return isSave;
@@ -766,9 +794,9 @@ namespace DropOff_EDI_Connect
             try
             {
                 DropOffDetail vDropDetail = new DropOffDetail();
-                string sql = "SELECT cust_id ,[consignment_no],[payerid] ,[sender_name],[recipient_name],[recipient_mobile1],[recipient_zipcode],[recipient_district],[recipient_subdistrict],[recipient_province],[recipient_postalcode_id],[route_code],[linehual_route],[merchant_id],[qty],[received_type],[ref_no],[tot_pkg] FROM [tb_shipment_drop_off] (nolock) WHERE consignment_no='" + Consignment_No + "'";
+                string sql = "SELECT cust_id ,[consignment_no],[payerid] ,[sender_name],[recipient_name],[recipient_mobile1],[recipient_zipcode],[recipient_district],[recipient_subdistrict],[recipient_province],[recipient_postalcode_id],[route_code],[linehual_route],[merchant_id],[qty],[received_type],[ref_no],[tot_pkg] FROM [tb_shipment_drop_off] (nolock) WHERE consignment_no=@consignmentNo";
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-                DataTable dt = vDb.OpenDataTable(sql, "tb");
+                DataTable dt = vDb.OpenDataTable(sql, "tb", Parameter("@consignmentNo", Consignment_No));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
                 if (dt.Rows.Count > 0)
                 {
@@ -868,7 +896,7 @@ namespace DropOff_EDI_Connect
 
             try
             {
-                DataTable vTable = vDb.OpenDataTable($"select TOP 1 * from tb_EOD where ReportDate = '{reportDate}'", "dt");
+                DataTable vTable = vDb.OpenDataTable($"select TOP 1 * from tb_EOD where ReportDate = @reportDate", "dt", Parameter("@reportDate", reportDate));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(vTable, Formatting.Indented));
                 return vTable.Rows.Count > 0;
             }
@@ -886,13 +914,13 @@ namespace DropOff_EDI_Connect
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             try
             {
-                string sql = " SELECT TOP 20 ISNULL(dd.Received_No, '') as Received_No , consignment_no as ConsignmentNo,sd.QTY,recipient_zipcode as PostalCode,recipient_name as Recepient_Name,sd.Sender_Name ,recipient_mobile1 as Recepient_Mobile FROM tb_shipment_drop_off(nolock) as sd LEFT JOIN tb_ReceivedDropOffDetail(nolock) as dd ON sd.consignment_no = dd.ConsignmentNo WHERE consignment_no LIKE '%" + strSearch?.Replace("'", "''") + "%'";
+                string sql = " SELECT TOP 20 ISNULL(dd.Received_No, '') as Received_No , consignment_no as ConsignmentNo,sd.QTY,recipient_zipcode as PostalCode,recipient_name as Recepient_Name,sd.Sender_Name ,recipient_mobile1 as Recepient_Mobile FROM tb_shipment_drop_off(nolock) as sd LEFT JOIN tb_ReceivedDropOffDetail(nolock) as dd ON sd.consignment_no = dd.ConsignmentNo WHERE consignment_no LIKE '%' + @strSearch + '%'";
 
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-                DataTable vTable = vDb.OpenDataTable(sql, "tb");
+                DataTable vTable = vDb.OpenDataTable(sql, "tb", Parameter("@strSearch", strSearch));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(vTable, Formatting.Indented));
 
-                vTable = vDb.OpenDataTable(sql, "tb");
+                vTable = vDb.OpenDataTable(sql, "tb", Parameter("@strSearch", strSearch));
                 if (vTable.Rows.Count > 0)
                 {
 
@@ -921,18 +949,18 @@ namespace DropOff_EDI_Connect
 
                 if (strSearch != "")
                 {
-                    sql = sql + " and Received_No LIKE '%" + strSearch?.Replace("'", "''") + "%'";
+                    sql = sql + " and Received_No LIKE '%' + @strSearch + '%'";
                 }
 
                 if (Received_No != "")
                 {
-                    sql = sql + " and Received_No LIKE '%" + Received_No?.Replace("'", "''") + "%'";
+                    sql = sql + " and Received_No LIKE '%' + @receivedNo + '%'";
                 }
 
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-                DataTable vTable = vDb.OpenDataTable(sql, "tb");
+                DataTable vTable = vDb.OpenDataTable(sql, "tb", Parameter("@strSearch", strSearch), Parameter("@receivedNo", Received_No));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(vTable, Formatting.Indented));
-                vTable = vDb.OpenDataTable(sql, "tb");
+                vTable = vDb.OpenDataTable(sql, "tb", Parameter("@strSearch", strSearch), Parameter("@receivedNo", Received_No));
                 if (vTable.Rows.Count > 0)
                 {
                     return vTable;
@@ -959,23 +987,23 @@ namespace DropOff_EDI_Connect
               "  ON dp.Consignment_No = rd.ConsignmentNo" +
               "  INNER JOIN tb_ReceivedDropOffHead AS rh" +
               "  ON rd.Received_No = rh.Received_No" +
-              "  WHERE rh.Received_No LIKE '%" + strSearch?.Replace("'", "''") + "%'";
+              "  WHERE rh.Received_No LIKE '%' + @strSearch + '%'";
 
                 if (strSearch != "")
                 {
-                    sql = sql + "  and rh.Received_No LIKE '%" + strSearch?.Replace("'", "''") + "%'";
+                    sql = sql + "  and rh.Received_No LIKE '%' + @strSearch + '%'";
                 }
 
                 if (con != "")
                 {
-                    sql = sql + " and Consignment_No LIKE '%" + con?.Replace("'", "''") + "%'";
+                    sql = sql + " and Consignment_No LIKE '%' + @con + '%'";
                 }
 
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-                DataTable vTable = vDb.OpenDataTable(sql, "tb");
+                DataTable vTable = vDb.OpenDataTable(sql, "tb", Parameter("@strSearch", strSearch), Parameter("@con", con));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(vTable, Formatting.Indented));
 
-                vTable = vDb.OpenDataTable(sql, "tb");
+                vTable = vDb.OpenDataTable(sql, "tb", Parameter("@strSearch", strSearch), Parameter("@con", con));
                 if (vTable.Rows.Count > 0)
                 {
                     return vTable;
@@ -1109,30 +1137,44 @@ namespace DropOff_EDI_Connect
 
                         if (!String.IsNullOrWhiteSpace(payerid))
                         {
+                            SqlParameter[] payerParameters =
+                            {
+                                Parameter("@payerid", payerid),
+                                Parameter("@payer_name", payer_name),
+                                Parameter("@payer_prefix", payer_prefix),
+                                Parameter("@payer_address1", payer_address1),
+                                Parameter("@payer_address2", payer_address2),
+                                Parameter("@payer_zipcode", payer_zipcode),
+                                Parameter("@payer_country", payer_country),
+                                Parameter("@payer_telephone", payer_telephone),
+                                Parameter("@payer_status", payer_status),
+                                Parameter("@cust_id", cust_id),
+                                Parameter("@payer_drop_off", payer_drop_off)
+                            };
                             str_sql = "SELECT payerid";
                             str_sql += " FROM tb_payer WITH (nolock)";
-                            str_sql = str_sql + " WHERE payerid='" + payerid + "'";
+                            str_sql = str_sql + " WHERE payerid=@payerid";
                             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                            DataTable C = db_server.OpenDataTable(str_sql, "tb");
+                            DataTable C = db_server.OpenDataTable(str_sql, "tb", Parameter("@payerid", payerid));
                             _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(C, Formatting.Indented));
                             if (C.Rows.Count > 0)
                             {
                                 /*------ payer exists -- update with values from server ---*/
                                 str_sql = "UPDATE tb_payer";
-                                str_sql = str_sql + " SET payer_name='" + payer_name + "',";
-                                str_sql = str_sql + " payer_prefix = '" + payer_prefix + "',";
-                                str_sql = str_sql + " payer_address1 = '" + payer_address1 + "',";
-                                str_sql = str_sql + " payer_address2 = '" + payer_address2 + "',";
-                                str_sql = str_sql + " payer_zipcode = '" + payer_zipcode + "',";
-                                str_sql = str_sql + " payer_country = '" + payer_country + "',";
-                                str_sql = str_sql + " payer_telephone = '" + payer_telephone + "',";
-                                str_sql = str_sql + " payer_status = '" + payer_status + "',";
-                                str_sql = str_sql + " cust_id = '" + cust_id + "',";
-                                str_sql = str_sql + " payer_drop_off = '" + payer_drop_off + "'";
-                                str_sql = str_sql + " WHERE payerid='" + payerid + "'";
+                                str_sql = str_sql + " SET payer_name=@payer_name,";
+                                str_sql = str_sql + " payer_prefix = @payer_prefix,";
+                                str_sql = str_sql + " payer_address1 = @payer_address1,";
+                                str_sql = str_sql + " payer_address2 = @payer_address2,";
+                                str_sql = str_sql + " payer_zipcode = @payer_zipcode,";
+                                str_sql = str_sql + " payer_country = @payer_country,";
+                                str_sql = str_sql + " payer_telephone = @payer_telephone,";
+                                str_sql = str_sql + " payer_status = @payer_status,";
+                                str_sql = str_sql + " cust_id = @cust_id,";
+                                str_sql = str_sql + " payer_drop_off = @payer_drop_off";
+                                str_sql = str_sql + " WHERE payerid=@payerid";
 
                                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                                db_server.Execute(str_sql);
+                                db_server.Execute(str_sql, payerParameters);
                                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Update tb_Package: {payerid}");
                             }
                             else
@@ -1152,20 +1194,20 @@ namespace DropOff_EDI_Connect
                                 str_sql += " ,cust_id";
                                 str_sql += " ,payer_drop_off)";
                                 str_sql += " VALUES";
-                                str_sql = str_sql + " ('" + payerid + "'";
-                                str_sql = str_sql + " ,'" + payer_name + "'";
-                                str_sql = str_sql + " ,'" + payer_prefix + "'";
-                                str_sql = str_sql + " ,'" + payer_address1 + "'";
-                                str_sql = str_sql + " ,'" + payer_address2 + "'";
-                                str_sql = str_sql + " ,'" + payer_zipcode + "'";
-                                str_sql = str_sql + " ,'" + payer_country + "'";
-                                str_sql = str_sql + " ,'" + payer_telephone + "'";
-                                str_sql = str_sql + " ,'" + payer_status + "'";
-                                str_sql = str_sql + " ,'" + cust_id + "'";
-                                str_sql = str_sql + " ,'" + payer_drop_off + "')";
+                                str_sql = str_sql + " (@payerid";
+                                str_sql = str_sql + " ,@payer_name";
+                                str_sql = str_sql + " ,@payer_prefix";
+                                str_sql = str_sql + " ,@payer_address1";
+                                str_sql = str_sql + " ,@payer_address2";
+                                str_sql = str_sql + " ,@payer_zipcode";
+                                str_sql = str_sql + " ,@payer_country";
+                                str_sql = str_sql + " ,@payer_telephone";
+                                str_sql = str_sql + " ,@payer_status";
+                                str_sql = str_sql + " ,@cust_id";
+                                str_sql = str_sql + " ,@payer_drop_off)";
 
                                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                                db_server.Execute(str_sql);
+                                db_server.Execute(str_sql, payerParameters);
                                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Insert tb_payer: {payerid}");
                             }
                         }
@@ -1194,12 +1236,12 @@ namespace DropOff_EDI_Connect
                 sb.Clear();
                 sb.Append("SELECT Received_No,ConsignmentNo,canceled");
                 sb.Append(" FROM tb_ReceivedDropOffDetail");
-                sb.Append(" WHERE Received_No = '" + received_no + "'");
-                sb.Append(" AND ConsignmentNo = '" + consignment_no + "'");
+                sb.Append(" WHERE Received_No = @received_no");
+                sb.Append(" AND ConsignmentNo = @consignment_no");
                 sb.Append(" AND isnull(canceled,0) = 0");
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sb}");
-                using (DataTable chkTable = vDb.OpenDataTable(sb.ToString(), "temp"))
+                using (DataTable chkTable = vDb.OpenDataTable(sb.ToString(), "temp", Parameter("@received_no", received_no), Parameter("@consignment_no", consignment_no)))
                 {
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(chkTable, Formatting.Indented));
                     if (chkTable.Rows.Count > 0)
@@ -1209,20 +1251,20 @@ namespace DropOff_EDI_Connect
                         sb.Append(" SET");
                         sb.Append(" canceled = 1,");
                         sb.Append(" canceled_date = getdate()");
-                        sb.Append(" WHERE Received_No = '" + received_no + "'");
-                        sb.Append(" AND ConsignmentNo = '" + consignment_no + "'");
+                        sb.Append(" WHERE Received_No = @received_no");
+                        sb.Append(" AND ConsignmentNo = @consignment_no");
 
                         _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sb}");
-                        if (vDb.Execute(sb.ToString()))
+                        if (vDb.Execute(sb.ToString(), Parameter("@received_no", received_no), Parameter("@consignment_no", consignment_no)))
                         {
                             /*---- update tb_ReceivedDropOffHead ----*/
                             sb.Clear();
                             sb.Append("UPDATE tb_ReceivedDropOffHead");
                             sb.Append(" SET");
                             sb.Append(" canceled_con = 1");
-                            sb.Append(" WHERE Received_No = '" + received_no + "'");
+                            sb.Append(" WHERE Received_No = @received_no");
                             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sb}");
-                            isCancel = vDb.Execute(sb.ToString());
+                            isCancel = vDb.Execute(sb.ToString(), Parameter("@received_no", received_no));
 
                             /*--- update tb_shipment_drop_off --*/
                             sb.Clear();
@@ -1230,9 +1272,9 @@ namespace DropOff_EDI_Connect
                             sb.Append(" SET");
                             sb.Append(" drop_off_location = '',");
                             sb.Append(" Received_DropOff_No = null");
-                            sb.Append(" WHERE consignment_no = '" + consignment_no + "'");
+                            sb.Append(" WHERE consignment_no = @consignment_no");
                             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sb}");
-                            vDb.Execute(sb.ToString());
+                            vDb.Execute(sb.ToString(), Parameter("@consignment_no", consignment_no));
                         }
                     }
                     else
@@ -1259,11 +1301,11 @@ namespace DropOff_EDI_Connect
             bool isDelete = false;
             try
             {
-                var str_sql = "DELETE FROM tb_Shipment_Drop_off WHERE consignment_no = '" + consignment_no + "';" +
-                            "DELETE FROM tb_shipment_drop_off_package WHERE consignment_no = '" + consignment_no + "';";
+                var str_sql = "DELETE FROM tb_Shipment_Drop_off WHERE consignment_no = @consignment_no;" +
+                            "DELETE FROM tb_shipment_drop_off_package WHERE consignment_no = @consignment_no;";
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                isDelete = vDb.Execute(str_sql.ToString());
+                isDelete = vDb.Execute(str_sql.ToString(), Parameter("@consignment_no", consignment_no));
 
             }
             catch (Exception ex)
@@ -1287,24 +1329,24 @@ namespace DropOff_EDI_Connect
 
                 /*---UPDATE tb_shipment_drop_off---*/
                 str_sql = "UPDATE tb_shipment_drop_off SET Received_DropOff_No = null, drop_off_location = null where consignment_no in" +
-                                "(select ConsignmentNo from tb_ReceivedDropOffDetail where Received_No = '" + received_no + "')";
+                                "(select ConsignmentNo from tb_ReceivedDropOffDetail where Received_No = @received_no)";
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                vDb.Execute(str_sql.ToString());
+                vDb.Execute(str_sql.ToString(), Parameter("@received_no", received_no));
 
                 /*---delete tb_shipment_drop_off_package---*/
                 str_sql = "delete from tb_shipment_drop_off_package where Consignment_No in " +
-                                "(select ConsignmentNo from tb_ReceivedDropOffDetail where Received_No = '" + received_no + "')";
+                                "(select ConsignmentNo from tb_ReceivedDropOffDetail where Received_No = @received_no)";
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                vDb.Execute(str_sql.ToString());
+                vDb.Execute(str_sql.ToString(), Parameter("@received_no", received_no));
 
                 str_sql = "UPDATE tb_ReceivedDropOffHead SET canceled = 1, " +
                                      "canceled_remark = N'ยกเลิกเนื่องจากออกใบนำฝากไม่สมบรูณ์'," +
                                      "canceled_by = 'admin'," +
                                      "canceled_date = getdate() " +
-                                    "WHERE Received_No = '" + received_no + "';";
+                                    "WHERE Received_No = @received_no;";
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                isCancel = vDb.Execute(str_sql.ToString());
+                isCancel = vDb.Execute(str_sql.ToString(), Parameter("@received_no", received_no));
             }
             catch (Exception ex)
             {
@@ -1330,9 +1372,9 @@ namespace DropOff_EDI_Connect
                                         ",isnull(BatchNo,'') as BatchNo" +
                                         ",isnull(ScanPup,0) as ScanPup" +
                                 " FROM tb_shipment_drop_off_package with(nolock)" +
-                                " WHERE Consignment_No = '" + consignment_no + "'";
+                                " WHERE Consignment_No = @consignment_no";
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                using (DataTable chkTable = vDb.OpenDataTable(sql, "temp"))
+                using (DataTable chkTable = vDb.OpenDataTable(sql, "temp", Parameter("@consignment_no", consignment_no)))
                 {
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(chkTable, Formatting.Indented));
                     if (chkTable.Rows.Count > 0)
@@ -1376,9 +1418,9 @@ namespace DropOff_EDI_Connect
             bool isSuccess = false;
             try
             {
-                var sql = "select column_name from INFORMATION_SCHEMA.columns where table_name = '" + tableName + "' and column_name = '" + columnName + "'";
+                var sql = "select column_name from INFORMATION_SCHEMA.columns where table_name = @tableName and column_name = @columnName";
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-                using (DataTable chkTable = vDb.OpenDataTable(sql.ToString(), "temp"))
+                using (DataTable chkTable = vDb.OpenDataTable(sql.ToString(), "temp", Parameter("@tableName", tableName), Parameter("@columnName", columnName)))
                 {
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(chkTable, Formatting.Indented));
                     if (chkTable.Rows.Count == 0)
@@ -1408,11 +1450,11 @@ namespace DropOff_EDI_Connect
             {
                 var sql = "SELECT convert(varchar(16), canceled_date, 120) as canceled_date" +
                         " FROM tb_ReceivedDropOffDetail with(nolock)" +
-                        " WHERE ConsignmentNo = '" + consignment_no + "' " +
-                        " AND Received_No = '" + received + "'";
+                        " WHERE ConsignmentNo = @consignment_no " +
+                        " AND Received_No = @received";
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                canceldate = vDb.ExecuteScalar(sql);
+                canceldate = vDb.ExecuteScalar(sql, Parameter("@consignment_no", consignment_no), Parameter("@received", received));
             }
             catch (Exception ex)
             {
@@ -1435,12 +1477,12 @@ namespace DropOff_EDI_Connect
                             " from tb_ReceivedDropOffHead as h with(nolock)" +
                             " inner join tb_ReceivedDropOffDetail as d with(nolock)" +
                             "	on h.Received_No = d.Received_No" +
-                            " where d.ConsignmentNo = '" + keyword + "'" +
-                            " or d.Received_No = '" + keyword + "'" +
+                            " where d.ConsignmentNo = @keyword" +
+                            " or d.Received_No = @keyword" +
                             " group by h.Received_No" +
                             " order by h.Received_No desc";
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                received_no = vDb.ExecuteScalar(sql);
+                received_no = vDb.ExecuteScalar(sql, Parameter("@keyword", keyword));
             }
             catch (Exception ex)
             {
@@ -1459,10 +1501,10 @@ namespace DropOff_EDI_Connect
             int totalpkg = 0;
             try
             {
-                var sql = "select TOP(1) consignment_no,tot_pkg from tb_shipment_drop_off (nolock) where consignment_no = '" + con + "'";
+                var sql = "select TOP(1) consignment_no,tot_pkg from tb_shipment_drop_off (nolock) where consignment_no = @con";
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                using (DataTable dt = vDb.OpenDataTable(sql, "temp"))
+                using (DataTable dt = vDb.OpenDataTable(sql, "temp", Parameter("@con", con)))
                 {
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
                     totalpkg = dt.Rows.Count > 0 ? int.Parse(dt.Rows[0]["tot_pkg"].ToString()) : 0;
@@ -1485,10 +1527,10 @@ namespace DropOff_EDI_Connect
             bool isEqual = false;
             try
             {
-                var sql = "select TOP(1) consignment_no,tot_pkg from tb_shipment_drop_off (nolock) where consignment_no = '" + con + "'";
+                var sql = "select TOP(1) consignment_no,tot_pkg from tb_shipment_drop_off (nolock) where consignment_no = @con";
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                using (DataTable dt = vDb.OpenDataTable(sql, "temp"))
+                using (DataTable dt = vDb.OpenDataTable(sql, "temp", Parameter("@con", con)))
                 {
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
                     if (dt.Rows.Count > 0)
@@ -1515,9 +1557,9 @@ namespace DropOff_EDI_Connect
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             try
             {
-                var sql = string.Format("update tb_shipment_drop_off set tot_pkg = {0}, qty = {1} where consignment_no = '{2}'", pkg, pkg, con);
+                var sql = string.Format("update tb_shipment_drop_off set tot_pkg = {0}, qty = {1} where consignment_no = @con", pkg, pkg);
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                vDb.Execute(sql);
+                vDb.Execute(sql, Parameter("@con", con));
             }
             catch (Exception ex)
             {
@@ -1540,19 +1582,19 @@ namespace DropOff_EDI_Connect
                                     "DECLARE @lhRoute varchar(20);\r\n" +
                                     "SELECT\t@routeCode = route_code,\r\n\t\t" +
                                     "@lhRoute = linehual_route\r\n" +
-                                    "FROM tb_PostalCode (nolock) WHERE PostalCodeID = '" + postalCodeId + "'\r\n" +
+                                    "FROM tb_PostalCode (nolock) WHERE PostalCodeID = @postalCodeId\r\n" +
                                     "UPDATE tb_shipment_drop_off\r\n" +
-                                    "SET recipient_district = N'" + district + "',\r\n\t" +
-                                    "recipient_subdistrict = N'" + subDistrict + "',\r\n\t" +
-                                    "recipient_province = N'" + province + "',\r\n\t" +
-                                    "recipient_postalcode_id = '" + postalCodeId + "',\r\n\t" +
+                                    "SET recipient_district = @district,\r\n\t" +
+                                    "recipient_subdistrict = @subDistrict,\r\n\t" +
+                                    "recipient_province = @province,\r\n\t" +
+                                    "recipient_postalcode_id = @postalCodeId,\r\n\t" +
                                     "route_code = @routeCode,\r\n\t" +
                                     "[route] =@routeCode,\r\n\t" +
                                     "linehual_route = @lhRoute\r\n" +
-                                    "WHERE consignment_no = '" + consignmentNo + "'";
+                                    "WHERE consignment_no = @consignmentNo";
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                isSuccess = vDb.Execute(sql.ToString());
+                isSuccess = vDb.Execute(sql.ToString(), Parameter("@postalCodeId", postalCodeId), Parameter("@district", district), Parameter("@subDistrict", subDistrict), Parameter("@province", province), Parameter("@consignmentNo", consignmentNo));
             }
             catch (Exception ex)
             {
@@ -1569,13 +1611,13 @@ namespace DropOff_EDI_Connect
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             bool isUpdate = false;
-            var sql = "IF EXISTS (select 1 as isBsd from tb_shipment_drop_off where consignment_no in (select ConsignmentNo from tb_ReceivedDropOffDetail where Received_No = '" + receivedNo + "') and isnull(is_bsd,0) = 1)\r\n" +
+            var sql = "IF EXISTS (select 1 as isBsd from tb_shipment_drop_off where consignment_no in (select ConsignmentNo from tb_ReceivedDropOffDetail where Received_No = @receivedNo) and isnull(is_bsd,0) = 1)\r\n" +
                                     "BEGIN\r\n\t" +
-                                    "UPDATE tb_ReceivedDropOffHead SET is_bsd = 1 WHERE Received_No = '" + receivedNo + "';\r\n" +
+                                    "UPDATE tb_ReceivedDropOffHead SET is_bsd = 1 WHERE Received_No = @receivedNo;\r\n" +
                                     "END;";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-            isUpdate = vDb.Execute(sql.ToString());
+            isUpdate = vDb.Execute(sql.ToString(), Parameter("@receivedNo", receivedNo));
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|return: {isUpdate}");
             return isUpdate;
@@ -1586,8 +1628,8 @@ namespace DropOff_EDI_Connect
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             List<ShipmentToServerDetail> result = new List<ShipmentToServerDetail>();
 
-            string sql = "DECLARE @branchId varchar(10) = '" + branchId + "';\r\n" +
-                                "DECLARE @receivedNo varchar(20) = '" + receivedNo + "';\r\n" +
+            string sql = "DECLARE @branchId varchar(10) = @branch_id;\r\n" +
+                                "DECLARE @receivedNo varchar(20) = @received_no;\r\n" +
                                 "SELECT\ts.consignment_no as consignmentNo,\r\n\t\t\t\t" +
                                 "p.Pkg_No as packageNo,\r\n\t\t\t\t" +
                                 "p.PackageType as packageType,\r\n\t\t\t\t" +
@@ -1602,7 +1644,7 @@ namespace DropOff_EDI_Connect
                                 "AND s.drop_off_location = @branchId";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-            using (DataTable dt = vDb.OpenDataTable(sql, "tmp"))
+            using (DataTable dt = vDb.OpenDataTable(sql, "tmp", Parameter("@branch_id", branchId), Parameter("@received_no", receivedNo)))
             {
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
                 if (dt.Rows.Count > 0)
@@ -1641,10 +1683,10 @@ namespace DropOff_EDI_Connect
                                 "        ,batch_type         as batchType\r\n" +
                                 "        ,est_del_date       as estDelDate\r\n" +
                                 "from tb_shipment_drop_off (nolock)\r\n" +
-                                "where consignment_no = '" + consignmentNo + "'";
+                                "where consignment_no = @consignmentNo";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-            using (DataTable dt = vDb.OpenDataTable(sql, "tmp"))
+            using (DataTable dt = vDb.OpenDataTable(sql, "tmp", Parameter("@consignmentNo", consignmentNo)))
             {
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
                 if (dt.Rows.Count > 0)
@@ -1681,12 +1723,12 @@ namespace DropOff_EDI_Connect
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             string result = string.Empty;
-            string sql = "select TOP(1) Received_DropOff_No from tb_shipment_drop_off (nolock) where consignment_no = '" + consignmentNo + "'";
+            string sql = "select TOP(1) Received_DropOff_No from tb_shipment_drop_off (nolock) where consignment_no = @consignmentNo";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
             try
             {
-                result = vDb.ExecuteScalar(sql);
+                result = vDb.ExecuteScalar(sql, Parameter("@consignmentNo", consignmentNo));
             }
             catch (Exception ex)
             {
@@ -1780,7 +1822,7 @@ namespace DropOff_EDI_Connect
                                 ",Telephone\t\tas Telephone\r\n\t\t" +
                                 ",TaxID\t\t\tas TaxID\r\n\t\t" +
                                 ",'DROPOFF'\t\tas UserID\r\n\t\t" +
-                                $",'{bookingNo}'\tas UserName\r\n\t\t" +
+                                ",@bookingNo\tas UserName\r\n\t\t" +
                                 $",{shipmentDetail.Count} as TotalShipment\r\n\t\t" +
                                 $",{shipmentDetail.Count} as TotalBoxes\r\n\t\t" +
                                 ",0\r\n\t\t" +
@@ -1789,6 +1831,8 @@ namespace DropOff_EDI_Connect
                                 ",0\r\n\t" +
                                 "FROM tb_Profile with(nolock)";
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
+            var parameters = new List<SqlParameter> { Parameter("@bookingNo", bookingNo) };
+            int itemNo = 0;
             foreach (var item in shipmentDetail)
             {
                 sql += $"INSERT INTO tb_ReceivedDropOffDetail\r\n\t" +
@@ -1806,14 +1850,14 @@ namespace DropOff_EDI_Connect
                                 "VALUES\r\n" +
                                 "(\r\n" +
                                 "@receivedNo\r\n" +
-                                $",'{item.consignment}'\r\n" +
+                                $",@con{itemNo}\r\n" +
                                 ",1\r\n" +
                                 ",'GRAB'\r\n" +
-                                $",'{item.recipient_zipcode}'\r\n" +
-                                $",N'{item.recipient_name?.Replace("'", "''")}'\r\n" +
-                                $",N'{item.sender_name?.Replace("'", "''")}'\r\n" +
-                                $",'{item.recipient_mobile}'\r\n" +
-                                $",'{bookingNo}'\r\n" +
+                                $",@zipcode{itemNo}\r\n" +
+                                $",@recipientName{itemNo}\r\n" +
+                                $",@senderName{itemNo}\r\n" +
+                                $",@mobile{itemNo}\r\n" +
+                                ",@bookingNo\r\n" +
                               ");";
                 sql += "INSERT INTO tb_shipment_drop_off_package \r\n" +
                                 "(\r\n" +
@@ -1826,9 +1870,15 @@ namespace DropOff_EDI_Connect
                                     ",ScanSIP\r\n" +
                                     ",ScanSIPDate\r\n" +
                                 ")\r\n" +
-                            $"VALUES\r\n('{item.consignment}',1,0,1,1,1,1,GETDATE());";
+                            $"VALUES\r\n(@con{itemNo},1,0,1,1,1,1,GETDATE());";
 
-                sql += $"UPDATE tb_shipment_drop_off set drop_off_location = @branchId, Received_DropOff_No = @receivedNo where consignment_no = '{item.consignment}';";
+                sql += $"UPDATE tb_shipment_drop_off set drop_off_location = @branchId, Received_DropOff_No = @receivedNo where consignment_no = @con{itemNo};";
+                parameters.Add(Parameter("@con" + itemNo, item.consignment));
+                parameters.Add(Parameter("@zipcode" + itemNo, item.recipient_zipcode));
+                parameters.Add(Parameter("@recipientName" + itemNo, item.recipient_name));
+                parameters.Add(Parameter("@senderName" + itemNo, item.sender_name));
+                parameters.Add(Parameter("@mobile" + itemNo, item.recipient_mobile));
+                itemNo++;
             }
 
             sql += "END TRY\r\n" +
@@ -1847,7 +1897,7 @@ namespace DropOff_EDI_Connect
                             "SELECT statusCode,statusDesc,receivedNo FROM @tbTmp";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-            using (DataTable dt = vDb.OpenDataTable(sql, "tmp"))
+            using (DataTable dt = vDb.OpenDataTable(sql, "tmp", parameters.ToArray()))
             {
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
                 if (dt.Rows.Count > 0)
@@ -1893,9 +1943,9 @@ namespace DropOff_EDI_Connect
                                   "values\r\n" +
                                   $"('{"GRAB"}','{"GRAB"}','{"GRAB"}',N'ทดสอบ',N'บางรัก','10500','THAILAND','0000',1,'{"GRAB"}',1)\r\n" +
                                   "END\r\n\r\n" +
-                                  $"IF EXISTS (SELECT 1 FROM tb_shipment_drop_off with(nolock) WHERE consignment_no = '{bookingFirstMileDetail.consignment}')\r\n" +
+                                  "IF EXISTS (SELECT 1 FROM tb_shipment_drop_off with(nolock) WHERE consignment_no = @consignment)\r\n" +
                                   "BEGIN\r\n\t" +
-                                  $"DELETE FROM tb_shipment_drop_off WHERE consignment_no = '{bookingFirstMileDetail.consignment}'\r\n" +
+                                  "DELETE FROM tb_shipment_drop_off WHERE consignment_no = @consignment\r\n" +
                                   "END;\r\n\r\n" +
                                   "INSERT INTO tb_shipment_drop_off\r\n" +
                                   "(\r\n\t " +
@@ -1936,7 +1986,7 @@ namespace DropOff_EDI_Connect
                                     ",est_del_date\r\n" +
                                 ")\r\n" +
                                 "SELECT   payerid as cust_id\r\n\t\t" +
-                                $",'{bookingFirstMileDetail.consignment}' as consignment_no\r\n\t\t" +
+                                ",@consignment as consignment_no\r\n\t\t" +
                                 ",payerid as merchant_id\r\n" +
                                 "        ,payerid as payerid\r\n\t\t" +
                                 ",payer_name\r\n\t\t" +
@@ -1946,37 +1996,55 @@ namespace DropOff_EDI_Connect
                                 ",payer_zipcode\r\n\t\t" +
                                 ",payer_country\r\n\t\t" +
                                 ",payer_telephone\r\n\t\t" +
-                                $",N'{bookingFirstMileDetail.sender_name.RemoveSingleQuote()}' as sender_name\r\n\t\t" +
-                                $",'{bookingFirstMileDetail.sender_mobile}' as sender_mobile1\r\n\t\t" +
-                                $",N'{bookingFirstMileDetail.recipient_name.RemoveSingleQuote()}' as recipient_name\r\n\t\t" +
-                                $",'{bookingFirstMileDetail.recipient_mobile}' as recipient_mobile1\r\n\t\t" +
-                                $",N'{bookingFirstMileDetail.recipient_address.RemoveSingleQuote()}' as recipient_address\r\n\t\t" +
-                                $",N'{bookingFirstMileDetail.recipient_subdistrict.RemoveSingleQuote()}' as recipient_subdistrict\r\n\t\t" +
-                                $",N'{bookingFirstMileDetail.recipient_district.RemoveSingleQuote()}' as recipient_district\r\n\t\t" +
-                                $",N'{bookingFirstMileDetail.recipient_province.RemoveSingleQuote()}' as recipient_province\r\n\t\t" +
-                                $",'{bookingFirstMileDetail.recipient_zipcode}' as recipient_zipcode\r\n\t\t" +
+                                ",@sender_name as sender_name\r\n\t\t" +
+                                ",@sender_mobile as sender_mobile1\r\n\t\t" +
+                                ",@recipient_name as recipient_name\r\n\t\t" +
+                                ",@recipient_mobile as recipient_mobile1\r\n\t\t" +
+                                ",@recipient_address as recipient_address\r\n\t\t" +
+                                ",@recipient_subdistrict as recipient_subdistrict\r\n\t\t" +
+                                ",@recipient_district as recipient_district\r\n\t\t" +
+                                ",@recipient_province as recipient_province\r\n\t\t" +
+                                ",@recipient_zipcode as recipient_zipcode\r\n\t\t" +
                                 ",1 as qty\r\n\t\t" +
                                 ",1 as tot_pkg\r\n\t\t" +
                                 ",0 as is_bsd\r\n\t\t" +
                                 $",{bookingFirstMileDetail.price} as total_amount\r\n" +
-                                    $",'{bookingNo}' as booking_no\r\n" +
+                                    ",@bookingNo as booking_no\r\n" +
                                     ",GETDATE() as created_date\r\n" +
                                     $",'{"DROPOFF"}' as created_by\r\n\t" +
-                                $",'{bookingFirstMileDetail.routeCode}'\r\n\t" +
-                                $",'{bookingFirstMileDetail.routeCode}'\r\n\t" +
-                                $",'{bookingFirstMileDetail.linehualRoute}'\r\n" +
-                                    $",'{bookingFirstMileDetail.dcCode}'\r\n" +
-                                    $",'{bookingFirstMileDetail.dcZone}'\r\n" +
-                                    $",'{bookingFirstMileDetail.batchType}'\r\n" +
-                                    $",'{bookingFirstMileDetail.serviceCode}'\r\n" +
-                                    $",'{bookingFirstMileDetail.estDelDate:yyyy-MM-dd}'\r\n" +
+                                ",@routeCode\r\n\t" +
+                                ",@routeCode\r\n\t" +
+                                ",@linehualRoute\r\n" +
+                                    ",@dcCode\r\n" +
+                                    ",@dcZone\r\n" +
+                                    ",@batchType\r\n" +
+                                    ",@serviceCode\r\n" +
+                                    ",@estDelDate\r\n" +
                                 "FROM tb_payer with(nolock)\r\n" +
                                 $"WHERE payerid = '{"GRAB"}';";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
             try
             {
-                isSuccess = vDb.Execute(sql);
+                isSuccess = vDb.Execute(sql,
+                    Parameter("@consignment", bookingFirstMileDetail.consignment),
+                    Parameter("@sender_name", bookingFirstMileDetail.sender_name),
+                    Parameter("@sender_mobile", bookingFirstMileDetail.sender_mobile),
+                    Parameter("@recipient_name", bookingFirstMileDetail.recipient_name),
+                    Parameter("@recipient_mobile", bookingFirstMileDetail.recipient_mobile),
+                    Parameter("@recipient_address", bookingFirstMileDetail.recipient_address),
+                    Parameter("@recipient_subdistrict", bookingFirstMileDetail.recipient_subdistrict),
+                    Parameter("@recipient_district", bookingFirstMileDetail.recipient_district),
+                    Parameter("@recipient_province", bookingFirstMileDetail.recipient_province),
+                    Parameter("@recipient_zipcode", bookingFirstMileDetail.recipient_zipcode),
+                    Parameter("@bookingNo", bookingNo),
+                    Parameter("@routeCode", bookingFirstMileDetail.routeCode),
+                    Parameter("@linehualRoute", bookingFirstMileDetail.linehualRoute),
+                    Parameter("@dcCode", bookingFirstMileDetail.dcCode),
+                    Parameter("@dcZone", bookingFirstMileDetail.dcZone),
+                    Parameter("@batchType", bookingFirstMileDetail.batchType),
+                    Parameter("@serviceCode", bookingFirstMileDetail.serviceCode),
+                    new SqlParameter("@estDelDate", SqlDbType.Date) { Value = bookingFirstMileDetail.estDelDate });
             }
             catch (Exception ex)
             {
@@ -1998,10 +2066,10 @@ namespace DropOff_EDI_Connect
                                 "\t,recipient_district as recipientDistrict\r\n" +
                                         "\t,recipient_subdistrict as recipientSubDistrict\r\n\t\t" +
                                 "\t,recipient_zipcode as recipientPostalCode\r\n" +
-                                "from tb_shipment_drop_off with(nolock) where consignment_no = '" + consignmentNo + "'";
+                                "from tb_shipment_drop_off with(nolock) where consignment_no = @consignmentNo";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-            dt = vDb.OpenDataTable(sql, "temp");
+            dt = vDb.OpenDataTable(sql, "temp", Parameter("@consignmentNo", consignmentNo));
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
 
             return dt;
@@ -2025,40 +2093,48 @@ namespace DropOff_EDI_Connect
                             "DECLARE @serviceCode varchar(10);\r\n\r\n" +
                             "SELECT   @serviceCode = IIF(service_code in ('ND','2D','3D'), service_code, 'ND')\r\n" +
                             "FROM tb_PostalCode with(nolock) \r\n" +
-                            "WHERE PostalCodeID = '" + postalCodeId + "'";
+                            "WHERE PostalCodeID = @postalCodeId";
             }
             else
             {
-                sql += $"     DECLARE @serviceCode varchar(10) = '{serviceCode}'";
+                sql += $"     DECLARE @serviceCode varchar(10) = @service_code";
             }
 
             if (string.IsNullOrWhiteSpace(batchType))
             {
                 sql += "\r\n" +
                             "DECLARE @batchType varchar(10)\r\n\r\n" +
-                            "SELECT @batchType = CASE WHEN CHARINDEX('KSLC','" + linehualRoute + "') > 0 THEN 'BKK'\r\n" +
-                                                        "\t\t\t\t\t\t\t\t\t      WHEN CHARINDEX('KBLC','" + linehualRoute + "') > 0 THEN 'BKK'\r\n" +
-                                                        "\t\t\t\t\t\t\t\t\t      WHEN CHARINDEX('KMLC','" + linehualRoute + "') > 0 THEN 'BKK'\r\n" +
-                                                        "\t\t\t\t\t\t\t\t\t      WHEN CHARINDEX('KPLC','" + linehualRoute + "') > 0 THEN 'BKK'\r\n" +
+                            "SELECT @batchType = CASE WHEN CHARINDEX('KSLC',@linehualRoute) > 0 THEN 'BKK'\r\n" +
+                                                        "\t\t\t\t\t\t\t\t\t      WHEN CHARINDEX('KBLC',@linehualRoute) > 0 THEN 'BKK'\r\n" +
+                                                        "\t\t\t\t\t\t\t\t\t      WHEN CHARINDEX('KMLC',@linehualRoute) > 0 THEN 'BKK'\r\n" +
+                                                        "\t\t\t\t\t\t\t\t\t      WHEN CHARINDEX('KPLC',@linehualRoute) > 0 THEN 'BKK'\r\n" +
                                                         "\t\t\t\t\t    ELSE 'UPC' END;";
             }
             else
             {
-                sql += $"     DECLARE @batchType varchar(10) = '{batchType}'";
+                sql += $"     DECLARE @batchType varchar(10) = @batch_type";
             }
 
 
             sql += "         update tb_shipment_drop_off set \r\n" +
-                        "                                    dc_code = '" + dcCode + "'\r\n" +
-                        "                                    , dc_zone = '" + dcZone + "' \r\n" +
-                        "                                    , route_code = '" + routeCode + "'\r\n" +
-                        "                                    , linehual_route = '" + linehualRoute + "'\r\n" +
+                        "                                    dc_code = @dcCode\r\n" +
+                        "                                    , dc_zone = @dcZone \r\n" +
+                        "                                    , route_code = @routeCode\r\n" +
+                        "                                    , linehual_route = @linehualRoute\r\n" +
                         "                                    , batch_type = @batchType\r\n" +
                         "                                    , service_code = @serviceCode\r\n" +
-                        "                                    where consignment_no = '" + consignmentNo + "'";
+                        "                                    where consignment_no = @consignmentNo";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
-            return vDb.Execute(sql);
+            return vDb.Execute(sql,
+                Parameter("@postalCodeId", postalCodeId),
+                Parameter("@service_code", serviceCode),
+                Parameter("@linehualRoute", linehualRoute),
+                Parameter("@batch_type", batchType),
+                Parameter("@dcCode", dcCode),
+                Parameter("@dcZone", dcZone),
+                Parameter("@routeCode", routeCode),
+                Parameter("@consignmentNo", consignmentNo));
         }
 
         public string GetPostalCodeId(string postalCode, string subdistrict)
@@ -2066,10 +2142,10 @@ namespace DropOff_EDI_Connect
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             string result = string.Empty;
             string sql = !string.IsNullOrEmpty(subdistrict)
-                              ? "select TOP(1) PostalCodeID from tb_PostalCode with(nolock) where PostalCode = '" + postalCode + "' and District = N'" + subdistrict + "'"
-                              : "select TOP(1) PostalCodeID from tb_PostalCode with(nolock) where PostalCode = '" + postalCode + "'";
+                              ? "select TOP(1) PostalCodeID from tb_PostalCode with(nolock) where PostalCode = @postalCode and District = @subdistrict"
+                              : "select TOP(1) PostalCodeID from tb_PostalCode with(nolock) where PostalCode = @postalCode";
 
-            using (DataTable dt = vDb.OpenDataTable(sql, "temp"))
+            using (DataTable dt = vDb.OpenDataTable(sql, "temp", Parameter("@postalCode", postalCode), Parameter("@subdistrict", subdistrict)))
             {
                 if (dt.Rows.Count > 0)
                 {
@@ -2087,9 +2163,9 @@ namespace DropOff_EDI_Connect
             string result = string.Empty;
             string sql = "SELECT IIF(service_code in ('ND','2D','3D'), service_code, 'ND') as service_code\r\n" +
                                     "FROM tb_PostalCode with(nolock)\r\n" +
-                                    "WHERE PostalCodeID = '" + postalCodeId + "'";
+                                    "WHERE PostalCodeID = @postalCodeId";
 
-            using (DataTable dt = vDb.OpenDataTable(sql, "temp"))
+            using (DataTable dt = vDb.OpenDataTable(sql, "temp", Parameter("@postalCodeId", postalCodeId)))
             {
                 if (dt.Rows.Count > 0)
                 {
@@ -2106,12 +2182,12 @@ namespace DropOff_EDI_Connect
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             DataTable result = new DataTable();
             string sql = "select consignment_no,ref_no,sender_name,recipient_name " +
-                                "from tb_shipment_drop_off with(nolock) where payerid = 'GRAB' and consignment_no = '" + consignmentNo + "'";
+                                "from tb_shipment_drop_off with(nolock) where payerid = 'GRAB' and consignment_no = @consignmentNo";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
             try
             {
-                result = vDb.OpenDataTable(sql, "temp");
+                result = vDb.OpenDataTable(sql, "temp", Parameter("@consignmentNo", consignmentNo));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(result, Formatting.Indented));
             }
             catch (Exception ex)
@@ -2131,12 +2207,12 @@ namespace DropOff_EDI_Connect
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             DataTable result = new DataTable();
             string sql = "select consignment_no,ref_no,sender_name,recipient_name " +
-                                        "from tb_shipment_drop_off with(nolock) where ref_no = '" + ref_no + "'";
+                                        "from tb_shipment_drop_off with(nolock) where ref_no = @ref_no";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
             try
             {
-                result = vDb.OpenDataTable(sql, "temp");
+                result = vDb.OpenDataTable(sql, "temp", Parameter("@ref_no", ref_no));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(result, Formatting.Indented));
             }
             catch (Exception ex)
@@ -2163,13 +2239,13 @@ namespace DropOff_EDI_Connect
                         " FROM tb_shipment_drop_off  as s " +
                         " left join tb_ReceivedDropOffDetail as d on s.consignment_no = d.ConsignmentNo" +
                         " left join tb_ReceivedDropOffHead as rh on d.Received_No = rh.Received_No" +
-                        " WHERE s.consignment_no = '" + consignment + "'" +
+                        " WHERE s.consignment_no = @consignment" +
                         " AND isnull(d.canceled,0) = 0 order by Received_Date desc";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
             try
             {
-                result = vDb.OpenDataTable(sql, "temp");
+                result = vDb.OpenDataTable(sql, "temp", Parameter("@consignment", consignment));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(result, Formatting.Indented));
             }
             catch (Exception ex)
@@ -2209,12 +2285,12 @@ namespace DropOff_EDI_Connect
                                 "\t,ref_no\r\n" +
                                         "\t,service_code\r\n" +
                                 "from tb_shipment_drop_off with(nolock)\r\n" +
-                                "where Received_DropOff_No = '" + receiptNo + "'";
+                                "where Received_DropOff_No = @receiptNo";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
             try
             {
-                result = vDb.OpenDataTable(sql, "temp");
+                result = vDb.OpenDataTable(sql, "temp", Parameter("@receiptNo", receiptNo));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(result, Formatting.Indented));
             }
             catch (Exception ex)
@@ -2304,15 +2380,15 @@ namespace DropOff_EDI_Connect
                 this._sql.Append("			CASE WHEN ISNULL(canceled,0) = 1 THEN 1 ELSE 0 END AS totalConCancel,");
                 this._sql.Append("			CASE WHEN ISNULL(canceled,0) = 1 THEN QTY ELSE 0 END AS totalBoxCancel");
                 this._sql.Append("		FROM tb_ReceivedDropOffDetail (nolock)");
-                this._sql.Append("		WHERE Received_No = '" + receivedNo + "'");
+                this._sql.Append("		WHERE Received_No = @receivedNo");
                 this._sql.Append("	) as a");
                 this._sql.Append("	GROUP BY a.Received_No");
                 this._sql.Append(" )as b");
                 this._sql.Append(" ON b.Received_No = h.Received_No");
-                this._sql.Append(" WHERE h.Received_No = '" + receivedNo + "'");
+                this._sql.Append(" WHERE h.Received_No = @receivedNo");
                 this._sql.Append(" ORDER BY d.ConsignmentNo asc");
 
-                using (DataTable dt = vDb.OpenDataTable(_sql.ToString(), "tb_ReceivedDropOffDetail"))
+                using (DataTable dt = vDb.OpenDataTable(_sql.ToString(), "tb_ReceivedDropOffDetail", Parameter("@receivedNo", receivedNo)))
                 {
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
 
@@ -2349,9 +2425,9 @@ namespace DropOff_EDI_Connect
                 _sql.Append(" FROM tb_ReceivedDropOffDetail as r with(nolock)");
                 _sql.Append(" LEFT JOIN tb_shipment_drop_off as d  with(nolock)");
                 _sql.Append("	ON r.ConsignmentNo = d.consignment_no");
-                _sql.Append(" WHERE r.Received_No = '" + receivedNo + "'");
+                _sql.Append(" WHERE r.Received_No = @receivedNo");
 
-                dataTable = vDb.OpenDataTable(_sql.ToString(), "tb_ReceivedDropOffDetail");
+                dataTable = vDb.OpenDataTable(_sql.ToString(), "tb_ReceivedDropOffDetail", Parameter("@receivedNo", receivedNo));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dataTable, Formatting.Indented));
             }
             catch (Exception) { }
@@ -2381,9 +2457,9 @@ namespace DropOff_EDI_Connect
                 this._sql.Clear();
                 this._sql.Append("SELECT convert(varchar(16), canceled_date, 120) as canceled_date");
                 this._sql.Append(" FROM tb_ReceivedDropOffDetail with(nolock)");
-                this._sql.Append(" WHERE ConsignmentNo = '" + consignmentNo + "' ");
-                this._sql.Append(" AND Received_No = '" + receivedRef + "'");
-                result = vDb.ExecuteScalar(this._sql.ToString());
+                this._sql.Append(" WHERE ConsignmentNo = @consignmentNo ");
+                this._sql.Append(" AND Received_No = @receivedRef");
+                result = vDb.ExecuteScalar(this._sql.ToString(), Parameter("@consignmentNo", consignmentNo), Parameter("@receivedRef", receivedRef));
             }
             catch (Exception) { }
             return result;
@@ -2400,12 +2476,12 @@ namespace DropOff_EDI_Connect
                             " FROM tb_tmp_shipment_dropoff as t (nolock)\r\n\t" +
                             " INNER JOIN tb_shipment_drop_off as s (nolock)\r\n\t\t" +
                             " ON s.consignment_no = t.consignment_no\r\n\t" +
-                            " WHERE [user_id] = '" + sUser.userId + "'\r\n\t" +
+                            " WHERE [user_id] = @userId\r\n\t" +
                             " AND shipment_status = 1\r\n\t" +
                             " GROUP BY s.consignment_no,s.tot_pkg\r\n" +
                             ") as a";
 
-            using (DataTable dt = vDb.OpenDataTable(sql, "tb_tmp_shipment_dropoff"))
+            using (DataTable dt = vDb.OpenDataTable(sql, "tb_tmp_shipment_dropoff", Parameter("@userId", sUser.userId)))
             {
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
 
@@ -2428,11 +2504,11 @@ namespace DropOff_EDI_Connect
                         "FROM tb_tmp_shipment_dropoff as t (nolock)\r\n" +
                         "INNER JOIN tb_shipment_drop_off as s (nolock)\r\n\t" +
                         "ON s.consignment_no = t.consignment_no\r\n" +
-                        "WHERE t.[user_id] = '" + sUser.userId + "'\r\n" +
+                        "WHERE t.[user_id] = @userId\r\n" +
                         "AND t.shipment_status = 1\r\n" +
                         "GROUP BY s.consignment_no,s.tot_pkg";
 
-            dt = vDb.OpenDataTable(sql, "tb_tmp_shipment_dropoff");
+            dt = vDb.OpenDataTable(sql, "tb_tmp_shipment_dropoff", Parameter("@userId", sUser.userId));
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
 
             return dt;
@@ -2441,7 +2517,7 @@ namespace DropOff_EDI_Connect
         public bool CheckShipmentExist()
         {
             bool isExit = false;
-            string sql = "DECLARE @userId varchar(50) = '" + sUser.userId + "';\r\n" +
+            string sql = "DECLARE @userId varchar(50) = @user_id;\r\n" +
                                 "DECLARE @conPackage int;\r\n" +
                                 "DECLARE @conReceivedDetail int;\r\n" +
                                 "SET @conPackage = (select count(Consignment_No) from tb_shipment_drop_off_package where Consignment_No in (select consignment_no from tb_tmp_shipment_dropoff where isnull(shipment_status,1) = 1 and [user_id] = @userId));\r\n" +
@@ -2453,7 +2529,7 @@ namespace DropOff_EDI_Connect
                                                                                 "				and isnull(rh.received_ref,'') = '')\r\n" +
                                 "SELECT @conPackage as conPackage,@conReceivedDetail as conDetail";
 
-            using (DataTable dt = vDb.OpenDataTable(sql, "tb_ReceivedDropOffDetail"))
+            using (DataTable dt = vDb.OpenDataTable(sql, "tb_ReceivedDropOffDetail", Parameter("@user_id", sUser.userId)))
             {
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
 
@@ -2560,7 +2636,7 @@ namespace DropOff_EDI_Connect
                                 "DECLARE @receivedNo varchar(20);\r\n" +
                                 "DECLARE @totalShipment int;\r\n" +
                                 "DECLARE @totalBoxes int;\r\n\r\n" +
-                                "SET @userId = '" + sUser.userId + "';\r\n" +
+                                "SET @userId = @user_id;\r\n" +
                                 "SELECT @branchId = BranchID FROM tb_Profile (nolock);\r\n" +
                                 "SELECT @userName = UserName FROM tb_User (nolock) WHERE UserID = @userId;\r\n" +
                                 "SET @receivedNo = (SELECT 'D' + @branchId + right('00000000' + cast(cast(right(isnull(max(Received_No),'00000000'),8) as int) + 1 as varchar),8) as Received_No from tb_ReceivedDropOffHead (nolock))\r\n\r\n" +
@@ -2753,7 +2829,7 @@ namespace DropOff_EDI_Connect
             try
             {
                 _logger.Info(sql ?? "");
-                string result = vDb.ExecuteScalar(sql);
+                string result = vDb.ExecuteScalar(sql, Parameter("@user_id", sUser.userId));
                 return result;
             }
             catch (Exception ex)
@@ -2771,9 +2847,9 @@ namespace DropOff_EDI_Connect
                 this._sql.Clear();
                 this._sql.Append("INSERT INTO tb_Export (tb_Name,FK,Created_Date)");
                 this._sql.Append("VALUES");
-                this._sql.Append("('" + tbName + "','" + fk + "',GETDATE())");
+                this._sql.Append("(@tbName,@fk,GETDATE())");
 
-                result = vDb.Execute(this._sql.ToString());
+                result = vDb.Execute(this._sql.ToString(), Parameter("@tbName", tbName), Parameter("@fk", fk));
             }
             catch (Exception ex)
             {

@@ -299,9 +299,9 @@ namespace DropOff_EDI_Connect
         private void AddConsignmentToGrid(string strtxtScanBarcode, string packageConCount)
         {
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
-            // Single quotes in the scan are doubled so they stay inside the SQL string literal,
-            // and null is treated as empty. Cancelled heads or details, heads flagged is_bsd and
-            // heads that carry a received_ref are excluded. Ordering by Received_No descending
+            // The scan goes to the SQL as a parameter, and null is treated as empty. Cancelled
+            // heads or details, heads flagged is_bsd and heads that carry a received_ref are
+            // excluded. Ordering by Received_No descending
             // puts the highest receipt number in row 0 when a consignment appears under more than
             // one.
             string SQLCommand = "SELECT sp.Consignment_No as Con,dh.Received_No,isnull(sp.ScanSIP,0) as SIP," +
@@ -309,12 +309,12 @@ namespace DropOff_EDI_Connect
                 "FROM tb_shipment_drop_off_package as sp with(nolock) " +
                 "inner join tb_ReceivedDropOffDetail as dd with(nolock) on sp.consignment_no = dd.ConsignmentNo " +
                 "inner join tb_ReceivedDropOffHead as dh with(nolock) on dd.Received_No = dh.Received_No " +
-                "WHERE sp.Consignment_No = '" + (strtxtScanBarcode ?? "").Replace("'", "''") + "' AND isnull(dh.canceled,0) = 0 AND isnull(dh.is_bsd,0) = 0 " +
+                "WHERE sp.Consignment_No = @con AND isnull(dh.canceled,0) = 0 AND isnull(dh.is_bsd,0) = 0 " +
                 "AND isnull(dd.canceled,0) = 0 AND isnull(dh.received_ref,'') = '' ORDER BY dh.Received_No DESC";
             try
             {
                 DBHelper vConnectDB = new DBHelper();
-                DataTable vdataDropOffPackage = vConnectDB.OpenDataTable(SQLCommand.ToString(), "tb");
+                DataTable vdataDropOffPackage = vConnectDB.OpenDataTable(SQLCommand.ToString(), "tb", new System.Data.SqlClient.SqlParameter("@con", strtxtScanBarcode ?? ""));
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql return: " + JsonConvert.SerializeObject(vdataDropOffPackage, Formatting.Indented));
                 if (vdataDropOffPackage.Rows.Count > 0)
                 {

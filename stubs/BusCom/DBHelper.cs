@@ -1,6 +1,6 @@
-// Stand-in for the in-house BusCom database library: it runs the app's T-SQL on a local SQLite file
-// (Mono.Data.Sqlite). The file is named from the Initial Catalog of appSettings DbStringCon and is created
-// from the Database/*.sql schema beside the program when missing.
+// Stand-in for the in-house BusCom database library: it runs the app's T-SQL, with its SqlParameter values,
+// on a local SQLite file (Mono.Data.Sqlite). The file is named from the Initial Catalog of appSettings
+// DbStringCon and is created from the Database/*.sql schema beside the program when missing.
 using System;
 using System.Configuration;
 using System.Data;
@@ -24,19 +24,19 @@ namespace BusCom
         }
 
         /// <summary>Rows of the batch's first result set; SQL errors throw.</summary>
-        public DataTable OpenDataTable(string sql, string tableName)
+        public DataTable OpenDataTable(string sql, string tableName, params SqlParameter[] parameters)
         {
-            DataTable table = Run(sql) ?? new DataTable();
+            DataTable table = Run(sql, parameters) ?? new DataTable();
             table.TableName = tableName;
             return table;
         }
 
         /// <summary>True when the batch ran without an error, false (and the error on stderr) otherwise.</summary>
-        public bool Execute(string sql)
+        public bool Execute(string sql, params SqlParameter[] parameters)
         {
             try
             {
-                Run(sql);
+                Run(sql, parameters);
                 return true;
             }
             catch (Exception ex)
@@ -47,9 +47,9 @@ namespace BusCom
         }
 
         /// <summary>First column of the first row as a string; "" for no row or NULL. SQL errors throw.</summary>
-        public string ExecuteScalar(string sql)
+        public string ExecuteScalar(string sql, params SqlParameter[] parameters)
         {
-            DataTable table = Run(sql);
+            DataTable table = Run(sql, parameters);
             return table == null || table.Rows.Count == 0 || table.Columns.Count == 0 ? "" : Convert.ToString(table.Rows[0][0]);
         }
 
@@ -62,11 +62,11 @@ namespace BusCom
             return new SqlConnection(new SqlConnectionStringBuilder(_connectionString) { ConnectTimeout = 1 }.ConnectionString);
         }
 
-        private DataTable Run(string sql)
+        private DataTable Run(string sql, SqlParameter[] parameters)
         {
             using (SqliteConnection connection = Open())
             {
-                return new TsqlBatch(connection, _catalog).Run(sql);
+                return new TsqlBatch(connection, _catalog, parameters).Run(sql);
             }
         }
 

@@ -1,10 +1,11 @@
 // Stand-in for the in-house BusCom database library: runs one T-SQL batch of the app on SQLite. It splits
-// the statements, keeps DECLARE/SET/SELECT @v= variables, table variables (as temp tables that outlive a
-// rollback), IF [NOT] EXISTS/ELSE, BEGIN...END, BEGIN TRAN/COMMIT/ROLLBACK, TRY...CATCH, ERROR_MESSAGE() and
-// @@ERROR, and returns the first result set with bit columns as booleans.
+// the statements, keeps parameters and DECLARE/SET/SELECT @v= variables, table variables (as temp tables that
+// outlive a rollback), IF [NOT] EXISTS/ELSE, BEGIN...END, BEGIN TRAN/COMMIT/ROLLBACK, TRY...CATCH,
+// ERROR_MESSAGE() and @@ERROR, and returns the first result set with bit columns as booleans.
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -37,10 +38,31 @@ namespace BusCom
         private Exception _uncaught;
         private DataTable _result;
 
-        internal TsqlBatch(SqliteConnection connection, string catalog)
+        internal TsqlBatch(SqliteConnection connection, string catalog, SqlParameter[] parameters)
         {
             _connection = connection;
             _catalog = catalog;
+            foreach (SqlParameter parameter in parameters)
+            {
+                Bind(parameter);
+            }
+        }
+
+        /// <summary>
+        /// A parameter is a variable declared and set before the batch, as SQL Server's sp_executesql does it:
+        /// its value goes into the statements as a literal of its type, a Date one as the date alone.
+        /// </summary>
+        private void Bind(SqlParameter parameter)
+        {
+            string name = parameter.ParameterName.StartsWith("@") ? parameter.ParameterName : "@" + parameter.ParameterName;
+            if (parameter.Value == null)
+            {
+                throw new InvalidOperationException("The parameterized query expects the parameter '" + name + "', which was not supplied.");
+            }
+            _types[name] = parameter.SqlDbType.ToString().ToLowerInvariant();
+            _variables[name] = parameter.Value is DBNull ? null
+                : parameter.SqlDbType == SqlDbType.Date ? Convert.ToDateTime(parameter.Value).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)
+                : parameter.Value;
         }
 
         internal DataTable Run(string sql)
@@ -258,6 +280,10 @@ namespace BusCom
         private void Declare(List<string> statement)
         {
             string name = statement[1];
+            if (_types.ContainsKey(name) || _tables.ContainsKey(name))
+            {
+                throw new InvalidOperationException("The variable name '" + name + "' has already been declared.");
+            }
             if (Word(statement, 2) == "table")
             {
                 _tables[name] = "CREATE TEMP TABLE tv_" + name.Substring(1) + " "

@@ -16,9 +16,9 @@ namespace DropOff_EDI_Connect.Extension.EstimateDelDate
 			StringBuilder strCmd = new StringBuilder();
 			DBHelper dbHelper = new DBHelper();
 			strCmd.Clear();
-			// Single quotes are doubled so the id stays one SQL literal.
-			strCmd.Append($"SELECT * FROM tb_Branch_Open (nolock) WHERE Branch_Id = '{sProfile.branchId?.Replace("'", "''")}'");
-			var dt = dbHelper.OpenDataTable(strCmd.ToString(), "tb_Branch_Open");
+			// The id goes to the SQL as a parameter.
+			strCmd.Append("SELECT * FROM tb_Branch_Open (nolock) WHERE Branch_Id = @branchId");
+			var dt = dbHelper.OpenDataTable(strCmd.ToString(), "tb_Branch_Open", new System.Data.SqlClient.SqlParameter("@branchId", sProfile.branchId ?? ""));
 			if (dt.Rows.Count == 1)
 			{
 				// There are at most seven checks, so a branch closed all week ends seven days

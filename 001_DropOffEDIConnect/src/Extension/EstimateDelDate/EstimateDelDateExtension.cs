@@ -52,9 +52,9 @@ namespace DropOff_EDI_Connect.Extension.EstimateDelDate
             if (!FeatureSettingExtensions.FeatureActive(FeatureNames.JalratroGo))
             {
                 DBHelper dbHelper = new DBHelper();
-                // Quotes are doubled so the code stays inside the SQL string literal.
-                query.Append("SELECT TOP(1) transit_day FROM tb_Service (nolock) WHERE Service_Code = '" + serviceCode?.Replace("'", "''") + "'");
-                DataTable dtServiceCode = dbHelper.OpenDataTable(query.ToString(), "transit_day");
+                // The code goes to the SQL as a parameter.
+                query.Append("SELECT TOP(1) transit_day FROM tb_Service (nolock) WHERE Service_Code = @serviceCode");
+                DataTable dtServiceCode = dbHelper.OpenDataTable(query.ToString(), "transit_day", new System.Data.SqlClient.SqlParameter("@serviceCode", serviceCode ?? ""));
 
                 if (dtServiceCode.Rows.Count == 1)
                 {

@@ -58,10 +58,10 @@ namespace DropOff_EDI_Connect.Extension.Printer
             string reportCopyPathReceipt = reportpath + "rptReciptCopy.rpt";
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|reportpath: {reportPathReceipt}, reportcopypath: {reportCopyPathReceipt}");
 
-            // Single quotes are doubled so a value containing one stays inside the SQL string
-            // literal. A null number becomes an empty string and matches no rows.
-            string safeReceivedNo = (receivedNo ?? string.Empty).Replace("'", "''");
-            string safeBranchId = (branchId ?? string.Empty).Replace("'", "''");
+            // The values go to the SQL as parameters. A null number becomes an empty string and
+            // matches no rows.
+            string safeReceivedNo = receivedNo ?? string.Empty;
+            string safeBranchId = branchId ?? string.Empty;
 
             StringBuilder sb = new StringBuilder(105);
             sb.Clear();
@@ -87,9 +87,9 @@ namespace DropOff_EDI_Connect.Extension.Printer
             sb.Append(",isnull(h.is_bsd,0) as is_bsd");
             sb.Append(" FROM tb_ReceivedDropOffDetail as d with(nolock)");
             sb.Append(" inner join tb_ReceivedDropOffHead as h on d.Received_No = h.Received_No");
-            sb.Append(" where h.Received_No = '" + safeReceivedNo + "'");
+            sb.Append(" where h.Received_No = @receivedNo");
             sb.Append(" order by d.ConsignmentNo asc");
-            DataTable dtresult = dbHelper.OpenDataTable(sb.ToString(), "table");
+            DataTable dtresult = dbHelper.OpenDataTable(sb.ToString(), "table", new System.Data.SqlClient.SqlParameter("@receivedNo", safeReceivedNo));
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sb}");
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql return: {JsonConvert.SerializeObject(dtresult, Newtonsoft.Json.Formatting.Indented)}");
 
@@ -129,8 +129,8 @@ namespace DropOff_EDI_Connect.Extension.Printer
             #region Footer Text
             sb.Clear();
             sb.Append("SELECT operating_datetime");
-            sb.Append(" FROM tb_Profile Where BranchID='" + safeBranchId + "'");
-            DataTable dtOperating = dbHelper.OpenDataTable(sb.ToString(), "tb_Profile");
+            sb.Append(" FROM tb_Profile Where BranchID=@branchId");
+            DataTable dtOperating = dbHelper.OpenDataTable(sb.ToString(), "tb_Profile", new System.Data.SqlClient.SqlParameter("@branchId", safeBranchId));
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sb}");
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql return: {JsonConvert.SerializeObject(dtOperating, Newtonsoft.Json.Formatting.Indented)}");
 
@@ -156,8 +156,8 @@ namespace DropOff_EDI_Connect.Extension.Printer
             sb.Append(" from tb_ReceivedDropOffDetail as r with(nolock)");
             sb.Append(" left join tb_shipment_drop_off as d  with(nolock)");
             sb.Append(" on r.ConsignmentNo = d.consignment_no");
-            sb.Append(" where r.Received_No = '" + safeReceivedNo + "'");
-            DataTable dtdetail = dbHelper.OpenDataTable(sb.ToString(), "desc");
+            sb.Append(" where r.Received_No = @receivedNo");
+            DataTable dtdetail = dbHelper.OpenDataTable(sb.ToString(), "desc", new System.Data.SqlClient.SqlParameter("@receivedNo", safeReceivedNo));
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sb}");
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql return: {JsonConvert.SerializeObject(dtdetail, Newtonsoft.Json.Formatting.Indented)}");
             #endregion
@@ -166,11 +166,11 @@ namespace DropOff_EDI_Connect.Extension.Printer
             sb.Clear();
             sb.Append("SELECT isnull(h.received_ref,'0') as received_ref");
             sb.Append(" FROM tb_ReceivedDropOffHead as h with(nolock)");
-            sb.Append(" WHERE h.Received_No = '" + safeReceivedNo + "'");
+            sb.Append(" WHERE h.Received_No = @receivedNo");
             // A row is returned only for a non-empty received_ref. Any row here means this receipt
             // cancels the one named by received_ref, and then every line prints as canceled.
             sb.Append(" AND isnull(h.received_ref,'') != ''");
-            DataTable dtCheckCancel = dbHelper.OpenDataTable(sb.ToString(), "ref");
+            DataTable dtCheckCancel = dbHelper.OpenDataTable(sb.ToString(), "ref", new System.Data.SqlClient.SqlParameter("@receivedNo", safeReceivedNo));
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sb}");
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql return: {JsonConvert.SerializeObject(dtCheckCancel, Newtonsoft.Json.Formatting.Indented)}");
             #endregion
@@ -187,12 +187,12 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 sb.Append(" from tb_ReceivedDropOffDetail as r with(nolock)");
                 sb.Append(" left join tb_shipment_drop_off as d  with(nolock)");
                 sb.Append(" on r.ConsignmentNo = d.consignment_no");
-                sb.Append(" where r.Received_No = '" + safeReceivedNo + "'");
+                sb.Append(" where r.Received_No = @receivedNo");
                 // Only BSD shipment lines that are not canceled count towards the totals.
                 sb.Append(" and isnull(d.is_bsd,0) = 1");
                 sb.Append(" and isnull(r.canceled,0) = 0");
                 sb.Append(" group by d.received_type");
-                DataTable dtPayment = dbHelper.OpenDataTable(sb.ToString(), "payment");
+                DataTable dtPayment = dbHelper.OpenDataTable(sb.ToString(), "payment", new System.Data.SqlClient.SqlParameter("@receivedNo", safeReceivedNo));
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sb}");
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql return: {JsonConvert.SerializeObject(dtPayment, Newtonsoft.Json.Formatting.Indented)}");
 

@@ -312,25 +312,32 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 }
 
                 // Customer name, tier and phone are filled only for loyalty members. For others,
-                // EscapeSql returns null and C# concatenation turns that into an empty literal.
-                // CreatedBy takes the host name.
+                // the null values go in as empty strings. CreatedBy takes the host name.
                 cSQL = "insert into tb_JalratroQueue" +
                     "(QueueNo,QueueDate,QueueTime,CreatedDate,CreatedBy,IP,CustomerName,CustomerTier,CustomerTel)" +
                     "values(" +
-                    "'" + EscapeSql(cQueueNo) + "', " +
-                    "'" + EscapeSql(cQueueDate) + "', " +
-                    "'" + EscapeSql(cQueueTime) + "', " +
+                    "@queueNo, " +
+                    "@queueDate, " +
+                    "@queueTime, " +
                     "getdate(), " +
-                    "'" + EscapeSql(oUser.host_name) + "', " +
-                    "'" + EscapeSql(oUser.ip) + "'," +
-                    "'"+ EscapeSql(sFullname) +"'," +
-                    "'"+ EscapeSql(sMemberTier) +"'," +
-                    "'"+ EscapeSql(sMobileNumber) +"'" +
+                    "@hostName, " +
+                    "@ip," +
+                    "@fullname," +
+                    "@memberTier," +
+                    "@mobileNumber" +
                     ")";
 
                 _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql: " + cSQL);
 
-                var IsSuccess = oDBHelper.Execute(cSQL);
+                var IsSuccess = oDBHelper.Execute(cSQL,
+                    new System.Data.SqlClient.SqlParameter("@queueNo", cQueueNo ?? ""),
+                    new System.Data.SqlClient.SqlParameter("@queueDate", cQueueDate ?? ""),
+                    new System.Data.SqlClient.SqlParameter("@queueTime", cQueueTime ?? ""),
+                    new System.Data.SqlClient.SqlParameter("@hostName", oUser.host_name ?? ""),
+                    new System.Data.SqlClient.SqlParameter("@ip", oUser.ip ?? ""),
+                    new System.Data.SqlClient.SqlParameter("@fullname", sFullname ?? ""),
+                    new System.Data.SqlClient.SqlParameter("@memberTier", sMemberTier ?? ""),
+                    new System.Data.SqlClient.SqlParameter("@mobileNumber", sMobileNumber ?? ""));
                 _logger.Info(MethodInfo.GetCurrentMethod().Name + "|Save queue no. " + cQueueNo + ", Date: " + cQueueDate + ", Time: " + cQueueTime);
 
                 // Printing depends on the insert. A failed insert leaves the page blank, because
