@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using BusCom;
 using DropOff_EDI_Connect;
+using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Models.Dropoff;
 using DropOff_EDI_Connect.Models.FirstMileModels;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace DropOff.Tests
@@ -22,7 +24,7 @@ namespace DropOff.Tests
 
         private static string Scalar(string sql) => new DBHelper().ExecuteScalar(sql);
 
-        /// <summary>A shipment with two packages on receipt DBKK0100000001.</summary>
+        /// <summary>A shipment with two packages on receipt DBKK0100000001; a BSD one takes its route from its postal code.</summary>
         private static string SaveReceipt(clsDatabase db, string consignmentNo, bool? isBsd)
         {
             string result = "", m1 = "", m2 = "", m3 = "";
@@ -30,7 +32,8 @@ namespace DropOff.Tests
             {
                 custId = "GENERAL", consignmentNo = consignmentNo, senderName = "ผู้ส่ง O'Neil", recipientName = "ผู้รับ", recipientPostalCode = "10110",
                 recipientPostalCodeId = "1011001", recipientSubDistrict = "คลองเตย", totalPackage = 2, isBsd = isBsd, paymentType = "CASH",
-                totalAmount = 45.5, estDelDate = new DateTime(2024, 3, 6)
+                totalAmount = 45.5, estDelDate = new DateTime(2024, 3, 6),
+                routeCode = isBsd == true ? null : "R101", linehualRoute = isBsd == true ? null : "KSLC01"
             };
             Assert.True(db.SaveShipment(shipment, ref result), result);
             string receivedNo = db.saveDropOffHead(new DropoffShipmentHead { BranchID = "BKK01", UserID = "DROPOFF", TotalShipment = 1, TotalBoxes = 2 });
@@ -136,6 +139,48 @@ namespace DropOff.Tests
                 Assert.Equal("KEX'0001", db.searchCon("X'0", ref found).Rows[0]["ConsignmentNo"]);
                 Assert.True(db.setCancelShipment(receivedNo, "KEX'0001"));
                 Assert.Equal("", db.GetReceivedFromConsignment("KEX'0001"));
+            }
+        }
+
+        [Fact]
+        public void FailedSavesAreReportedAndLeaveNothingHalfSaved()
+        {
+            using (new TempWorkingDirectory())
+            {
+                Seed();
+                var db = new clsDatabase();
+                string result = "";
+                var noRoute = new ShipmentInfoDetail { custId = "GENERAL", consignmentNo = "KEX0002", totalPackage = 1, isBsd = false, recipientPostalCodeId = "1011001" };
+                Assert.False(db.SaveShipment(noRoute, ref result));
+                Assert.Equal("route is empty", result);
+                Assert.Equal("0", Scalar("select count(*) from tb_shipment_drop_off where consignment_no = 'KEX0002'"));
+
+                // A database from before AlterColumn gave the head table its received_ref column.
+                Assert.True(new DBHelper().Execute("ALTER TABLE tb_ReceivedDropOffHead DROP COLUMN received_ref"));
+                Assert.Equal("", db.saveDropOffHead(new DropoffShipmentHead { BranchID = "BKK01", UserID = "DROPOFF" }));
+                MasterData.sUser = new MasterData.User { userId = "U001" };
+                Assert.Equal("500", db.SaveReceived());
+                Assert.Equal("0", Scalar("select count(*) from tb_ReceivedDropOffDetail"));
+                Assert.Equal("3", Scalar("select count(*) from tb_tmp_shipment_dropoff where shipment_status = 1"));
+            }
+        }
+
+        [Fact]
+        public void PayersFromTheServerAreSyncedAndTheDownloadReportsSuccess()
+        {
+            using (new TempWorkingDirectory())
+            using (var backend = new BackendStandIn())
+            {
+                Seed();
+                File.WriteAllText("Config.ini", "[BRANCH]\r\nBranchId=BKK01\r\n");
+                Program.LoadConfig();
+                var payer = (JObject)((JArray)backend.Server.Store.Seed["payers"])[0].DeepClone();
+                payer["payerid"] = "OREILLY";
+                payer["payer_name"] = "O'Reilly";
+                ((JArray)backend.Server.Store.Seed["payers"]).Add(payer);
+                Assert.True(new clsDatabase().GetUpdateFromServer());
+                Assert.Equal("O'Reilly", Scalar("select payer_name from tb_payer where payerid = 'OREILLY'"));
+                Assert.Equal("General customer", Scalar("select payer_name from tb_payer where payerid = 'GENERAL'"));
             }
         }
     }

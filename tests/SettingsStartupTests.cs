@@ -114,7 +114,7 @@ namespace DropOff.Tests
                 var shipment = new ShipmentInfoDetail
                 {
                     custId = "GENERAL", consignmentNo = con, senderName = "ผู้ส่ง", recipientName = "ผู้รับ " + con, recipientPostalCode = "10110",
-                    recipientPostalCodeId = "1011001", recipientSubDistrict = "คลองเตย", totalPackage = 1, paymentType = "CASH"
+                    recipientPostalCodeId = "1011001", recipientSubDistrict = "คลองเตย", totalPackage = 1, paymentType = "CASH", routeCode = "R101", linehualRoute = "KSLC01"
                 };
                 Assert.True(db.SaveShipment(shipment, ref result), result);
                 Assert.True(db.saveDropOffDetail(receivedNo, con, db.getDropOffDetail(con, ref m1, ref m2, ref m3), ref m1, ref m2, ref m3), m1);

@@ -127,6 +127,7 @@ namespace DropOff_EDI_Connect
                             isSuccess = false;
                             saveResult = "route is empty";
                             _logger.Error(MethodBase.GetCurrentMethod().Name + "|saveResult: " + saveResult);
+                            return isSuccess;
                         }
                         else
                         {
@@ -450,7 +451,7 @@ namespace DropOff_EDI_Connect
                             return strReturnNo;
                         }
                         _logger.Error(MethodBase.GetCurrentMethod().Name + "|Save DropOff Header Error Received No.: " + strReturnNo);
-                        return strReturnNo;
+                        return "";
                     }
                     _logger.Error(MethodBase.GetCurrentMethod().Name + "|Gen Received No. Error");
                     return strReturnNo;
@@ -1213,6 +1214,7 @@ namespace DropOff_EDI_Connect
                         }
                     }
                 }
+                retvalue = true;
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Download data from server successful, return: {retvalue}");
 
                 return retvalue;
@@ -2635,7 +2637,9 @@ namespace DropOff_EDI_Connect
                                 "DECLARE @branchId varchar(10);\r\n" +
                                 "DECLARE @receivedNo varchar(20);\r\n" +
                                 "DECLARE @totalShipment int;\r\n" +
-                                "DECLARE @totalBoxes int;\r\n\r\n" +
+                                "DECLARE @totalBoxes int;\r\n" +
+                                "DECLARE @error varchar(max);\r\n\r\n" +
+                                "BEGIN TRY\r\n" +
                                 "SET @userId = @user_id;\r\n" +
                                 "SELECT @branchId = BranchID FROM tb_Profile (nolock);\r\n" +
                                 "SELECT @userName = UserName FROM tb_User (nolock) WHERE UserID = @userId;\r\n" +
@@ -2814,8 +2818,12 @@ namespace DropOff_EDI_Connect
                                 "WHERE consignment_no in (SELECT DISTINCT consignmentNo FROM @tbPackage);\r\n\r\n" +
                                 "UPDATE tb_tmp_shipment_dropoff\r\n" +
                                 "SET shipment_status = 2\r\n" +
-                                "WHERE consignment_no in (SELECT DISTINCT consignmentNo FROM @tbPackage);\r\n\r\n" +
-                                "If (@@Error <> 0)\r\n" +
+                                "WHERE consignment_no in (SELECT DISTINCT consignmentNo FROM @tbPackage);\r\n" +
+                                "END TRY\r\n" +
+                                "BEGIN CATCH\r\n\t" +
+                                "SET @error = ERROR_MESSAGE();\r\n" +
+                                "END CATCH\r\n\r\n" +
+                                "If (@@Error <> 0 OR @error <> '')\r\n" +
                                 "BEGIN\r\n\t" +
                                 "rollback transaction T1\r\n\t" +
                                 "SET @result = '500';\r\n" +

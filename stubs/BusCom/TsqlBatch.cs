@@ -197,6 +197,8 @@ namespace BusCom
                 }
                 if (failed)
                 {
+                    // As in SQL Server, @@ERROR holds the error as the CATCH block starts.
+                    _error = 50000;
                     node.Catch.ForEach(Execute);
                 }
             }
