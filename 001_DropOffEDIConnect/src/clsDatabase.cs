@@ -85,9 +85,10 @@ namespace DropOff_EDI_Connect
                 DataTable dtJsonTable = table.Copy();
                 JSONString = new Newtonsoft.Json.Linq.JObject(dtJsonTable.Columns.Cast<DataColumn>().Select(c => new Newtonsoft.Json.Linq.JProperty(c.ColumnName, Newtonsoft.Json.Linq.JToken.FromObject(dtJsonTable.Rows[0][c])))).ToString(Formatting.None);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                //Exception unhandled
+                _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name}()");
+                throw;
             }
             return JSONString;
         }
@@ -623,6 +624,7 @@ namespace DropOff_EDI_Connect
 
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
                     bool resultUpdate = vDb.Execute(sql.ToString(), Parameter("@branchId", branchID), Parameter("@receivedNo", Received_No), Parameter("@consignment", consignment));
+                    isUpdate = resultUpdate;
 
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Update ({consignment}, {tot_package}), Status: {isUpdate.ToString().ToUpper()}");
                 }
@@ -2341,7 +2343,10 @@ namespace DropOff_EDI_Connect
                     }
                 }
             }
-            catch (Exception) { } 
+            catch (Exception ex)
+            {
+                _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name}()");
+            }
             return profile;
         }
 
