@@ -108,6 +108,8 @@ namespace DropOff.Tests
             Assert.Equal("0.00", _printed[0].Item1["cash"]);
             Assert.Equal("สำเนาใบนำฝาก (Drop off)", _printed[1].Item2.Tables["dt_Head"].Rows[0]["drop_head"]);
             Assert.True(File.Exists(Path.Combine("Export", "R0001.pdf")));
+            // The stand-in's Dispose lets go of the report's data.
+            Assert.All(_reports, r => Assert.Null(r.DataSource));
         }
 
         [Fact]
@@ -133,10 +135,9 @@ namespace DropOff.Tests
         }
 
         [Fact]
-        public void PrintDropoffReceipt_BothWays_DisposesTheOriginalAndTheCopy()
+        public void PrintDropoffReceiptFromTheDatabase_DisposesTheOriginalAndTheCopy()
         {
             string m1 = "", m2 = "", m3 = "";
-            Receipt().PrintDropoffReceipt("", ref m1, ref m2, ref m3, false);
             using (new TempWorkingDirectory())
             {
                 TempWorkingDirectory.CopyReports();
@@ -146,8 +147,7 @@ namespace DropOff.Tests
                 "R0002".PrintDropoffReceipt("BKK01", "Received", ref m1, ref m2, ref m3, false);
             }
 
-            Assert.Equal(new[] { "R0001", "R0001", "R0002", "R0002" }, _printed.Select(p => (string)p.Item2.Tables["dt_Head"].Rows[0]["received_no"]));
-            // The stand-in's Dispose lets go of the report's data.
+            Assert.Equal(new[] { "R0002", "R0002" }, _printed.Select(p => (string)p.Item2.Tables["dt_Head"].Rows[0]["received_no"]));
             Assert.All(_reports, r => Assert.Null(r.DataSource));
         }
 
