@@ -302,9 +302,8 @@ namespace DropOff_EDI_Connect
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
             // The scan goes to the SQL as a parameter, and null is treated as empty. Cancelled
             // heads or details, heads flagged is_bsd and heads that carry a received_ref are
-            // excluded. Ordering by Received_No descending
-            // puts the highest receipt number in row 0 when a consignment appears under more than
-            // one.
+            // excluded. Ordering by Received_No descending puts the highest receipt number in
+            // row 0 when a consignment appears under more than one.
             string SQLCommand = "SELECT sp.Consignment_No as Con,dh.Received_No,isnull(sp.ScanSIP,0) as SIP," +
                 "isnull(sp.ScanPup,0) as PUP,isnull(sp.BatchNo,0) as Batch,isnull(dh.canceled,0) as canceled " +
                 "FROM tb_shipment_drop_off_package as sp with(nolock) " +
