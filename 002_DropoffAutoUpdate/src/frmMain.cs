@@ -39,9 +39,7 @@ namespace DropoffAutoUpdate
                 string body = @"{""req"": {""info"": {""branch_id"": ""TEST""}}}";
 
                 APIHelper api = new APIHelper();
-                string résultat = api.WebApiHelper(endpoint, body, "POST");
-
-                return résultat;
+                return api.WebApiHelper(endpoint, body, "POST");
 
             }
             catch(Exception ex)
@@ -61,8 +59,6 @@ namespace DropoffAutoUpdate
                 txtProgress.AppendText(datetime + " : " + "Starting downloading update..." + Environment.NewLine);
 
                 string localFilePath = localPath + "\\" + zipName;
-                string newLocalFilePath = localPath + "\\" + msiName;
-                string localsetupExePath = localPath + "\\" + exeName;
                 AppendText("กำลังตรวจสอบไฟล์ติดตั้งสำหรับดาวน์โหลดจาก -> " + remoteFilePath);
 
                 Uri uri = new Uri(remoteFilePath);
@@ -105,17 +101,15 @@ namespace DropoffAutoUpdate
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Error: " + ex.Message.ToString(), "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Error: " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }
 
         private string getDownloadFilePath()
         {
-            DropoffModel.resGetLinkModel linkModelResult = new DropoffModel.resGetLinkModel();
-
             string jsonDropoffLink = GetLinkDownload();
-            linkModelResult = JsonConvert.DeserializeObject<DropoffModel.resGetLinkModel>(jsonDropoffLink);
+            DropoffModel.resGetLinkModel linkModelResult = JsonConvert.DeserializeObject<DropoffModel.resGetLinkModel>(jsonDropoffLink);
             if (linkModelResult != null && !string.IsNullOrEmpty(linkModelResult.dropoff_version_download))
             {
                 return linkModelResult.dropoff_version_download;
@@ -168,10 +162,8 @@ namespace DropoffAutoUpdate
 
         private void FrmMain_Shown(object sender, EventArgs e)
         {
-            DropoffModel.resGetLinkModel linkModelResult = new DropoffModel.resGetLinkModel();
-
             string jsonDropoffLink = GetLinkDownload();
-            linkModelResult = JsonConvert.DeserializeObject<DropoffModel.resGetLinkModel>(jsonDropoffLink);
+            DropoffModel.resGetLinkModel linkModelResult = JsonConvert.DeserializeObject<DropoffModel.resGetLinkModel>(jsonDropoffLink);
             if (linkModelResult != null && !string.IsNullOrEmpty(linkModelResult.dropoff_version))
             {
                 lblVersion.Text = "V" + linkModelResult.dropoff_version;
@@ -214,8 +206,6 @@ namespace DropoffAutoUpdate
 
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            string localFilePath = localPath + "\\" + zipName; 
-            string newLocalFilePath = localPath + "\\" + msiName;
             string localsetupExePath = localPath + "\\" + exeName;
             timer1.Enabled = false;
 
