@@ -719,10 +719,10 @@ namespace DropOff_EDI_Connect
                 SqlConnection conn = cnn;
                 if (conn.State == ConnectionState.Closed) { conn.Open(); }
 
-                int chk_ = cmd.ExecuteNonQuery();
+                int rowsAffected = cmd.ExecuteNonQuery();
                 conn.Close();
 
-                if (chk_ > 0)
+                if (rowsAffected > 0)
                 {
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|save: {true}");
                     return true;
@@ -770,7 +770,7 @@ namespace DropOff_EDI_Connect
             }
         }
 
-        public bool getUserLastLogin()
+        public bool updateUserLastLogin()
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             try
@@ -1158,9 +1158,9 @@ namespace DropOff_EDI_Connect
                             str_sql += " FROM tb_payer WITH (nolock)";
                             str_sql = str_sql + " WHERE payerid=@payerid";
                             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                            DataTable C = db_server.OpenDataTable(str_sql, "tb", Parameter("@payerid", payerid));
-                            _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(C, Formatting.Indented));
-                            if (C.Rows.Count > 0)
+                            DataTable dtPayer = db_server.OpenDataTable(str_sql, "tb", Parameter("@payerid", payerid));
+                            _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dtPayer, Formatting.Indented));
+                            if (dtPayer.Rows.Count > 0)
                             {
                                 /*------ payer exists -- update with values from server ---*/
                                 str_sql = "UPDATE tb_payer";
