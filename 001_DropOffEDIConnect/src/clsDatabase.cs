@@ -545,7 +545,7 @@ namespace DropOff_EDI_Connect
             catch (Exception ex)
             {
                 strReturnMsg1 = "clsDatabase.saveDropOffDetail Error";
-                strReturnMsg2 = ex.Message.ToString();
+                strReturnMsg2 = ex.Message;
                 _logger.Fatal(ex, "Error");
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name}()");
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
@@ -684,7 +684,7 @@ namespace DropOff_EDI_Connect
                     ",getdate())";
 
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                    bool isSave = vDb.Execute(sql.ToString(), Parameter("@consignment", consignment));
+                    bool isSave = vDb.Execute(sql, Parameter("@consignment", consignment));
 
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|return: {isSave}");
                     return isSave;
@@ -776,7 +776,7 @@ namespace DropOff_EDI_Connect
             try
             {
                 string sql = "update tb_User set LastLogin=getdate()  WHERE [UserID]='DROPOFF'";
-                bool chk = vDb.Execute(sql.ToString());
+                bool chk = vDb.Execute(sql);
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}, return: {chk}");
 
@@ -899,7 +899,7 @@ namespace DropOff_EDI_Connect
 
             try
             {
-                DataTable vTable = vDb.OpenDataTable($"select TOP 1 * from tb_EOD where ReportDate = @reportDate", "dt", Parameter("@reportDate", reportDate));
+                DataTable vTable = vDb.OpenDataTable("select TOP 1 * from tb_EOD where ReportDate = @reportDate", "dt", Parameter("@reportDate", reportDate));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(vTable, Formatting.Indented));
                 return vTable.Rows.Count > 0;
             }
@@ -1309,7 +1309,7 @@ namespace DropOff_EDI_Connect
                             "DELETE FROM tb_shipment_drop_off_package WHERE consignment_no = @consignment_no;";
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                isDelete = vDb.Execute(str_sql.ToString(), Parameter("@consignment_no", consignment_no));
+                isDelete = vDb.Execute(str_sql, Parameter("@consignment_no", consignment_no));
 
             }
             catch (Exception ex)
@@ -1335,14 +1335,14 @@ namespace DropOff_EDI_Connect
                 str_sql = "UPDATE tb_shipment_drop_off SET Received_DropOff_No = null, drop_off_location = null where consignment_no in" +
                                 "(select ConsignmentNo from tb_ReceivedDropOffDetail where Received_No = @received_no)";
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                vDb.Execute(str_sql.ToString(), Parameter("@received_no", received_no));
+                vDb.Execute(str_sql, Parameter("@received_no", received_no));
 
                 /*---delete tb_shipment_drop_off_package---*/
                 str_sql = "delete from tb_shipment_drop_off_package where Consignment_No in " +
                                 "(select ConsignmentNo from tb_ReceivedDropOffDetail where Received_No = @received_no)";
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                vDb.Execute(str_sql.ToString(), Parameter("@received_no", received_no));
+                vDb.Execute(str_sql, Parameter("@received_no", received_no));
 
                 str_sql = "UPDATE tb_ReceivedDropOffHead SET canceled = 1, " +
                                      "canceled_remark = N'ยกเลิกเนื่องจากออกใบนำฝากไม่สมบรูณ์'," +
@@ -1350,7 +1350,7 @@ namespace DropOff_EDI_Connect
                                      "canceled_date = getdate() " +
                                     "WHERE Received_No = @received_no;";
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {str_sql}");
-                isCancel = vDb.Execute(str_sql.ToString(), Parameter("@received_no", received_no));
+                isCancel = vDb.Execute(str_sql, Parameter("@received_no", received_no));
             }
             catch (Exception ex)
             {
@@ -1424,14 +1424,14 @@ namespace DropOff_EDI_Connect
             {
                 var sql = "select column_name from INFORMATION_SCHEMA.columns where table_name = @tableName and column_name = @columnName";
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-                using (DataTable chkTable = vDb.OpenDataTable(sql.ToString(), "temp", Parameter("@tableName", tableName), Parameter("@columnName", columnName)))
+                using (DataTable chkTable = vDb.OpenDataTable(sql, "temp", Parameter("@tableName", tableName), Parameter("@columnName", columnName)))
                 {
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(chkTable, Formatting.Indented));
                     if (chkTable.Rows.Count == 0)
                     {
                         sql = "ALTER TABLE " + tableName + " ADD " + columnName + " " + dataType + ";";
                         _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql: " + sql);
-                        isSuccess = vDb.Execute(sql.ToString());
+                        isSuccess = vDb.Execute(sql);
                     }
                 }
             }
@@ -1598,7 +1598,7 @@ namespace DropOff_EDI_Connect
                                     "WHERE consignment_no = @consignmentNo";
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                isSuccess = vDb.Execute(sql.ToString(), Parameter("@postalCodeId", postalCodeId), Parameter("@district", district), Parameter("@subDistrict", subDistrict), Parameter("@province", province), Parameter("@consignmentNo", consignmentNo));
+                isSuccess = vDb.Execute(sql, Parameter("@postalCodeId", postalCodeId), Parameter("@district", district), Parameter("@subDistrict", subDistrict), Parameter("@province", province), Parameter("@consignmentNo", consignmentNo));
             }
             catch (Exception ex)
             {
@@ -1621,7 +1621,7 @@ namespace DropOff_EDI_Connect
                                     "END;";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-            isUpdate = vDb.Execute(sql.ToString(), Parameter("@receivedNo", receivedNo));
+            isUpdate = vDb.Execute(sql, Parameter("@receivedNo", receivedNo));
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|return: {isUpdate}");
             return isUpdate;
@@ -1928,7 +1928,7 @@ namespace DropOff_EDI_Connect
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             bool isSuccess = false;
-            var sql = $"IF NOT EXISTS (select TOP(1) 1 from tb_payer with(nolock) where payerid = '{"GRAB"}')\r\n" +
+            var sql = $"IF NOT EXISTS (select TOP(1) 1 from tb_payer with(nolock) where payerid = '{payerIdGrab}')\r\n" +
                                 "BEGIN\r\n" +
                                 "  insert into tb_payer\r\n" +
                                 "  (\r\n\t" +
@@ -1945,7 +1945,7 @@ namespace DropOff_EDI_Connect
                                    ",[payer_drop_off]\r\n" +
                                   ")\r\n" +
                                   "values\r\n" +
-                                  $"('{"GRAB"}','{"GRAB"}','{"GRAB"}',N'ทดสอบ',N'บางรัก','10500','THAILAND','0000',1,'{"GRAB"}',1)\r\n" +
+                                  $"('{payerIdGrab}','{payerIdGrab}','{payerIdGrab}',N'ทดสอบ',N'บางรัก','10500','THAILAND','0000',1,'{payerIdGrab}',1)\r\n" +
                                   "END\r\n\r\n" +
                                   "IF EXISTS (SELECT 1 FROM tb_shipment_drop_off with(nolock) WHERE consignment_no = @consignment)\r\n" +
                                   "BEGIN\r\n\t" +
@@ -2015,7 +2015,7 @@ namespace DropOff_EDI_Connect
                                 $",{bookingFirstMileDetail.price} as total_amount\r\n" +
                                     ",@bookingNo as booking_no\r\n" +
                                     ",GETDATE() as created_date\r\n" +
-                                    $",'{"DROPOFF"}' as created_by\r\n\t" +
+                                    ",'DROPOFF' as created_by\r\n\t" +
                                 ",@routeCode\r\n\t" +
                                 ",@routeCode\r\n\t" +
                                 ",@linehualRoute\r\n" +
@@ -2025,7 +2025,7 @@ namespace DropOff_EDI_Connect
                                     ",@serviceCode\r\n" +
                                     ",@estDelDate\r\n" +
                                 "FROM tb_payer with(nolock)\r\n" +
-                                $"WHERE payerid = '{"GRAB"}';";
+                                $"WHERE payerid = '{payerIdGrab}';";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
             try
@@ -2101,7 +2101,7 @@ namespace DropOff_EDI_Connect
             }
             else
             {
-                sql += $"     DECLARE @serviceCode varchar(10) = @service_code";
+                sql += "     DECLARE @serviceCode varchar(10) = @service_code";
             }
 
             if (string.IsNullOrWhiteSpace(batchType))
@@ -2116,7 +2116,7 @@ namespace DropOff_EDI_Connect
             }
             else
             {
-                sql += $"     DECLARE @batchType varchar(10) = @batch_type";
+                sql += "     DECLARE @batchType varchar(10) = @batch_type";
             }
 
 
