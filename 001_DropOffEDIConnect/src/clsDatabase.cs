@@ -6,7 +6,6 @@ using DropOff_EDI_Connect.Models.Dropoff;
 using DropOff_EDI_Connect.Models.FirstMileModels;
 using static DropOff_EDI_Connect.Models.MasterData;
 using DropOff_EDI_Connect.Models.Print;
-using DropOff_EDI_Connect.util;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -559,7 +558,7 @@ namespace DropOff_EDI_Connect
             try
             {
                 int chk_count = 0;
-                DataTable chkTable = new DataTable();
+                DataTable chkTable;
                 StringBuilder sql = new StringBuilder();
                 for (int i = 0; i < tot_package; i++)
                 {
@@ -607,7 +606,6 @@ namespace DropOff_EDI_Connect
                     strReturnMsg1 = "";
                     strReturnMsg2 = "";
                     strReturnMsg3 = "";
-                    isUpdate = true;
                     /*--update tb_shipment_drop_off --*/
                     sql.Clear();
                     sql.Append("update tb_shipment_drop_off");
@@ -623,8 +621,7 @@ namespace DropOff_EDI_Connect
                     sql.Append(" where consignment_no=@consignment");
 
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                    bool resultUpdate = vDb.Execute(sql.ToString(), Parameter("@branchId", branchID), Parameter("@receivedNo", Received_No), Parameter("@consignment", consignment));
-                    isUpdate = resultUpdate;
+                    isUpdate = vDb.Execute(sql.ToString(), Parameter("@branchId", branchID), Parameter("@receivedNo", Received_No), Parameter("@consignment", consignment));
 
                     _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Update ({consignment}, {tot_package}), Status: {isUpdate.ToString().ToUpper()}");
                 }
@@ -658,7 +655,6 @@ namespace DropOff_EDI_Connect
             {
                 string sql = "";
 
-                DataTable chkTable = new DataTable();
                 /*--check tb_shipment_drop_off_package--*/
                 sql = "select Consignment_No,"
                     + " Pkg_No"
@@ -666,7 +662,7 @@ namespace DropOff_EDI_Connect
                     + " where Consignment_No = @consignment";
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-                chkTable = vDb.OpenDataTable(sql, "tb_shipment_drop_off_package", Parameter("@consignment", consignment));
+                DataTable chkTable = vDb.OpenDataTable(sql, "tb_shipment_drop_off_package", Parameter("@consignment", consignment));
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(chkTable, Formatting.Indented));
                 if (chkTable.Rows.Count == 0)
                 {
@@ -705,8 +701,7 @@ namespace DropOff_EDI_Connect
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             try
             {
-                SqlConnection cnn = new SqlConnection();
-                cnn = vDb.GetConnection();
+                SqlConnection cnn = vDb.GetConnection();
 
                 SqlCommand cmd = new SqlCommand("sp_EXP004_ExportFlag", cnn);
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -716,11 +711,10 @@ namespace DropOff_EDI_Connect
                 cmd.Parameters.Add("@FK", SqlDbType.VarChar);
                 cmd.Parameters["@FK"].Value = FK;
 
-                SqlConnection conn = cnn;
-                if (conn.State == ConnectionState.Closed) { conn.Open(); }
+                if (cnn.State == ConnectionState.Closed) { cnn.Open(); }
 
                 int rowsAffected = cmd.ExecuteNonQuery();
-                conn.Close();
+                cnn.Close();
 
                 if (rowsAffected > 0)
                 {
@@ -846,7 +840,6 @@ namespace DropOff_EDI_Connect
         public DataTable GetDatabaseInformation()
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
-            DataTable dt = new DataTable();
 
             StringBuilder sQuery = new StringBuilder();
             sQuery.Append(" SELECT database_id");
@@ -867,7 +860,7 @@ namespace DropOff_EDI_Connect
             sQuery.Append(" FROM sys.databases DB where DB.name='WinPos' ORDER BY database_name,lasted_backup_date DESC, NAME");
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sQuery}");
-            dt = vDb.OpenDataTable(sQuery.ToString(), "tb");
+            DataTable dt = vDb.OpenDataTable(sQuery.ToString(), "tb");
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
             return dt;
         }
@@ -927,8 +920,7 @@ namespace DropOff_EDI_Connect
                 if (vTable.Rows.Count > 0)
                 {
 
-                    string received_no = vTable.GetDataRow(0, "Received_No");
-                    Received_No = received_no;
+                    Received_No = vTable.GetDataRow(0, "Received_No");
 
                     return vTable;
                 }
@@ -1034,20 +1026,15 @@ namespace DropOff_EDI_Connect
             DBHelper db_server = new DBHelper();
             clsDatabase serverDb = new clsDatabase();
             StringBuilder sb = new StringBuilder();
-            string osName = OSVersionInfo.Name;
-            string osEdition = OSVersionInfo.Edition;
-            string osBits = string.Format("{0}", OSVersionInfo.OSBits);
-            string frameworkString = OSVersionInfo.FrameworkString;
             string kBranch = "";
             try
             {
                 /*----- Get BranchID ----*/
                 sb.Append("SELECT BranchID");
                 sb.Append(" FROM tb_Profile with(nolock)");
-                DataTable dt = new DataTable();
 
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sb}");
-                dt = db_server.OpenDataTable(sb.ToString(), "profile");
+                DataTable dt = db_server.OpenDataTable(sb.ToString(), "profile");
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
 
                 kBranch = dt.Rows[0]["BranchID"].ToString();
@@ -1095,11 +1082,8 @@ namespace DropOff_EDI_Connect
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Description : {description}");
 
                 string str_sql = "";
-                int valueFromServer = 0;
 
-                DataTable dtTmp = new DataTable();
-                UserModel user = new UserModel();
-                user = _conn.getUser();
+                _conn.getUser();
 
 
 
@@ -2064,7 +2048,6 @@ namespace DropOff_EDI_Connect
         public DataTable GetShipmentDetailForDC(string consignmentNo)
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
-            DataTable dt = new DataTable();
             string sql = "select recipient_address as recipientAddress\r\n\t\t" +
                                 "\t,recipient_province as recipientProvince\r\n\t\t" +
                                 "\t,recipient_district as recipientDistrict\r\n" +
@@ -2073,7 +2056,7 @@ namespace DropOff_EDI_Connect
                                 "from tb_shipment_drop_off with(nolock) where consignment_no = @consignmentNo";
 
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql: {sql}");
-            dt = vDb.OpenDataTable(sql, "temp", Parameter("@consignmentNo", consignmentNo));
+            DataTable dt = vDb.OpenDataTable(sql, "temp", Parameter("@consignmentNo", consignmentNo));
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
 
             return dt;
@@ -2504,7 +2487,6 @@ namespace DropOff_EDI_Connect
 
         public DataTable GetTotalPackageConsignment()
         {
-            DataTable dt = new DataTable();
             string sql = "SELECT\ts.consignment_no\tas consignmentNo,\r\n\t\t" +
                                 "s.tot_pkg\t\t\tas totalPackage,\r\n\t\t" +
                                 "count(t.consignment_no) as totalConScan\r\n" +
@@ -2515,7 +2497,7 @@ namespace DropOff_EDI_Connect
                         "AND t.shipment_status = 1\r\n" +
                         "GROUP BY s.consignment_no,s.tot_pkg";
 
-            dt = vDb.OpenDataTable(sql, "tb_tmp_shipment_dropoff", Parameter("@userId", sUser.userId));
+            DataTable dt = vDb.OpenDataTable(sql, "tb_tmp_shipment_dropoff", Parameter("@userId", sUser.userId));
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Formatting.Indented));
 
             return dt;
@@ -2842,8 +2824,7 @@ namespace DropOff_EDI_Connect
             try
             {
                 _logger.Info(sql ?? "");
-                string result = vDb.ExecuteScalar(sql, Parameter("@user_id", sUser.userId));
-                return result;
+                return vDb.ExecuteScalar(sql, Parameter("@user_id", sUser.userId));
             }
             catch (Exception ex)
             {
