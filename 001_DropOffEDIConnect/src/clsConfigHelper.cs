@@ -115,88 +115,77 @@ namespace DropOff_EDI_Connect
 
         public ApiKFDetail ReadApiJalratroFriendsConfig()
         {
-            var api = new ApiKFDetail
+            return new ApiKFDetail
             {
                 urlApi = AppSetting.DRABENEXFrinedsAPI.BaseUrl + "/v1/",
                 appId = AppSetting.DRABENEXFrinedsAPI.AppId,
                 appKey = AppSetting.DRABENEXFrinedsAPI.AppKey,
             };
-            return api;
         }
         public ApiOTPDetail ReadApiOTP()
         {
-            var api = new ApiOTPDetail
+            return new ApiOTPDetail
             {
                 urlApi = AppSetting.OTPAPI.BaseUrl + "/OTP/v1/",
                 appId = AppSetting.OTPAPI.AppId,
                 appKey = AppSetting.OTPAPI.AppKey
             };
-            return api;
         }
         public ApiDropOffDetail ReadApiDropOff()
         {
-            var api = new ApiDropOffDetail
+            return new ApiDropOffDetail
             {
                 urlApi = AppSetting.DropOffAPI.BaseUrl,
                 appId = AppSetting.DropOffAPI.AppId,
                 appKey = AppSetting.DropOffAPI.AppKey
             };
-            return api;
         }
         public ApiServerless ReadApiServerless()
         {
-            var api = new ApiServerless
+            return new ApiServerless
             {
                 urlApi = AppSetting.ServerlessAPI.BaseUrl,
                 appId = AppSetting.ServerlessAPI.AppId,
                 appKey = AppSetting.ServerlessAPI.AppKey,
             };
-
-            return api;
         }
         public ApiFirstmile ReadApiFirstmile()
         {
-            var api = new ApiFirstmile
+            return new ApiFirstmile
             {
                 urlApi = AppSetting.FirstmilePosAPI.BaseUrl,
                 appId = AppSetting.FirstmilePosAPI.AppId,
                 appKey = AppSetting.FirstmilePosAPI.AppKey
             };
-            return api;
         }
         /// <summary>
         /// Only the URL is set; appId and appKey keep their defaults.
         /// </summary>
         public ApiLoyalty ReadApiLoyalty()
         {
-            var api = new ApiLoyalty()
+            return new ApiLoyalty()
             {
                 urlApi = AppSetting.LoyaltyAPI.BaseUrl
             };
-            return api;
         }
         public ApiPosWeb ReadApiPosWeb()
         {
-            var api = new ApiPosWeb()
+            return new ApiPosWeb()
             {
                 urlApi = AppSetting.POSWebAPI.BaseUrl,
                 appId = AppSetting.POSWebAPI.AppId,
                 appKey = AppSetting.POSWebAPI.AppKey,
             };
-
-            return api;
         }
 
         public ApiKPartner ReadApiKPartner()
         {
-            var api = new ApiKPartner()
+            return new ApiKPartner()
             {
                 urlApi = AppSetting.KPartnerAPI.BaseUrl,
                 appId = AppSetting.KPartnerAPI.AppId,
                 appKey = AppSetting.KPartnerAPI.AppKey,
             };
-
-            return api;
         }
         
         public Printer ReadPrinterConfig()
@@ -219,15 +208,13 @@ namespace DropOff_EDI_Connect
         /// <summary>
         /// ดึงข้อมูลสาขาที่ Configure ไว้
         /// </summary>
-        /// <returns>iRetVal = String</returns>
+        /// <returns>the branch id from the INI file</returns>
         public string ReadBranchID()
         {
-            string iRetVal = string.Empty;
             var iHelper = new clsIniHelper();
             // An absent key yields whatever ReadIniString returns for a missing entry, not an
             // error raised here.
-            iRetVal = iHelper.ReadIniString("BRANCH", "BranchId");
-            return iRetVal;
+            return iHelper.ReadIniString("BRANCH", "BranchId");
         }
         /// <summary>
         /// config db server
