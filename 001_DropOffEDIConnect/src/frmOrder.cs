@@ -537,24 +537,24 @@ namespace DropOff_EDI_Connect
                     if (flagDelete)
                     {
                         #region Check DeleteRow
-                        string aa = "";
-                        string bb = "";
-                        string cc = "";
+                        string vMessage = "";
+                        string vMessageTitle = "";
+                        string vMessageID = "";
 
                         if (clsGlobals.L_En)
                         {
-                            aa = "Confirm delete!";
-                            bb = "Do you want delete";
-                            cc = "package on Label?";
+                            vMessage = "Confirm delete!";
+                            vMessageTitle = "Do you want delete";
+                            vMessageID = "package on Label?";
                         }
                         if (clsGlobals.L_Th)
                         {
-                            aa = "ยืนยันลบข้อมูล!";
-                            bb = "คุณต้องการ ลบข้อมูล";
-                            cc = "Package ของ Label";
+                            vMessage = "ยืนยันลบข้อมูล!";
+                            vMessageTitle = "คุณต้องการ ลบข้อมูล";
+                            vMessageID = "Package ของ Label";
                         }
-                        _logger.Info(System.Reflection.MethodBase.GetCurrentMethod().Name + "|Delete Package: " + aa + " " + bb + " " + cc);
-                        DialogResult dialogResult = MessageForm.vMessageOK_Cancel(aa, bb, cc, "Delete Package");
+                        _logger.Info(System.Reflection.MethodBase.GetCurrentMethod().Name + "|Delete Package: " + vMessage + " " + vMessageTitle + " " + vMessageID);
+                        DialogResult dialogResult = MessageForm.vMessageOK_Cancel(vMessage, vMessageTitle, vMessageID, "Delete Package");
                         // Only a Yes result removes the row.
                         if (dialogResult == DialogResult.Yes)
                         {
@@ -599,7 +599,7 @@ namespace DropOff_EDI_Connect
         private void ScanBarcode()
         {
             _logger.Info(System.Reflection.MethodBase.GetCurrentMethod().Name + "|Start");
-            var resBranch = "";
+            var receivedNo = "";
             try
             {
                 UserModel user = new UserModel();
@@ -632,7 +632,7 @@ namespace DropOff_EDI_Connect
                         dropOffShipmentHead.received_ref = string.Empty;
                         // saveDropOffHead returns the new receipt reference. An empty string means
                         // the head was not saved, and nothing else is written.
-                        resBranch = db.saveDropOffHead(dropOffShipmentHead);
+                        receivedNo = db.saveDropOffHead(dropOffShipmentHead);
 
                         var barcode = txtScanBarcode.Text;
                         var actionResult = "";
@@ -649,15 +649,15 @@ namespace DropOff_EDI_Connect
                         var printDescription = "";
 
                         var stateSavePrint = false;
-                        if (resBranch != "")
+                        if (receivedNo != "")
                         {
                             // One entry per distinct consignment number in column 1, in the order
                             // each first appears, because several rows can hold boxes of the same
                             // consignment. Rows A/1, A/2, B/1 give two entries, A then B. Rows
                             // with an empty column 1 are skipped.
-                            List<u<object>> res = (from row in dgvConsignment.Rows.Cast<DataGridViewRow>().Where(row => row.Cells[1].Value != null && row.Cells[1].Value.ToString().Length > 0)
+                            List<ConsignmentKey<object>> res = (from row in dgvConsignment.Rows.Cast<DataGridViewRow>().Where(row => row.Cells[1].Value != null && row.Cells[1].Value.ToString().Length > 0)
                                                    group row by row.Cells[1].Value into grp
-                                                   select new u<object>(grp.Key)).ToList();
+                                                   select new ConsignmentKey<object>(grp.Key)).ToList();
                             int total = res.Count;
                             string conResult = string.Empty;
                             for (int i = 0; i < total; i++)
@@ -668,19 +668,19 @@ namespace DropOff_EDI_Connect
                                 DropOffDetail dropOff = db.getDropOffDetail(barcode, ref warehouseId, ref objectId, ref zoneId);
                                 if (dropOff != null)
                                 {
-                                    if (db.saveDropOffDetail(resBranch, barcode, dropOff, ref actionResult, ref description, ref txtSO_No))
+                                    if (db.saveDropOffDetail(receivedNo, barcode, dropOff, ref actionResult, ref description, ref txtSO_No))
                                     {
                                         _logger.Info(System.Reflection.MethodBase.GetCurrentMethod().Name + "|Save Complete: " + actionResult);
                                         int totalPackage = barcode.checkTotalPackageForSave();
-                                        if (db.SavePackageDropoff_SIP(MasterData.sProfile.branchId, resBranch, barcode, totalPackage, ref result, ref genBarcode, ref packageWarehouseId))
+                                        if (db.SavePackageDropoff_SIP(MasterData.sProfile.branchId, receivedNo, barcode, totalPackage, ref result, ref genBarcode, ref packageWarehouseId))
                                         {
                                             stateSavePrint = true;
-                                            ScanLabelExtension.ScanLabelPackageComplete(barcode, resBranch);
+                                            ScanLabelExtension.ScanLabelPackageComplete(barcode, receivedNo);
                                         }
                                         else
                                         {
                                             stateSavePrint = false;
-                                            ScanLabelExtension.ScanLabelSavePackageError(barcode, resBranch, result, genBarcode, packageWarehouseId);
+                                            ScanLabelExtension.ScanLabelSavePackageError(barcode, receivedNo, result, genBarcode, packageWarehouseId);
                                         }
                                     }
                                     else
@@ -712,21 +712,21 @@ namespace DropOff_EDI_Connect
                                 }
                             }
                             // Everything below runs only when every consignment was saved. Receipt
-                            // printing comes before SaveEXP004ExportFlag, and resBranch is cleared
+                            // printing comes before SaveEXP004ExportFlag, and receivedNo is cleared
                             // only after both.
                             if (stateSavePrint)
                             {
                                 #region UpdateFlagBsd
-                                db.UpdateFlagBsd(resBranch);
+                                db.UpdateFlagBsd(receivedNo);
                                 #endregion
 
                                 // The update-received error is reported only in Thai mode. Saving
                                 // and printing continue either way.
-                                if (!DropOffExtension.CheckUpdateReceived(resBranch))
+                                if (!DropOffExtension.CheckUpdateReceived(receivedNo))
                                 {
                                     if (clsGlobals.L_Th)
                                     {
-                                        ScanLabelExtension.ScanLabelUpdateReceiveError(resBranch);
+                                        ScanLabelExtension.ScanLabelUpdateReceiveError(receivedNo);
                                     }
                                 }
 
@@ -734,10 +734,10 @@ namespace DropOff_EDI_Connect
                                 txtScanBarcode.ClearAndFocus();
                                 sound.Sound_SIP_Success();
 
-                                resBranch.PrintDropoffReceipt(MasterData.sProfile.branchId, "Received", ref printAction, ref printDescription, ref con, true);
+                                receivedNo.PrintDropoffReceipt(MasterData.sProfile.branchId, "Received", ref printAction, ref printDescription, ref con, true);
 
-                                db.SaveEXP004ExportFlag("ReceiptDropoffInfo", resBranch);
-                                resBranch = "";
+                                db.SaveEXP004ExportFlag("ReceiptDropoffInfo", receivedNo);
+                                receivedNo = "";
 
                                 // A non-empty printAction carries a print problem to show to
                                 // staff.
@@ -757,14 +757,14 @@ namespace DropOff_EDI_Connect
                             else
                             {
                                 // Any failure cancels the whole receipt head by its reference.
-                                db.setCancelReceivedHead(resBranch);
-                                txtScanBarcode.ScanLabelSaveReceiveError(resBranch);
+                                db.setCancelReceivedHead(receivedNo);
+                                txtScanBarcode.ScanLabelSaveReceiveError(receivedNo);
                             }
                             pictureBoxProgress.Visible = false;
                         }
                         else
                         {
-                            txtScanBarcode.ScanLabelSaveReceiveHeaderError(resBranch);
+                            txtScanBarcode.ScanLabelSaveReceiveHeaderError(receivedNo);
                             pictureBoxProgress.Visible = false;
                             flag_state_save = false;
                         }
@@ -786,13 +786,13 @@ namespace DropOff_EDI_Connect
                 _logger.Fatal(ex, System.Reflection.MethodBase.GetCurrentMethod().Name + "()");
                 // A throw after the head was saved cancels it and tells staff, as a failed save
                 // does.
-                if (resBranch != "")
+                if (receivedNo != "")
                 {
                     using (clsDatabase db = new clsDatabase())
                     {
-                        db.setCancelReceivedHead(resBranch);
+                        db.setCancelReceivedHead(receivedNo);
                     }
-                    txtScanBarcode.ScanLabelSaveReceiveError(resBranch);
+                    txtScanBarcode.ScanLabelSaveReceiveError(receivedNo);
                 }
                 _logger.Info(System.Reflection.MethodBase.GetCurrentMethod().Name + "|End");
             }

@@ -159,11 +159,11 @@ namespace DropOff_EDI_Connect
                         // msg carries the reason back through ref.
                         if (!string.IsNullOrWhiteSpace(receiptNo))
                         {
-                            string str1 = string.Empty, str2 = string.Empty, str3 = string.Empty;
+                            string printAction = string.Empty, printDescription = string.Empty, con = string.Empty;
 
                             // The receipt prints before SaveBooking runs, so it is printed even
                             // when that later step fails.
-                            PrintDropoffReceiptExtension.PrintDropoffReceipt(receiptNo, sProfile.branchId, "Received", ref str1, ref str2, ref str3, true);
+                            PrintDropoffReceiptExtension.PrintDropoffReceipt(receiptNo, sProfile.branchId, "Received", ref printAction, ref printDescription, ref con, true);
 
                             if (SaveBookingExtension.SaveBooking(sProfile.branchId, lblBookingNo.Text))
                             {
@@ -192,11 +192,11 @@ namespace DropOff_EDI_Connect
                     }
                     else
                     {
-                        List<string> checkbox = new List<string>();
+                        List<string> conList = new List<string>();
 
-                        // Fills the checkbox list from the grid rows by ref. A false result stops
+                        // Fills conList from the grid rows by ref. A false result stops
                         // the save before anything is sent.
-                        if (!CheckBoxByConsignmentExtension.CheckBoxByConsignment(dgvConsignment, ref checkbox))
+                        if (!CheckBoxByConsignmentExtension.CheckBoxByConsignment(dgvConsignment, ref conList))
                         {
                             sound.Sound_SIP_Error2();
                             // This early return skips the reset after the save branch, so the flag
@@ -206,13 +206,13 @@ namespace DropOff_EDI_Connect
                             return;
                         }
 
-                        ResSaveReceivedModel model = SaveReceivedExtension.SaveReceived(checkbox);
+                        ResSaveReceivedModel model = SaveReceivedExtension.SaveReceived(conList);
 
                         // Only status "200" counts as saved here. The consignment and receipt
                         // lookups also accept "201".
                         if (model != null && model.status != null && model.status.statusCode == "200")
                         {
-                            string str1 = "", str2 = "", str3 = "";
+                            string printAction = "", printDescription = "", con = "";
 
                             // This receipt number comes from the service response and is what
                             // SaveShipmentToServer looks up next.
@@ -220,7 +220,7 @@ namespace DropOff_EDI_Connect
 
                             // The online path prints from the whole response with "All". The local
                             // path prints by receipt number with "Received".
-                            PrintDropoffReceiptExtension.PrintDropoffReceipt(model, "All", ref str1, ref str2, ref str3, true);
+                            PrintDropoffReceiptExtension.PrintDropoffReceipt(model, "All", ref printAction, ref printDescription, ref con, true);
 
                             if (SaveBookingExtension.SaveBooking(sProfile.branchId, lblBookingNo.Text))
                             {

@@ -48,19 +48,19 @@ namespace DropOff_EDI_Connect
             if (e.KeyChar == 13)
             {
                 List<ShipmentToServerDetail> shipments = new List<ShipmentToServerDetail>();
-                string barcodes = string.Empty;
+                string receivedNo = string.Empty;
                 // Anything shorter than 10 characters is rejected before any lookup. This also
                 // keeps the substring calls below in range.
                 if (!string.IsNullOrWhiteSpace(txtScanBarcode.Text) && txtScanBarcode.Text.Length >= 10)
                 {
                     // Strips an optional "R=" prefix from the scan. The length check above makes
                     // Substring(0, 2) safe. "R=1234567890" becomes "1234567890".
-                    barcodes = txtScanBarcode.Text.Substring(0, 2) == "R=" ? txtScanBarcode.Text.Substring(2, txtScanBarcode.Text.Length - 2) : txtScanBarcode.Text;
+                    receivedNo = txtScanBarcode.Text.Substring(0, 2) == "R=" ? txtScanBarcode.Text.Substring(2, txtScanBarcode.Text.Length - 2) : txtScanBarcode.Text;
                     if (!FeatureSettingExtensions.FeatureActive(FeatureNames.JalratroGo))
                     {
                         using (clsDatabase _database = new clsDatabase())
                         {
-                            shipments = _database.GetDetailToServerPOS(sProfile.branchId, barcodes);
+                            shipments = _database.GetDetailToServerPOS(sProfile.branchId, receivedNo);
                             // If nothing matches the text as a receipt number, the scan is treated
                             // as a consignment label. Its first space-separated token is looked up
                             // to find the owning receipt, and that receipt's parcels are loaded
@@ -70,14 +70,14 @@ namespace DropOff_EDI_Connect
                             {
                                 string[] _barcodes = txtScanBarcode.Text.Split(new String[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                                 string _consignmentNo = _barcodes[0];
-                                barcodes = _database.GetReceivedFromConsignment(_consignmentNo);
-                                shipments = _database.GetDetailToServerPOS(sProfile.branchId, barcodes);
+                                receivedNo = _database.GetReceivedFromConsignment(_consignmentNo);
+                                shipments = _database.GetDetailToServerPOS(sProfile.branchId, receivedNo);
                             }
                         }
                     }
                     else
                     {
-                        ResSaveReceivedModel resReceiveds = PrintReceivedDropOffExtension.PrintReceivedDropOff(sProfile.branchId, barcodes);
+                        ResSaveReceivedModel resReceiveds = PrintReceivedDropOffExtension.PrintReceivedDropOff(sProfile.branchId, receivedNo);
                         // If the online response or any of its parts is null, the input is cleared
                         // and the handler returns without a message or log entry.
                         if (resReceiveds != null && resReceiveds.status != null && resReceiveds.tb_ReceivedDropOffHead != null && resReceiveds.tb_ReceivedDropOffDetail != null)
@@ -130,7 +130,7 @@ namespace DropOff_EDI_Connect
                         // btnConfirm resends whatever number this label holds. After the
                         // consignment fallback, that is the resolved receipt number, not the
                         // scanned text.
-                        lblReceivedNo.Text = barcodes;
+                        lblReceivedNo.Text = receivedNo;
                         txtScanBarcode.Enabled = false;
                         // Counts distinct consignments and all packages. Three packages across two
                         // consignments show 2 items and 3 boxes.
@@ -139,8 +139,8 @@ namespace DropOff_EDI_Connect
                     }
                     else
                     {
-                        _logger.Error(MethodBase.GetCurrentMethod().Name + "|Please check received: ไม่พบหมายเลขใบนำฝาก Received_No " + barcodes + " หมายเลขใบนำฝาก");
-                        MessageForm.vMessageOK("ไม่พบหมายเลขใบนำฝาก", "Received_No[" + barcodes + "]", "หมายเลขใบนำฝาก", "Please Check Received", "Yes");
+                        _logger.Error(MethodBase.GetCurrentMethod().Name + "|Please check received: ไม่พบหมายเลขใบนำฝาก Received_No " + receivedNo + " หมายเลขใบนำฝาก");
+                        MessageForm.vMessageOK("ไม่พบหมายเลขใบนำฝาก", "Received_No[" + receivedNo + "]", "หมายเลขใบนำฝาก", "Please Check Received", "Yes");
                         txtScanBarcode.Text = "";
                     }
                 }
