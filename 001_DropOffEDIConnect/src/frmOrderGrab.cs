@@ -52,7 +52,7 @@ namespace DropOff_EDI_Connect
             // IndexOutOfRangeException.
             String[] array = this.Tag.ToString().Split(new String[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
             lblBookingNo.Text = array[0].Replace("GRAB-", "");
-            lblTotal.Text = array[1].ToString();
+            lblTotal.Text = array[1];
 
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|End");
         }
@@ -101,7 +101,7 @@ namespace DropOff_EDI_Connect
                 else
                 {
                     _logger.Info(MethodBase.GetCurrentMethod().Name + "|แจ้งเตือน: กรุณาตรวจสอบพบรายการซ้ำ " + arr[0]);
-                    MessageForm.vMessageOK("กรุณาตรวจสอบ", "พบรายการซ้ำ", arr[0] + "", "แจ้งเตือน", "Yes");
+                    MessageForm.vMessageOK("กรุณาตรวจสอบ", "พบรายการซ้ำ", arr[0], "แจ้งเตือน", "Yes");
                     ClearTexBox();
                 }
             }
@@ -117,7 +117,7 @@ namespace DropOff_EDI_Connect
             if (dgvConsignment.Rows.Count != Convert.ToInt16(lblTotal.Text))
             {
                 _logger.Error(MethodBase.GetCurrentMethod().Name + "|แจ้งเตือน: จำนวน consignment ไม่ครบตาม booking " + lblBookingNo.Text + " กรุณา scan con ให้ครบถ้วน");
-                MessageForm.vMessageOK("จำนวน consignment ไม่ครบตาม booking", lblBookingNo.Text + "", "กรุณา scan conให้ครบถ้วน", "แจ้งเตือน", "Yes");
+                MessageForm.vMessageOK("จำนวน consignment ไม่ครบตาม booking", lblBookingNo.Text, "กรุณา scan conให้ครบถ้วน", "แจ้งเตือน", "Yes");
             }
             else
             {
@@ -174,19 +174,19 @@ namespace DropOff_EDI_Connect
                                     receiptNo.ScanLabelUpdateReceiveError();
                                 }
                                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|แจ้งเตือน: นำฝาก " + bookingNo + " สำเร็จ");
-                                MessageForm.vMessageOK("นำฝาก", bookingNo + "", "สำเร็จ", "แจ้งเตือน", "Yes");
+                                MessageForm.vMessageOK("นำฝาก", bookingNo, "สำเร็จ", "แจ้งเตือน", "Yes");
                                 SetAlready();
                             }
                             else
                             {
                                 _logger.Error(MethodBase.GetCurrentMethod().Name + "|แจ้งเตือน: นำฝาก " + bookingNo + " ไม่สำเร็จ " + msg);
-                                MessageForm.vMessageOK("นำฝาก", bookingNo + "", "ไม่สำเร็จ \r\n " + msg + "", "แจ้งเตือน", "Yes");
+                                MessageForm.vMessageOK("นำฝาก", bookingNo, "ไม่สำเร็จ \r\n " + msg, "แจ้งเตือน", "Yes");
                             }
                         }
                         else
                         {
                             _logger.Error(MethodBase.GetCurrentMethod().Name + "|แจ้งเตือน: บันทึก " + bookingNo + " ไม่สำเร็จ " + msg);
-                            MessageForm.vMessageOK("บันทึก", bookingNo + "", "ไม่สำเร็จ \r\n " + msg + "", "แจ้งเตือน", "Yes");
+                            MessageForm.vMessageOK("บันทึก", bookingNo, "ไม่สำเร็จ \r\n " + msg, "แจ้งเตือน", "Yes");
                         }
 
                     }

@@ -254,10 +254,10 @@ namespace DropOff_EDI_Connect
                 // The DATABASE keys are written before read_database_config runs, so if it reads
                 // them back from the INI it sees this save's values. The SAFEMODE CONFIG_DB flag
                 // is set to FALSE on every server-mode save.
-                l_IniFile.IniWriteValue("DATABASE", "ServerIP", serverIp.ToString());
-                l_IniFile.IniWriteValue("DATABASE", "DatabaseName", databaseName.ToString());
-                l_IniFile.IniWriteValue("DATABASE", "Password", password.ToString());
-                l_IniFile.IniWriteValue("DATABASE", "UserID", userId.ToString());
+                l_IniFile.IniWriteValue("DATABASE", "ServerIP", serverIp);
+                l_IniFile.IniWriteValue("DATABASE", "DatabaseName", databaseName);
+                l_IniFile.IniWriteValue("DATABASE", "Password", password);
+                l_IniFile.IniWriteValue("DATABASE", "UserID", userId);
                 l_IniFile.IniWriteValue("SAFEMODE", "CONFIG_DB", "FALSE");
 
                 //Write on appSetting for Connection String
@@ -312,8 +312,8 @@ namespace DropOff_EDI_Connect
             //write PRINTER
             string Rv_Printer = comboPrinterQ.Text;
             string B_Printer = comboPrinterB.Text;
-            l_IniFile.IniWriteValue("PRINTER", "Receipt", Rv_Printer.ToString());
-            l_IniFile.IniWriteValue("PRINTER", "Barcode", B_Printer.ToString());
+            l_IniFile.IniWriteValue("PRINTER", "Receipt", Rv_Printer);
+            l_IniFile.IniWriteValue("PRINTER", "Barcode", B_Printer);
 
             //Write USE FORM
             bool l_Reprint = checkBoxReprint.Checked;
@@ -343,10 +343,10 @@ namespace DropOff_EDI_Connect
             var l_AdsTimer = txtAdsTimer.Text;
             // txtAdsTimer_KeyPress filters only typed keys, so pasted text or an empty box is
             // written as is.
-            l_IniFile.IniWriteValue("UseAds", "uAdsTimer", l_AdsTimer.ToString());
+            l_IniFile.IniWriteValue("UseAds", "uAdsTimer", l_AdsTimer);
 
             //Write BRANCH
-            l_IniFile.IniWriteValue("BRANCH", "BranchId", txtBranch.Text.ToString());
+            l_IniFile.IniWriteValue("BRANCH", "BranchId", txtBranch.Text);
 
             //Write ELABEL
             bool l_ELabelActive = checkBoxELabel.Checked;
