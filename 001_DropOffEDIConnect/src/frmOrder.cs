@@ -182,11 +182,9 @@ namespace DropOff_EDI_Connect
                 {
                     txtScanBarcode.Text = txtScanBarcode.Text.RemoveSingleQuote();
 
-                    var barcode = txtScanBarcode.Text;
                     var consignmentNo = string.Empty;
                     var packageNo = "1";
                     var totPkg = "1";
-                    var isMulti = true;
                     // Label text is split on spaces, so "CON 2 5" gives consignment CON, box 2 of
                     // 5. With fewer than three tokens only the first is used, and the box and
                     // total stay "1". An empty scan has no tokens, so textSplit[0] throws and the
@@ -194,14 +192,12 @@ namespace DropOff_EDI_Connect
                     var textSplit = txtScanBarcode.Text.Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                     if (textSplit.Length >= 3)
                     {
-                        isMulti = true;
                         consignmentNo = textSplit[0];
                         packageNo = textSplit[1];
                         totPkg = textSplit[2];
                     }
                     else
                     {
-                        isMulti = false;
                         consignmentNo = textSplit[0];
                     }
 
@@ -236,7 +232,7 @@ namespace DropOff_EDI_Connect
                                 {
                                     var dt = db.GetShipmentDetailGrab(dropOff.refNo);
                                     frmPopupSOK formPopupSok = new frmPopupSOK(OrderEnum.CheckGrab.First.Name, OrderEnum.CheckGrab.Second.Name, OrderEnum.CheckGrab.Third.Name);
-                                    DialogResult dialogResult = formPopupSok.ShowDialog();
+                                    formPopupSok.ShowDialog();
                                     if (formPopupSok.DialogResult == DialogResult.OK)
                                     {
                                         GlobalsForm.vfrmOrder.Close();
@@ -354,7 +350,7 @@ namespace DropOff_EDI_Connect
                                         if (!resBookingModel.error && resBookingModel.code == "200")
                                         {
                                             frmPopupSOK frmPopupSok = new frmPopupSOK(OrderEnum.PopUpGrab.First.Name, OrderEnum.PopUpGrab.Second.Name, OrderEnum.PopUpGrab.Third.Name);
-                                            DialogResult dialogResultPopupSok = frmPopupSok.ShowDialog();
+                                            frmPopupSok.ShowDialog();
                                             if (frmPopupSok.DialogResult == DialogResult.OK)
                                             {
                                                 GlobalsForm.vfrmOrder.Close();
@@ -454,8 +450,7 @@ namespace DropOff_EDI_Connect
                                                 pkg
                                             );
                                         dgvConsignment.Refresh();
-                                        var CheckTotalShipment = dgvConsignment.CheckTotalShipment();
-                                        labelTotal.TotalCon(CheckTotalShipment, dgvConsignment.RowCount);
+                                        labelTotal.TotalCon(dgvConsignment.CheckTotalShipment(), dgvConsignment.RowCount);
                                         txtScanBarcode.ClearAndFocus();
                                     }
                                 }
@@ -602,7 +597,7 @@ namespace DropOff_EDI_Connect
             var receivedNo = "";
             try
             {
-                UserModel user = new UserModel();
+                UserModel user;
                 using (clsDatabase db = new clsDatabase())
                 {
                     user = db.getUser();
@@ -659,11 +654,9 @@ namespace DropOff_EDI_Connect
                                                    group row by row.Cells[1].Value into grp
                                                    select new ConsignmentKey<object>(grp.Key)).ToList();
                             int total = res.Count;
-                            string conResult = string.Empty;
                             for (int i = 0; i < total; i++)
                             {
                                 var conNo = res[i].con.ToString();
-                                conResult += conNo + "|";
                                 barcode = conNo;
                                 DropOffDetail dropOff = db.getDropOffDetail(barcode, ref warehouseId, ref objectId, ref zoneId);
                                 if (dropOff != null)

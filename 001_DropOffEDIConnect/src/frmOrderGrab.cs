@@ -345,7 +345,7 @@ namespace DropOff_EDI_Connect
 
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
 
-            var saveModel = new ReqSaveShipmentForGrabModel();
+            ReqSaveShipmentForGrabModel saveModel;
 
             if (!ExtensionFeatureSetting.FeatureActive(FeatureNames.JalratroGo))
             {

@@ -115,7 +115,7 @@ namespace DropOff_EDI_Connect
                 {
                     using (clsDatabase l_clsDatabase = new clsDatabase())
                     {
-                        MasterData.Profile data = l_clsDatabase.GetProfile();
+                        l_clsDatabase.GetProfile();
                         rdbServer.Checked = true;
                     }
                 }
@@ -310,63 +310,43 @@ namespace DropOff_EDI_Connect
                 Bussiness.Feature.FeatureService.UpdateFeatureSettings(txtBranch.Text, FeatureNames.QueueServerless, checkBoxQueue.Checked);
             }
             //write PRINTER
-            string Rv_Printer = comboPrinterQ.Text;
-            string B_Printer = comboPrinterB.Text;
-            l_IniFile.IniWriteValue("PRINTER", "Receipt", Rv_Printer);
-            l_IniFile.IniWriteValue("PRINTER", "Barcode", B_Printer);
+            l_IniFile.IniWriteValue("PRINTER", "Receipt", comboPrinterQ.Text);
+            l_IniFile.IniWriteValue("PRINTER", "Barcode", comboPrinterB.Text);
 
             //Write USE FORM
-            bool l_Reprint = checkBoxReprint.Checked;
-            l_IniFile.IniWriteValue("UseFORM", "uReprint", l_Reprint.ToString());
-            bool l_FastLane = checkBoxFast.Checked;
-            l_IniFile.IniWriteValue("UseFORM", "uFastlane", l_FastLane.ToString());
-            bool l_EasyShip = checkBoxEasy.Checked;
-            l_IniFile.IniWriteValue("UseFORM", "uEasyShip", l_EasyShip.ToString());
-            bool l_JalratroClub = checkBoxJalratroClub.Checked;
-            l_IniFile.IniWriteValue("UseFORM", "uJalratroClub", l_JalratroClub.ToString());
-            bool l_Dropoff = checkBoxDropoff.Checked;
-            l_IniFile.IniWriteValue("UseFORM", "uDropoff", l_Dropoff.ToString());
-            bool l_BSD = checkboxBsd.Checked;
-            l_IniFile.IniWriteValue("UseFORM", "uBsd", l_BSD.ToString());
+            l_IniFile.IniWriteValue("UseFORM", "uReprint", checkBoxReprint.Checked.ToString());
+            l_IniFile.IniWriteValue("UseFORM", "uFastlane", checkBoxFast.Checked.ToString());
+            l_IniFile.IniWriteValue("UseFORM", "uEasyShip", checkBoxEasy.Checked.ToString());
+            l_IniFile.IniWriteValue("UseFORM", "uJalratroClub", checkBoxJalratroClub.Checked.ToString());
+            l_IniFile.IniWriteValue("UseFORM", "uDropoff", checkBoxDropoff.Checked.ToString());
+            l_IniFile.IniWriteValue("UseFORM", "uBsd", checkboxBsd.Checked.ToString());
 
             //Write USE Ads
-            bool l_AdsLinePay = checkBoxAdsLINEPay.Checked;
-            l_IniFile.IniWriteValue("UseAds", "uAdsLINEPay", l_AdsLinePay.ToString());
-            bool l_RTSP_FAM = checkBoxRTSP_FAM.Checked;
-            l_IniFile.IniWriteValue("UseAds", "uAdsRTSPFAM", l_RTSP_FAM.ToString());
-            bool l_Ads_03 = checkBoxRTSP_03.Checked;
-            l_IniFile.IniWriteValue("UseAds", "uAds03", l_Ads_03.ToString());
-            bool l_Ads_04 = checkBoxRTSP_04.Checked;
-            l_IniFile.IniWriteValue("UseAds", "uAds04", l_Ads_04.ToString());
-            bool l_Ads_05 = checkBoxRTSP_05.Checked;
-            l_IniFile.IniWriteValue("UseAds", "uAds05", l_Ads_05.ToString());
-            var l_AdsTimer = txtAdsTimer.Text;
+            l_IniFile.IniWriteValue("UseAds", "uAdsLINEPay", checkBoxAdsLINEPay.Checked.ToString());
+            l_IniFile.IniWriteValue("UseAds", "uAdsRTSPFAM", checkBoxRTSP_FAM.Checked.ToString());
+            l_IniFile.IniWriteValue("UseAds", "uAds03", checkBoxRTSP_03.Checked.ToString());
+            l_IniFile.IniWriteValue("UseAds", "uAds04", checkBoxRTSP_04.Checked.ToString());
+            l_IniFile.IniWriteValue("UseAds", "uAds05", checkBoxRTSP_05.Checked.ToString());
             // txtAdsTimer_KeyPress filters only typed keys, so pasted text or an empty box is
             // written as is.
-            l_IniFile.IniWriteValue("UseAds", "uAdsTimer", l_AdsTimer);
+            l_IniFile.IniWriteValue("UseAds", "uAdsTimer", txtAdsTimer.Text);
 
             //Write BRANCH
             l_IniFile.IniWriteValue("BRANCH", "BranchId", txtBranch.Text);
 
             //Write ELABEL
-            bool l_ELabelActive = checkBoxELabel.Checked;
-            l_IniFile.IniWriteValue("UseFORM", "uELabel", l_ELabelActive.ToString());
+            l_IniFile.IniWriteValue("UseFORM", "uELabel", checkBoxELabel.Checked.ToString());
 
-            bool l_Less5Box = checkBoxLess5.Checked;
-            l_IniFile.IniWriteValue("UseFORM", "uLess5Box", l_Less5Box.ToString());
+            l_IniFile.IniWriteValue("UseFORM", "uLess5Box", checkBoxLess5.Checked.ToString());
 
-            bool l_More5Box = checkBoxMore5.Checked;
-            l_IniFile.IniWriteValue("UseFORM", "uMore5Box", l_More5Box.ToString());
+            l_IniFile.IniWriteValue("UseFORM", "uMore5Box", checkBoxMore5.Checked.ToString());
 
-            bool l_SCL = checkBoxSCL.Checked;
-            l_IniFile.IniWriteValue("UseFORM", "uSCL", l_SCL.ToString());
+            l_IniFile.IniWriteValue("UseFORM", "uSCL", checkBoxSCL.Checked.ToString());
 
-            bool l_KF = checkBoxKF.Checked;
-            l_IniFile.IniWriteValue("UseFORM", "uKF", l_KF.ToString());
+            l_IniFile.IniWriteValue("UseFORM", "uKF", checkBoxKF.Checked.ToString());
 
             //Write Banner Active
-            bool l_Banner = checkBoxBanner.Checked;
-            l_IniFile.IniWriteValue("UseAds", "uAdsBanner", l_Banner.ToString());
+            l_IniFile.IniWriteValue("UseAds", "uAdsBanner", checkBoxBanner.Checked.ToString());
 
             // The message says the program will close and reopen. Nothing here reapplies the saved
             // values to the running forms; the application exits instead.
