@@ -203,9 +203,9 @@ namespace DropOff_EDI_Connect
 
                     // The scan is refused once the grid's shipment count is above 70. The check
                     // runs before the new box is added.
-                    if (dgvConsignment.CheckTotalShipment() > 70)
+                    if (dgvConsignment.CheckTotalShipment() > MasterData.maxConsignmentDrop)
                     {
-                        _logger.Error(string.Format("consignment > {0}", 70));
+                        _logger.Error(string.Format("consignment > {0}", MasterData.maxConsignmentDrop));
                         MessageForm.vMessageOK(OrderEnum.ConsignmentMax.First.Name, OrderEnum.ConsignmentMax.Second.Name, OrderEnum.ConsignmentMax.Third.Name, OrderEnum.ConsignmentMax.Head.Name);
                         return;
                     }
@@ -237,7 +237,7 @@ namespace DropOff_EDI_Connect
                                     {
                                         GlobalsForm.vfrmOrder.Close();
                                         GlobalsForm.vfrmOrder.Dispose();
-                                        GlobalsForm.frmOrderGrabOpen(frmMain.panelMain, $"{"GRAB"}-{dropOff.refNo}|{dt.Rows.Count}");
+                                        GlobalsForm.frmOrderGrabOpen(frmMain.panelMain, $"{MasterData.payerIdGrab}-{dropOff.refNo}|{dt.Rows.Count}");
                                         return;
                                     }
                                 }
@@ -355,7 +355,7 @@ namespace DropOff_EDI_Connect
                                             {
                                                 GlobalsForm.vfrmOrder.Close();
                                                 GlobalsForm.vfrmOrder.Dispose();
-                                                GlobalsForm.frmOrderGrabOpen(frmMain.panelMain, $"{"GRAB"}-{resGetConsignment.shipmentDropOff.RefNo}|{resBookingModel.result.Count()}");
+                                                GlobalsForm.frmOrderGrabOpen(frmMain.panelMain, $"{MasterData.payerIdGrab}-{resGetConsignment.shipmentDropOff.RefNo}|{resBookingModel.result.Count()}");
                                                 return;
                                             }
                                         }
