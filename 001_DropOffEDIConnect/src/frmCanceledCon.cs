@@ -173,7 +173,7 @@ namespace DropOff_EDI_Connect
                 // keys pass through untouched.
                 if (e.KeyChar == 13)
                 {
-                    string txtSending = txtScanBarcode.Text;
+                    string consignmentNo = txtScanBarcode.Text;
                     string packageConCount = "1";
 
                     // With three or more space-separated words, the first is the number and the
@@ -181,15 +181,15 @@ namespace DropOff_EDI_Connect
                     // first is used and the count stays "1". "ABC123 2 1" gives ABC123 with count
                     // "2", while "ABC123 2" gives ABC123 with count "1". An empty or all-space
                     // entry leaves words empty, so words[0] throws and the catch only logs it.
-                    string[] words = txtSending.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] words = consignmentNo.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                     if (words.Length >= 3)
                     {
-                        txtSending = words[0];
+                        consignmentNo = words[0];
                         packageConCount = words[1];
                     }
                     else
                     {
-                        txtSending = words[0];
+                        consignmentNo = words[0];
                     }
 
                     // A count below 1 ends the scan without a message and leaves the text in the
@@ -202,19 +202,19 @@ namespace DropOff_EDI_Connect
                         {
                             // checkSOP must pass before the duplicate check and the lookup run.
                             // When it fails, only Thai mode shows a message and clears the box.
-                            if (vClsDB.checkSOP(txtSending))
+                            if (vClsDB.checkSOP(consignmentNo))
                             {
-                                if (!checkConDuplicate(txtSending))
+                                if (!checkConDuplicate(consignmentNo))
                                 {
-                                    AddConsignmentToGrid(txtSending, packageConCount);
+                                    AddConsignmentToGrid(consignmentNo, packageConCount);
                                 }
                             }
                             else
                             {
                                 if (clsGlobals.L_Th)
                                 {
-                                    _logger.Error($"{MethodBase.GetCurrentMethod().Name}|ไม่สามารถยกเลิกได้ {txtSending} อยู่ในสถานะยิงของออกแล้ว Scan Label");
-                                    MessageForm.vMessageOK("ไม่สามารถยกเลิกได้", txtSending, "อยู่ในสถานะยิงของออกแล้ว", "Scan Label");
+                                    _logger.Error($"{MethodBase.GetCurrentMethod().Name}|ไม่สามารถยกเลิกได้ {consignmentNo} อยู่ในสถานะยิงของออกแล้ว Scan Label");
+                                    MessageForm.vMessageOK("ไม่สามารถยกเลิกได้", consignmentNo, "อยู่ในสถานะยิงของออกแล้ว", "Scan Label");
 
                                     txtScanBarcode.Text = "";
                                     txtScanBarcode.SelectAll();
@@ -475,7 +475,7 @@ namespace DropOff_EDI_Connect
                     vCon = dgvConsignment.Rows[e.RowIndex].Cells[1].Value.ToString();
 
                     int intRowCount = dgvConsignment.RowCount;
-                    bool flag_alert = false;
+                    bool canDelete = false;
                     for (int i = 0; i < intRowCount; i++)
                     {
                         vCon2 = dgvConsignment.Rows[i].Cells[1].Value.ToString();
@@ -489,17 +489,17 @@ namespace DropOff_EDI_Connect
                             // message.
                             if (vPackageConMax >= vPackageConMax2)
                             {
-                                flag_alert = true;
+                                canDelete = true;
                             }
                             else
                             {
-                                flag_alert = false;
+                                canDelete = false;
                                 break;
                             }
                         }
                     }
 
-                    if (flag_alert)
+                    if (canDelete)
                     {
                         string vMessage = "";
                         string vMessageTitle = "";
@@ -663,7 +663,7 @@ namespace DropOff_EDI_Connect
 
                     resultDropoffHead = vdbHelper.saveDropOffHead(vDropoffShipmentHead);
                     string consignment_no = txtScanBarcode.Text;
-                    string vReceived_No = "";
+                    string vDetail_Message = "";
                     string vDetail_Message_Title = "";
                     string vDetail_Message_ID = "";
                     string vAlert_Message = "";
@@ -730,12 +730,12 @@ namespace DropOff_EDI_Connect
                                 vDropOffDetail = vdbHelper.getDropOffDetail(consignment_no, ref vAlert_Message, ref vAlert_Message_1, ref vAlert_Message_2);
                                 if (vDropOffDetail != null)//get Drop Off Detail
                                 {
-                                    bool intSaveConDropoff = vdbHelper.saveDropOffDetail(resultDropoffHead, consignment_no, vDropOffDetail, ref vReceived_No, ref vDetail_Message_Title, ref vDetail_Message_ID);
+                                    bool intSaveConDropoff = vdbHelper.saveDropOffDetail(resultDropoffHead, consignment_no, vDropOffDetail, ref vDetail_Message, ref vDetail_Message_Title, ref vDetail_Message_ID);
                                     //Save Consignment to Dropoff deliver
 
                                     if (intSaveConDropoff)//Save Drop Off Detail
                                     {
-                                        _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Save complete: " + vReceived_No);
+                                        _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Save complete: " + vDetail_Message);
 
                                         #region [End saveFlag]
                                         int intpackageCon = ExtensionMethod.checkTotalPackageForSave(consignment_no);
@@ -777,8 +777,8 @@ namespace DropOff_EDI_Connect
                                     {
                                         Sound_SIP("Error");
                                         _flag_save_DropOff = false;
-                                        _logger.Error($"{MethodBase.GetCurrentMethod().Name}|Error: " + vReceived_No);
-                                        MessageForm.vMessageOK(vReceived_No, vDetail_Message_Title, vDetail_Message_ID, "Save Detail");
+                                        _logger.Error($"{MethodBase.GetCurrentMethod().Name}|Error: " + vDetail_Message);
+                                        MessageForm.vMessageOK(vDetail_Message, vDetail_Message_Title, vDetail_Message_ID, "Save Detail");
 
                                         txtScanBarcode.Text = "";
                                         txtScanBarcode.SelectAll();

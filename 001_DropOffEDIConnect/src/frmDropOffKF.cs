@@ -395,8 +395,8 @@ namespace DropOff_EDI_Connect
                 {
                     // Column 1 of dgvDetailConfirm is dgvDetailConfirmconsignmentNo. The cast
                     // needs the cell to hold a string.
-                    var batchNumber = (string)row.Cells[1].Value;
-                    var consignmentDetail = GetConsignmentDetailExtension.GetConsignmentDetail(batchNumber);
+                    var consignmentNo = (string)row.Cells[1].Value;
+                    var consignmentDetail = GetConsignmentDetailExtension.GetConsignmentDetail(consignmentNo);
                     if (consignmentDetail == null || consignmentDetail.shipmentInfoDetail == null || consignmentDetail.packages == null)
                     {
                         _logger.Info($"End :  {MethodBase.GetCurrentMethod().DeclaringType}()");
@@ -416,7 +416,7 @@ namespace DropOff_EDI_Connect
                     }
                     else
                     {
-                        var consignmentSaveDetail = GetConsignmentDetailAndSaveExtension.GetConsignmentDetailAndSave(batchNumber, sProfile.branchId);
+                        var consignmentSaveDetail = GetConsignmentDetailAndSaveExtension.GetConsignmentDetailAndSave(consignmentNo, sProfile.branchId);
                         if (consignmentSaveDetail == null || consignmentSaveDetail.shipmentInfoDetail == null || consignmentSaveDetail.packages == null)
                         {
                             sound.Sound_SIP_Error2();
@@ -507,12 +507,12 @@ namespace DropOff_EDI_Connect
             List<string> consignmentList = new List<string>();
             // Grouping on column 1 sends each consignment once. For example, rows A, A, B give [A,
             // B].
-            var index = dgvDetailConfirm.Rows.Cast<DataGridViewRow>()
+            var consignmentGroups = dgvDetailConfirm.Rows.Cast<DataGridViewRow>()
                 .GroupBy(x => x.Cells[1].Value)
                 .ToList();
-            for (int i = 0; i < index.Count; i++)
+            for (int i = 0; i < consignmentGroups.Count; i++)
             {
-                consignmentList.Add(index[i].Key.ToString());
+                consignmentList.Add(consignmentGroups[i].Key.ToString());
             }
             ResSaveReceivedModel res = SaveReceivedExtension.SaveReceived(consignmentList);
             // Only a status code of exactly the string "200" counts as saved.
@@ -556,7 +556,7 @@ namespace DropOff_EDI_Connect
         private void ScanBarcode(bool EcommerceKF)
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
-            string XML_OnlineDropOff = "";
+            string receivedNo = "";
             try
             {
                 if (sProfile.branchId != "")
@@ -579,24 +579,24 @@ namespace DropOff_EDI_Connect
                     ds.UserName = "DROPOFF";
                     ds.canceled_con = 0;
                     ds.received_ref = string.Empty;
-                    string success_2 = "";
+                    string vMessage_SIP = "";
                     using (clsDatabase db = new clsDatabase())
                     {
-                        XML_OnlineDropOff = db.saveDropOffHead(ds); //Save Receive Head
+                        receivedNo = db.saveDropOffHead(ds); //Save Receive Head
                     }
-                    string lbl_Result = "", error_1 = "", error_2 = "";
+                    string vDetail_Message = "", vDetail_Message_Title = "", vDetail_Message_ID = "";
                     string lbl_Header = "";
                     string lbl_Detail1 = "";
                     string lbl_Detail2 = "";
-                    string err_1 = "";
-                    string err_2 = "";
-                    string err_3 = "";
-                    string err_4 = "";
-                    string err_5 = "";
+                    string vAlert_Message = "";
+                    string vAlert_Message_1 = "";
+                    string vAlert_Message_2 = "";
+                    string vMessageTitle_SIP = "";
+                    string vMessageID_SIP = "";
                     bool saveFlag = false;
                     // saveDropOffHead returns the receipt id used by every later call. An empty id
                     // means the head was not saved.
-                    if (XML_OnlineDropOff != "") //If SaveHeader Successful
+                    if (receivedNo != "") //If SaveHeader Successful
                     {
                         // Consignment numbers are taken once each, and empty or null cells are
                         // left out.
@@ -614,34 +614,34 @@ namespace DropOff_EDI_Connect
                             string con_no = id;
                             using (clsDatabase db = new clsDatabase())
                             {
-                                var current = db.getDropOffDetail(con_no, ref err_1, ref err_2, ref err_3);
+                                var current = db.getDropOffDetail(con_no, ref vAlert_Message, ref vAlert_Message_1, ref vAlert_Message_2);
                                 if (current != null)
                                 {
-                                    if (db.saveDropOffDetail(XML_OnlineDropOff, con_no, current, ref lbl_Result, ref error_1, ref error_2))
+                                    if (db.saveDropOffDetail(receivedNo, con_no, current, ref vDetail_Message, ref vDetail_Message_Title, ref vDetail_Message_ID))
                                     {
-                                        _logger.Info(MethodBase.GetCurrentMethod().Name + "|Save Complete: " + lbl_Result);
+                                        _logger.Info(MethodBase.GetCurrentMethod().Name + "|Save Complete: " + vDetail_Message);
                                         int totalPackage = con_no.checkTotalPackageForSave();
-                                        if (db.SavePackageDropoff_SIP(sProfile.branchId, XML_OnlineDropOff, con_no, totalPackage, ref success_2, ref err_4, ref err_5))
+                                        if (db.SavePackageDropoff_SIP(sProfile.branchId, receivedNo, con_no, totalPackage, ref vMessage_SIP, ref vMessageTitle_SIP, ref vMessageID_SIP))
                                         {
                                             saveFlag = true;
-                                            con_no.ScanLabelPackageComplete(XML_OnlineDropOff);
+                                            con_no.ScanLabelPackageComplete(receivedNo);
                                         }
                                         else
                                         {
                                             saveFlag = false;
-                                            con_no.ScanLabelSavePackageError(XML_OnlineDropOff, success_2, err_4, err_5);
+                                            con_no.ScanLabelSavePackageError(receivedNo, vMessage_SIP, vMessageTitle_SIP, vMessageID_SIP);
                                         }
                                     }
                                     else
                                     {
                                         saveFlag = false;
-                                        con_no.ScanLabelSaveDropOffDetailError(lbl_Result, error_1, error_2);
+                                        con_no.ScanLabelSaveDropOffDetailError(vDetail_Message, vDetail_Message_Title, vDetail_Message_ID);
                                     }
                                 }
                                 else //If Search Consignment Not Found
                                 {
                                     saveFlag = false;
-                                    con_no.ScanLabelConsignmentNotFound(err_1, error_1, error_2);
+                                    con_no.ScanLabelConsignmentNotFound(vAlert_Message, vDetail_Message_Title, vDetail_Message_ID);
                                 }
                                 // saveFlag describes only the last consignment, so breaking on
                                 // false keeps it meaning "all so far succeeded".
@@ -655,12 +655,12 @@ namespace DropOff_EDI_Connect
                         {
                             using (clsDatabase db = new clsDatabase())
                             {
-                                db.UpdateFlagBsd(XML_OnlineDropOff);
+                                db.UpdateFlagBsd(receivedNo);
                             }
-                            var CheckUpdate = XML_OnlineDropOff.CheckUpdateReceived();
+                            var CheckUpdate = receivedNo.CheckUpdateReceived();
                             if (!CheckUpdate)
                             {
-                                XML_OnlineDropOff.ScanLabelUpdateReceiveError();
+                                receivedNo.ScanLabelUpdateReceiveError();
                                 return;
                             }
                             sound.Sound_SIP_Success();
@@ -673,15 +673,15 @@ namespace DropOff_EDI_Connect
                                 _logger.Info($"End :  {MethodBase.GetCurrentMethod().DeclaringType}()");
                                 return;
                             }
-                            PrintDropoffReceiptExtension.PrintDropoffReceipt(XML_OnlineDropOff, sProfile.branchId, "Received", ref lbl_Header, ref lbl_Detail1, ref lbl_Detail2, true);
+                            PrintDropoffReceiptExtension.PrintDropoffReceipt(receivedNo, sProfile.branchId, "Received", ref lbl_Header, ref lbl_Detail1, ref lbl_Detail2, true);
                             using (clsDatabase db = new clsDatabase())
                             {
                                 if(!EcommerceKF)
-                                    db.SaveEXP004ExportFlag("ReceiptDropoffInfo", XML_OnlineDropOff); //Flag Export
+                                    db.SaveEXP004ExportFlag("ReceiptDropoffInfo", receivedNo); //Flag Export
                             }
                             // The receipt id is cleared only after the export flag is written with
                             // it.
-                            XML_OnlineDropOff = ""; //Clear Receipt ID
+                            receivedNo = ""; //Clear Receipt ID
                             if (lbl_Header != "")
                             {
                                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|Print Receive: " + lbl_Header + " " + lbl_Detail1 + " " + lbl_Detail2);
@@ -696,15 +696,15 @@ namespace DropOff_EDI_Connect
                             {
                                 // Cancelling the head stops a half-filled receipt from standing as
                                 // received.
-                                db.setCancelReceivedHead(XML_OnlineDropOff);
+                                db.setCancelReceivedHead(receivedNo);
                             }
-                            txtQRConsignment.ScanLabelSaveReceiveError(XML_OnlineDropOff);
+                            txtQRConsignment.ScanLabelSaveReceiveError(receivedNo);
                         }
                         pictureBoxProgress.Visible = false;
                     }
                     else
                     {
-                        txtQRConsignment.ScanLabelSaveReceiveHeaderError(XML_OnlineDropOff);
+                        txtQRConsignment.ScanLabelSaveReceiveHeaderError(receivedNo);
                     }
                 }
                 else
@@ -719,13 +719,13 @@ namespace DropOff_EDI_Connect
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name}()");
                 // A throw after the head was saved cancels it and tells the customer, as a failed
                 // save does.
-                if (XML_OnlineDropOff != "")
+                if (receivedNo != "")
                 {
                     using (clsDatabase db = new clsDatabase())
                     {
-                        db.setCancelReceivedHead(XML_OnlineDropOff);
+                        db.setCancelReceivedHead(receivedNo);
                     }
-                    txtQRConsignment.ScanLabelSaveReceiveError(XML_OnlineDropOff);
+                    txtQRConsignment.ScanLabelSaveReceiveError(receivedNo);
                 }
                 _logger.Info(MethodBase.GetCurrentMethod().Name + "|End");
             }

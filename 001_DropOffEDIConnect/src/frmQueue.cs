@@ -33,12 +33,12 @@ namespace DropOff_EDI_Connect
             {
                 //Check max and select for display picture
                 int d = X % (clsGlobals.uAdsCount * 10);
-                // xMax is always uAdsCount * 10 from Load, so s is 10 and the picture changes
-                // every 10th tick. The uAdsCount > 0 check above keeps this division from hitting
-                // zero.
-                int s = xMax / clsGlobals.uAdsCount;
+                // xMax is always uAdsCount * 10 from Load, so ticksPerPicture is 10 and the picture
+                // changes every 10th tick. The uAdsCount > 0 check above keeps this division from
+                // hitting zero.
+                int ticksPerPicture = xMax / clsGlobals.uAdsCount;
                 //Check picture
-                if (X % s == 0)
+                if (X % ticksPerPicture == 0)
                 {
                     // PictureCommon.images must hold at least uAdsCount entries, because round
                     // runs from 0 to uAdsCount - 1.
@@ -51,9 +51,9 @@ namespace DropOff_EDI_Connect
                 //Check X loop is max => X = 0
                 if (X == xMax)
                 {
-                    // xMax is a multiple of s, so a picture has just been shown at this point. X
-                    // restarts at 1 on the next tick, which keeps the 10-tick spacing across the
-                    // wrap.
+                    // xMax is a multiple of ticksPerPicture, so a picture has just been shown at
+                    // this point. X restarts at 1 on the next tick, which keeps the 10-tick spacing
+                    // across the wrap.
                     X = 0;
                 }
                 X = X + 1;
