@@ -249,7 +249,6 @@ namespace DropOff_EDI_Connect
 
                 int intRowCount = dgvConsignment.RowCount;
                 string strConRef;//input
-                string[] dgvConsignment_ID = new string[intRowCount];
 
                 for (int i = 0; i < intRowCount; i++)
                 {
@@ -314,7 +313,7 @@ namespace DropOff_EDI_Connect
             try
             {
                 DBHelper vConnectDB = new DBHelper();
-                DataTable vdataDropOffPackage = vConnectDB.OpenDataTable(SQLCommand.ToString(), "tb", new System.Data.SqlClient.SqlParameter("@con", strtxtScanBarcode ?? ""));
+                DataTable vdataDropOffPackage = vConnectDB.OpenDataTable(SQLCommand, "tb", new System.Data.SqlClient.SqlParameter("@con", strtxtScanBarcode ?? ""));
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|sql return: " + JsonConvert.SerializeObject(vdataDropOffPackage, Formatting.Indented));
                 if (vdataDropOffPackage.Rows.Count > 0)
                 {
@@ -405,7 +404,7 @@ namespace DropOff_EDI_Connect
 
                         // Set only after the row is added, so the first accepted scan fixes the
                         // receipt for the whole grid.
-                        lblReceivedNo.Text = vReceived_No.ToString();
+                        lblReceivedNo.Text = vReceived_No;
                         lblReceivedNo.Visible = true;
 
                         txtScanBarcode.Text = "";
@@ -625,11 +624,10 @@ namespace DropOff_EDI_Connect
             string resultDropoffHead = "";
             try
             {
-                UserModel vUser = new UserModel();
                 clsDatabase vdbHelper = new clsDatabase();
                 DropoffShipmentHead vDropoffShipmentHead = new DropoffShipmentHead();
-                DropOffDetail vDropOffDetail = new DropOffDetail();
-                vUser = vdbHelper.getUser();
+                DropOffDetail vDropOffDetail;
+                UserModel vUser = vdbHelper.getUser();
 
                 #region[SaveData]
 
@@ -697,7 +695,6 @@ namespace DropOff_EDI_Connect
 
 
                         int intConList = results_ConList.Count;
-                        string ConList_JSON = string.Empty;
 
                         var model = new List<CancelShipmentDropDetail>();
 
@@ -706,7 +703,6 @@ namespace DropOff_EDI_Connect
                         for (int i = 0; i < intConList; i++)
                         {
                             string Con_item = results_ConList[i].con.ToString();
-                            ConList_JSON += Con_item + "|";
                             consignment_no = Con_item;
 
                             // The entry is added before the consignment is processed, so after a
@@ -730,10 +726,9 @@ namespace DropOff_EDI_Connect
                                 vDropOffDetail = vdbHelper.getDropOffDetail(consignment_no, ref vAlert_Message, ref vAlert_Message_1, ref vAlert_Message_2);
                                 if (vDropOffDetail != null)//get Drop Off Detail
                                 {
-                                    bool intSaveConDropoff = vdbHelper.saveDropOffDetail(resultDropoffHead, consignment_no, vDropOffDetail, ref vDetail_Message, ref vDetail_Message_Title, ref vDetail_Message_ID);
                                     //Save Consignment to Dropoff deliver
 
-                                    if (intSaveConDropoff)//Save Drop Off Detail
+                                    if (vdbHelper.saveDropOffDetail(resultDropoffHead, consignment_no, vDropOffDetail, ref vDetail_Message, ref vDetail_Message_Title, ref vDetail_Message_ID))//Save Drop Off Detail
                                     {
                                         _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Save complete: " + vDetail_Message);
 

@@ -75,9 +75,8 @@ namespace DropOff_EDI_Connect
             if (FeatureSettingExtensions.FeatureActive(Models.Feature.FeatureNames.JalratroGo))
             {
                 CultureInfo culture = new CultureInfo("en-US");
-                var pEODAlready = sProfile.branchId;
                 var todate = DateTime.Now.ToString("yyyyMMdd", culture);
-                var result = pEODAlready.GetEODAlready(todate);
+                var result = sProfile.branchId.GetEODAlready(todate);
                 if (!result)
                 {
                     MessageBox.Show("สาขาได้ทำการปิดร้านแล้ว วันที่ " + DateTime.Now.ToString("dd/MM/yyyy", culture)
@@ -301,7 +300,7 @@ namespace DropOff_EDI_Connect
             {
                 // The on-screen keyboard result replaces the phone box text only when the dialog
                 // returns OK.
-                txtTelNum.Text = frmKeryboard.consignmentNo.ToString().Trim();
+                txtTelNum.Text = frmKeryboard.consignmentNo.Trim();
             }
             frmKeryboard.Dispose();
         }
@@ -316,7 +315,7 @@ namespace DropOff_EDI_Connect
                 // branch.
                 if (txtQRConsignment.Text.IndexOf(" ") > 0)
                 {
-                    var conNo = txtQRConsignment.Text.Split(' ')[0].ToString();
+                    var conNo = txtQRConsignment.Text.Split(' ')[0];
 
                     conNo.CheckConsignmentDuplicate(dgvDetailReceive, dgvDetailConfirm);
                     if (dgvDetailReceive.Rows.Count == 0)
@@ -356,7 +355,7 @@ namespace DropOff_EDI_Connect
                     // the first colon is kept. For example, "kfs:ab12" becomes "AB12".
                     if(txtJalratroFriendsQR.Text.ToUpper().IndexOf("KFS:") > -1)
                     {
-                        txtJalratroFriendsQR.Text = txtJalratroFriendsQR.Text.ToUpper().Split(':')[1].ToString();
+                        txtJalratroFriendsQR.Text = txtJalratroFriendsQR.Text.ToUpper().Split(':')[1];
                     }
                     var pValue =
                         !string.IsNullOrWhiteSpace(this.txtTelNum.Text)
@@ -610,8 +609,7 @@ namespace DropOff_EDI_Connect
                         // empty, saveFlag stays false and the head is cancelled.
                         for (int i = 0; i < totalRow; i++)
                         {
-                            string id = con[i].con.ToString();
-                            string con_no = id;
+                            string con_no = con[i].con.ToString();
                             using (clsDatabase db = new clsDatabase())
                             {
                                 var current = db.getDropOffDetail(con_no, ref vAlert_Message, ref vAlert_Message_1, ref vAlert_Message_2);
@@ -657,8 +655,7 @@ namespace DropOff_EDI_Connect
                             {
                                 db.UpdateFlagBsd(receivedNo);
                             }
-                            var CheckUpdate = receivedNo.CheckUpdateReceived();
-                            if (!CheckUpdate)
+                            if (!receivedNo.CheckUpdateReceived())
                             {
                                 receivedNo.ScanLabelUpdateReceiveError();
                                 return;

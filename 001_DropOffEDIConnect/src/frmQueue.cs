@@ -32,7 +32,6 @@ namespace DropOff_EDI_Connect
             if (clsGlobals.uAdsCount > 0)
             {
                 //Check max and select for display picture
-                int d = X % (clsGlobals.uAdsCount * 10);
                 // xMax is always uAdsCount * 10 from Load, so ticksPerPicture is 10 and the picture
                 // changes every 10th tick. The uAdsCount > 0 check above keeps this division from
                 // hitting zero.
