@@ -378,7 +378,7 @@ namespace DropOff_EDI_Connect
         private void frmQueue_Shown(object sender, EventArgs e)
         {
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
-            Thread.Sleep((int)(TimeSpan.FromSeconds(0).TotalMilliseconds));
+            Thread.Sleep(0);
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
         }
     }
