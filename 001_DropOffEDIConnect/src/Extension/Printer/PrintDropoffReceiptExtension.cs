@@ -327,8 +327,8 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     // whether the current block is closed.
                     if ((i + 1) <= dtdetail.Rows.Count - 1)
                     {
-                        string next_cash = dtdetail.Rows[i + 1]["consignmet_no"].ToString();
-                        if (next_cash != consignment_no)
+                        string next_consignment_no = dtdetail.Rows[i + 1]["consignmet_no"].ToString();
+                        if (next_consignment_no != consignment_no)
                         {
                             seq = seq + 1;
                             ds.dt_Desc.Rows.Add(new object[] { (seq.ToString() + "."), consignment_batch_no, consignment_batch_qty });
@@ -662,8 +662,8 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 int seq = 0;
                 var firstItem = resSaveReceivedModel.tb_ReceivedDropOffDetail[0];
                 // The value given here never matters. The check below is skipped for i == 0, and
-                // every branch reassigns firstConsignmentNo before the next row is compared.
-                var firstConsignmentNo = firstItem.ToString();
+                // every branch reassigns previousConsignmentNo before the next row is compared.
+                var previousConsignmentNo = firstItem.ToString();
                 string consignmentBatchNo = string.Empty;
                 string consignmentBatchQty = string.Empty;
 
@@ -687,13 +687,13 @@ namespace DropOff_EDI_Connect.Extension.Printer
                         consignmentBatchQty += "\r\n";
                         consignmentBatchQty += "\r\n";
                         consignmentBatchNo = consignmentBatchNo + rec_name + "\r\n";
-                        firstConsignmentNo = consignment_no;
+                        previousConsignmentNo = consignment_no;
                     }
                     else
                     {
                         rec_name = resSaveReceivedModel.tb_ReceivedDropOffDetail[i].recipientName;
                         rec_tel = resSaveReceivedModel.tb_ReceivedDropOffDetail[i].recipientMobile;
-                        if (i == 0 || firstConsignmentNo != consignment_no)
+                        if (i == 0 || previousConsignmentNo != consignment_no)
                         {
                             consignmentBatchNo = consignmentBatchNo + consignment_no + "\r\n";
                             consignmentBatchQty = consignmentBatchQty + qty.ToString() + "        \r\n";
@@ -702,18 +702,18 @@ namespace DropOff_EDI_Connect.Extension.Printer
                             consignmentBatchQty += "\r\n";
                             consignmentBatchQty += "\r\n";
                             consignmentBatchNo = consignmentBatchNo + rec_detail + "\r\n";
-                            firstConsignmentNo = consignment_no;
+                            previousConsignmentNo = consignment_no;
                         }
                         else
                         {
-                            firstConsignmentNo = consignment_no;
+                            previousConsignmentNo = consignment_no;
                         }
                     }
 
                     if ((i + 1) <= itemCount - 1)
                     {
-                        string next_cash = resSaveReceivedModel.tb_ReceivedDropOffDetail[i + 1].consignmentNo;
-                        if (next_cash != consignment_no)
+                        string next_consignment_no = resSaveReceivedModel.tb_ReceivedDropOffDetail[i + 1].consignmentNo;
+                        if (next_consignment_no != consignment_no)
                         {
                             seq = seq + 1;
                             ds.dt_Desc.Rows.Add(new object[] { (seq.ToString() + "."), consignmentBatchNo, consignmentBatchQty });
@@ -1179,9 +1179,9 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 // is installed.
                 if (string.IsNullOrWhiteSpace(appPath))
                 {
-                    string msg = "กรุณาติดตั้งโปรแกรม Acrobat Reader";
-                    string lbl = "เนื่องจากไม่พบโปรแกรมดังกล่าวบนเครื่อง https://get.adobe.com/reader/";
-                    if (MessageBox.Show(lbl, msg, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                    string title = "กรุณาติดตั้งโปรแกรม Acrobat Reader";
+                    string text = "เนื่องจากไม่พบโปรแกรมดังกล่าวบนเครื่อง https://get.adobe.com/reader/";
+                    if (MessageBox.Show(text, title, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                         Process.Start("https://get.adobe.com/reader/");
                 }
 

@@ -72,7 +72,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
         /// Every line of the ticket is drawn with this brush, so its colour is the colour of the
         /// whole ticket.
         /// </summary>
-        public static SolidBrush BlueBrush = new SolidBrush(Color.Black);
+        public static SolidBrush TextBrush = new SolidBrush(Color.Black);
         public static SolidBrush RedBrush = new SolidBrush(Color.Red);
         public static SolidBrush BlackBrush = new SolidBrush(Color.Black);
 
@@ -500,7 +500,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 Head_JALRATROHeight = Convert.ToInt32(Head_JALRATROFont.GetHeight(g));
                 // The layout starts at the page's top edge, not at topMargin.
                 CurrentY = 0;
-                g.DrawString(sBranch, Head_JALRATROFont, BlueBrush, sBranchCenterMargin + x, CurrentY);
+                g.DrawString(sBranch, Head_JALRATROFont, TextBrush, sBranchCenterMargin + x, CurrentY);
 
                 // Express
                 int ExprLength = Convert.ToInt32(g.MeasureString(Expr, Head_EXPRESSFont).Width);
@@ -509,7 +509,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 // Expr is empty, so it draws nothing, but its font height is still added to the
                 // position of the next line.
                 CurrentY = CurrentY + Head_JALRATROHeight;
-                g.DrawString(Expr, Head_EXPRESSFont, BlueBrush, ExprCenterMargin + x, CurrentY);
+                g.DrawString(Expr, Head_EXPRESSFont, TextBrush, ExprCenterMargin + x, CurrentY);
 
                 // Welcome
                 int welcomeLength = Convert.ToInt32(g.MeasureString(welcome, Head_WelcomeFont).Width);
@@ -518,7 +518,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 // Pulls "Welcome" up 25 units, into part of the space reserved by the empty Expr
                 // line.
                 CurrentY = CurrentY + Head_EXPRESSHeight - 25; // Offset space
-                g.DrawString(welcome, Head_WelcomeFont, BlueBrush, welcomeCenterMargin + x, CurrentY);
+                g.DrawString(welcome, Head_WelcomeFont, TextBrush, welcomeCenterMargin + x, CurrentY);
 
                 day = day + " " + qdate;
                 time = time + " " + qtime;
@@ -527,7 +527,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 int DateTimeShowCenterMargin = (rightMargin - DateTimeShowLength) / 2;
                 DateTimeHeight = Convert.ToInt32(DateTimeFont.GetHeight(g));
                 CurrentY = CurrentY + Head_WelcomeHeight;
-                g.DrawString(DateTimeShow, DateTimeFont, BlueBrush, DateTimeShowCenterMargin + x, CurrentY);
+                g.DrawString(DateTimeShow, DateTimeFont, TextBrush, DateTimeShowCenterMargin + x, CurrentY);
 
                 // Branch
                 branch = branch + " " + text;
@@ -535,7 +535,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 int branchCenterMargin = (rightMargin - branchLength) / 2;
                 BranchHeight = Convert.ToInt32(BranchFont.GetHeight(g));
                 CurrentY = CurrentY + DateTimeHeight;
-                g.DrawString(branch, BranchFont, BlueBrush, branchCenterMargin + x, CurrentY);
+                g.DrawString(branch, BranchFont, TextBrush, branchCenterMargin + x, CurrentY);
 
 
                 // CutoffTime
@@ -544,14 +544,14 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 int CutoffTimeShowCenterMargin = (rightMargin - CutoffTimeShowLength) / 2;
                 FCutoffTimeHeight = Convert.ToInt32(FCutoffTimeFont.GetHeight(g));
                 CurrentY = CurrentY + BranchHeight;
-                g.DrawString(qcutoffTime, FCutoffTimeFont, BlueBrush, CutoffTimeShowCenterMargin + x, CurrentY);
+                g.DrawString(qcutoffTime, FCutoffTimeFont, TextBrush, CutoffTimeShowCenterMargin + x, CurrentY);
 
                 // queue number
                 int qABCLength = Convert.ToInt32(g.MeasureString(queue_no, QueueABCFont).Width);
                 int qABCCenterMargin = (rightMargin - qABCLength) / 2;
                 QueueABCHeight = Convert.ToInt32(QueueABCFont.GetHeight(g));
                 CurrentY = CurrentY + FCutoffTimeHeight;
-                g.DrawString(queue_no, QueueABCFont, BlueBrush, qABCCenterMargin + x, CurrentY);
+                g.DrawString(queue_no, QueueABCFont, TextBrush, qABCCenterMargin + x, CurrentY);
 
                 // q type title
                 int qtypeLength = Convert.ToInt32(g.MeasureString(sqtype, FQTypeFont).Width);
@@ -559,35 +559,35 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 FQTypeHeight = Convert.ToInt32(FQTypeFont.GetHeight(g));
                 // Pulls the type title 10 units up under the tall ticket number.
                 CurrentY = CurrentY + QueueABCHeight - 10;
-                g.DrawString(sqtype, FQTypeFont, BlueBrush, qtypeCenterMargin + x, CurrentY);
+                g.DrawString(sqtype, FQTypeFont, TextBrush, qtypeCenterMargin + x, CurrentY);
 
                 // q type comment line 1
                 int qtypecom1Length = Convert.ToInt32(g.MeasureString(qcomment, FQTypeComment1Font).Width);
                 int qtypecom1CenterMargin = (rightMargin - qtypecom1Length) / 2;
                 FQTypeComment1Height = Convert.ToInt32(FQTypeComment1Font.GetHeight(g));
                 CurrentY = CurrentY + FQTypeHeight;
-                g.DrawString(qcomment, FQTypeComment1Font, BlueBrush, qtypecom1CenterMargin + x, CurrentY);
+                g.DrawString(qcomment, FQTypeComment1Font, TextBrush, qtypecom1CenterMargin + x, CurrentY);
 
                 // q type comment line 2
                 int qtypecom2Length = Convert.ToInt32(g.MeasureString(q1, FQTypeComment2Font).Width);
                 int qtypecom2CenterMargin = (rightMargin - qtypecom2Length) / 2;
                 FQTypeComment2Height = Convert.ToInt32(FQTypeComment2Font.GetHeight(g));
                 CurrentY = CurrentY + FQTypeComment1Height - 5;
-                g.DrawString(q1, FQTypeComment2Font, BlueBrush, qtypecom2CenterMargin + x, CurrentY);
+                g.DrawString(q1, FQTypeComment2Font, TextBrush, qtypecom2CenterMargin + x, CurrentY);
 
                 // q type wait
                 int qwaitLength = Convert.ToInt32(g.MeasureString(qwait, QueueWaitFont).Width);
                 int qwaitCenterMargin = (rightMargin - qwaitLength) / 2;
                 QueueWaitHeight = Convert.ToInt32(QueueWaitFont.GetHeight(g));
                 CurrentY = CurrentY + FQTypeComment2Height;
-                g.DrawString(qwait, QueueWaitFont, BlueBrush, qwaitCenterMargin + x, CurrentY);
+                g.DrawString(qwait, QueueWaitFont, TextBrush, qwaitCenterMargin + x, CurrentY);
 
                 // q comment line 1
                 int q1Line1CommentLength = Convert.ToInt32(g.MeasureString(qlast, FCom1Font).Width);
                 int q1Line1CommentCenterMargin = (rightMargin - q1Line1CommentLength) / 2;
                 FCom1Height = Convert.ToInt32(FCom1Font.GetHeight(g));
                 CurrentY = CurrentY + QueueWaitHeight;
-                g.DrawString(qlast, FCom1Font, BlueBrush, q1Line1CommentCenterMargin + x, CurrentY);
+                g.DrawString(qlast, FCom1Font, TextBrush, q1Line1CommentCenterMargin + x, CurrentY);
 
                 // q comment line 2
                 int q1Line2CommentLength = Convert.ToInt32(g.MeasureString(qlast1, FCom2Font).Width);
@@ -596,7 +596,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 CurrentY = CurrentY + FCom1Height;
                 // The 5-unit lift applies to this draw only. CurrentY keeps the full step, so the
                 // next line is not affected.
-                g.DrawString(qlast1, FCom2Font, BlueBrush, q1Line2CommentCenterMargin + x, CurrentY - 5);
+                g.DrawString(qlast1, FCom2Font, TextBrush, q1Line2CommentCenterMargin + x, CurrentY - 5);
 
                 // q comment line 3
                 int q1Line3CommentLength = Convert.ToInt32(g.MeasureString(qlast2, FLastFont).Width);
@@ -604,7 +604,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 FLastHeight = Convert.ToInt32(FLastFont.GetHeight(g));
                 CurrentY = CurrentY + FCom2Height;
                 // As above, the lift of 10 shifts only this draw, not CurrentY.
-                g.DrawString(qlast2, FLastFont, BlueBrush, q1Line3CommentCenterMargin + x, CurrentY - 10);
+                g.DrawString(qlast2, FLastFont, TextBrush, q1Line3CommentCenterMargin + x, CurrentY - 10);
 
                 _logger.Info(MethodInfo.GetCurrentMethod().Name + "|Print queue no. " + queue_no + ", Date: " + qdate + ", Time: " + qtime + ", to receipt printer name: " + p.receipt);
             }

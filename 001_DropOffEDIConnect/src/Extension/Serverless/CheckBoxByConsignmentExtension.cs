@@ -447,18 +447,18 @@ namespace DropOff_EDI_Connect.Extension.Serverless
                         }
                         else
                         {
-                            string wbPicSW = string.Empty;
-                            string zoneSW = string.Empty;
-                            string subZoneSW = string.Empty;
+                            string printResultMsg1 = string.Empty;
+                            string printResultMsg2 = string.Empty;
+                            string printResultMsg3 = string.Empty;
 
-                            DropOff_EDI_Connect.Extension.Printer.PrintLicensePlateExtension.PrintLicensePlate(oLicenceplate.tb_ShipmentDropOff, ref wbPicSW, ref zoneSW, ref subZoneSW, null);
+                            DropOff_EDI_Connect.Extension.Printer.PrintLicensePlateExtension.PrintLicensePlate(oLicenceplate.tb_ShipmentDropOff, ref printResultMsg1, ref printResultMsg2, ref printResultMsg3, null);
 
                             // The label message is shown only when the printer call filled in
-                            // wbPicSW.
-                            if (wbPicSW != "")
+                            // printResultMsg1.
+                            if (printResultMsg1 != "")
                             {
-                                _logger.Info($"{MethodInfo.GetCurrentMethod().Name}|Print Label: {wbPicSW} {zoneSW} {subZoneSW}");
-                                MessageForm.vMessageOK(wbPicSW, zoneSW, subZoneSW, "Print Label", "Yes");
+                                _logger.Info($"{MethodInfo.GetCurrentMethod().Name}|Print Label: {printResultMsg1} {printResultMsg2} {printResultMsg3}");
+                                MessageForm.vMessageOK(printResultMsg1, printResultMsg2, printResultMsg3, "Print Label", "Yes");
                             }
                         }
                     }

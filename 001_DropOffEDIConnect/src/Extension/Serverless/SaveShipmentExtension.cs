@@ -17,14 +17,14 @@ namespace DropOff_EDI_Connect.Extension.Serverless
         private static readonly ILogService _logger = new FileLogService(MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
-        /// Returns true only for 200 or 201. The branch out parameter stays empty except in the
-        /// partner-app case, where it holds the payer id, not a branch id.
+        /// Returns true only for 200 or 201. The payerId out parameter stays empty except in the
+        /// partner-app case, where it holds the payer id.
         /// </summary>
-        public static bool SaveShipment(this string consignment, bool isPrint, out string branch)
+        public static bool SaveShipment(this string consignment, bool isPrint, out string payerId)
         {
             _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{ "Start" }");
             bool result = false;
-            branch = string.Empty;
+            payerId = string.Empty;
             try
             {
                 // booking is always empty and OnTime always true here. The machine name goes with
@@ -85,9 +85,9 @@ namespace DropOff_EDI_Connect.Extension.Serverless
                                 var frmFriends = new frmShowDialogConfirm("ไม่สามารถนำส่งพัสดุที่เมนูนี้ได้", $"เนื่องจากพัสดุนี้เป็นพัสดุของ{Environment.NewLine}Jalratro Friends ({objResultModel.receivedInfo.consignmentNo}){Environment.NewLine}โปรดนำส่งโดยการเรียกรถเข้ารับ{Environment.NewLine}ผ่านแอพลิเคชัน Jalratro Friends เท่านั้น",false);
                                 frmFriends.ShowDialog();
                                 frmFriends.Dispose();
-                                // A non-empty branch together with false lets the caller tell this
+                                // A non-empty payerId together with false lets the caller tell this
                                 // case apart from an ordinary failure.
-                                branch = objResultModel.receivedInfo.payerId;
+                                payerId = objResultModel.receivedInfo.payerId;
                                 return false;
                             }
                             // An ordinary duplicate shows the branch and receipt number of the
@@ -139,14 +139,14 @@ namespace DropOff_EDI_Connect.Extension.Serverless
         /// Same request as SaveShipment, but most outcomes come back as a message in the result
         /// instead of a dialog. Only the partner-app case opens a popup.
         /// </summary>
-        public static SaveShipmentResultModel SaveShipmentDropoff(this string consignment, bool isPrint, out string branch)
+        public static SaveShipmentResultModel SaveShipmentDropoff(this string consignment, bool isPrint, out string payerId)
         {
             _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{ "Start" }");
             bool result = false;
             // Set before the try so the catch block can still return a message that names the
             // consignment.
             string message = "หมายเลขคอน " + consignment + " ไม่สามารถทำการ drop ได้";
-            branch = string.Empty;
+            payerId = string.Empty;
             try
             {
                 var reqShipment = new ReqShipmentModel()
@@ -204,11 +204,11 @@ namespace DropOff_EDI_Connect.Extension.Serverless
                                 frmFriends.ShowDialog();
                                 frmFriends.Dispose();
                                 // Only when staff press OK does the method return early with
-                                // branch set and no message. Any other button falls through to the
+                                // payerId set and no message. Any other button falls through to the
                                 // already-dropped message below.
                                 if (frmFriends.DialogResult == System.Windows.Forms.DialogResult.OK)
                                 {
-                                    branch = objResultModel.receivedInfo.payerId;
+                                    payerId = objResultModel.receivedInfo.payerId;
                                     // result is still false here, because no success code was
                                     // received.
                                     return new SaveShipmentResultModel(result);
