@@ -425,7 +425,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     receiptProvince = _shipment.recipientProvince,
                     printBy = MasterData.sUser.userId,
                     package = string.Empty,
-                    weight = Convert.ToDouble(package?.dimWeight ?? 0),
+                    weight = package?.dimWeight ?? 0,
                     sizeId = package?.packageType ?? string.Empty,
                     sizeDesc = package?.packageDesc ?? string.Empty,
                     dimBreadth = (package?.dimBreadth ?? 0).ToString(), // ความกว้าง

@@ -140,7 +140,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     _logger.Fatal(ex, MethodInfo.GetCurrentMethod().Name + "()");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|End");
 
-                    Common.MessageForm.vMessageOK("Problem printing ", ex.Message.ToString(), "", "Print Queue", "Yes");
+                    Common.MessageForm.vMessageOK("Problem printing ", ex.Message, "", "Print Queue", "Yes");
                 }
             }
         }
@@ -151,12 +151,12 @@ namespace DropOff_EDI_Connect.Extension.Printer
         private static void printFormQueue(object sender, PrintPageEventArgs e)
         {
             _logger.Info(MethodInfo.GetCurrentMethod().Name + "|Start");
-            leftMargin   = Convert.ToInt32(e.MarginBounds.Left);
-            rightMargin = Convert.ToInt32(e.MarginBounds.Right);
-            topMargin = Convert.ToInt32(e.MarginBounds.Top);
-            bottomMargin = Convert.ToInt32(e.MarginBounds.Bottom);
-            QueueWidth = Convert.ToInt32(e.MarginBounds.Width);
-            QueueHeight = Convert.ToInt32(e.MarginBounds.Height);
+            leftMargin   = e.MarginBounds.Left;
+            rightMargin = e.MarginBounds.Right;
+            topMargin = e.MarginBounds.Top;
+            bottomMargin = e.MarginBounds.Bottom;
+            QueueWidth = e.MarginBounds.Width;
+            QueueHeight = e.MarginBounds.Height;
 
             // The feature flag picks where the number comes from. When it is off, the local table
             // is used; when it is on, the queue service is used.
@@ -219,7 +219,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 cSQL = @"select isnull(MAX(QueueNo),'V000') as queue_no, convert(varchar(10),getdate(),120) as queue_date, convert(varchar(5),getdate(),108) as queue_time from tb_JalratroQueue with(nolock) where convert(varchar, QueueDate, 112) = convert(varchar, getdate(), 112) and left(QueueNo,1)='V'";
            
             _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql: " + cSQL);
-            dt = oDBHelper.OpenDataTable(cSQL.ToString(), "tb");
+            dt = oDBHelper.OpenDataTable(cSQL, "tb");
             _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Newtonsoft.Json.Formatting.Indented));
 
             // A fixed en-US culture keeps the Gregorian year and ASCII digits whatever the
@@ -243,49 +243,49 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     // This takes the three digits after the lane letter and adds one. For example,
                     // A041 gives 41 + 1 = 42, printed as "A042". The "00#" format pads to three
                     // digits, and values of 1000 or more print as four.
-                    cQueueNo = "A" + (int.Parse(dt.GetDataRow(0, "queue_no").ToString().Substring(1, 3)) + 1).ToString("00#");
+                    cQueueNo = "A" + (int.Parse(dt.GetDataRow(0, "queue_no").Substring(1, 3)) + 1).ToString("00#");
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueA from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='A' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
-                    dt1 = oDBHelper.OpenDataTable(cSQL.ToString(), "tb");
+                    dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
                     mobile_no = ".";
                 }
                 else if (QueueTypes == "B")
                 {
-                    cQueueNo = "B" + (int.Parse(dt.GetDataRow(0, "queue_no").ToString().Substring(1, 3)) + 1).ToString("00#");
+                    cQueueNo = "B" + (int.Parse(dt.GetDataRow(0, "queue_no").Substring(1, 3)) + 1).ToString("00#");
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueB from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='B' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
-                    dt1 = oDBHelper.OpenDataTable(cSQL.ToString(), "tb");
+                    dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
                     mobile_no = ".";
                 }
                 else if (QueueTypes == "C")
                 {
-                    cQueueNo = "C" + (int.Parse(dt.GetDataRow(0, "queue_no").ToString().Substring(1, 3)) + 1).ToString("00#");
+                    cQueueNo = "C" + (int.Parse(dt.GetDataRow(0, "queue_no").Substring(1, 3)) + 1).ToString("00#");
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueC from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='C' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
-                    dt1 = oDBHelper.OpenDataTable(cSQL.ToString(), "tb");
+                    dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
                     mobile_no = ".";
                 }
                 else if (QueueTypes == "D")
                 {
-                    cQueueNo = "D" + (int.Parse(dt.GetDataRow(0, "queue_no").ToString().Substring(1, 3)) + 1).ToString("00#");
+                    cQueueNo = "D" + (int.Parse(dt.GetDataRow(0, "queue_no").Substring(1, 3)) + 1).ToString("00#");
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueC from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='D' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
-                    dt1 = oDBHelper.OpenDataTable(cSQL.ToString(), "tb");
+                    dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
                     mobile_no = ".";
                 }
                 else if (QueueTypes == "E")
                 {
-                    cQueueNo = "E" + (int.Parse(dt.GetDataRow(0, "queue_no").ToString().Substring(1, 3)) + 1).ToString("00#");
+                    cQueueNo = "E" + (int.Parse(dt.GetDataRow(0, "queue_no").Substring(1, 3)) + 1).ToString("00#");
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueC from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='E' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
-                    dt1 = oDBHelper.OpenDataTable(cSQL.ToString(), "tb");
+                    dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
                     mobile_no = ".";
                 }
                 else if (QueueTypes == "V")
                 {
-                    cQueueNo = "V" + (int.Parse(dt.GetDataRow(0, "queue_no").ToString().Substring(1, 3)) + 1).ToString("00#");
+                    cQueueNo = "V" + (int.Parse(dt.GetDataRow(0, "queue_no").Substring(1, 3)) + 1).ToString("00#");
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueC from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='V' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
-                    dt1 = oDBHelper.OpenDataTable(cSQL.ToString(), "tb");
+                    dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
                     mobile_no = ".";
                 }
