@@ -102,7 +102,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
             bool isBSD = Convert.ToBoolean(dtresult.Rows[0]["is_bsd"].ToString());
 
             #region Header Text
-            CultureInfo enUS = new CultureInfo("en-US");
             CultureInfo thTH = new CultureInfo("th-TH");
 
             // The th-TH culture formats with the Thai Buddhist calendar, so the year is 543
@@ -112,7 +111,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
             string cp_address1 = dtresult.Rows[0]["address1"].ToString();
             string cp_address2 = dtresult.Rows[0]["address2"].ToString();
             string cp_taxid = dtresult.Rows[0]["TaxID"].ToString();
-            string cp_branchid = dtresult.Rows[0]["BranchID"].ToString();
             string cp_tel = dtresult.Rows[0]["Telephone"].ToString();
             string user_id = dtresult.Rows[0]["user_id"].ToString();
             string user_nm = dtresult.Rows[0]["user_name"].ToString();
@@ -404,13 +402,11 @@ namespace DropOff_EDI_Connect.Extension.Printer
             ReportDocument reportFileReceipt = null, reportCopyPrintDocument = null;
             try
             {
-                bool okRPT = false;
                 // A failed CheckAlready returns at once with the messages set, and nothing is
                 // printed or exported. A failed CheckOnline only sets the messages and falls
                 // through to the end. On success, the ref messages keep what the caller passed in.
                 if (!MasterData.sPrinter.licensePlate.CheckAlready())
                 {
-                    okRPT = false;
                     strReturnMsg1 = "ไม่สามารถพิมพ์ใบนำฝากได้";
                     strReturnMsg2 = receivedNo;
                     strReturnMsg3 = "ตรวจสอบ Printer/พิมพ์ซ้ำที่ POS";
@@ -423,7 +419,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     strReturnMsg2 = "ตรวจสอบ Offline Mode";
                     strReturnMsg3 = "เครื่องปริ้นเตอร์";
                     _logger.Error($"{MethodBase.GetCurrentMethod().Name}|{strReturnMsg1} {strReturnMsg2} {strReturnMsg3}");
-                    okRPT = false;
                 }
                 else
                 {
@@ -497,7 +492,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     // been written into ds.
                     PrintToPDFExtension.PrintToPDF(reportFileReceipt, receivedNo);
 
-                    okRPT = true;
                 }
             }
             catch (Exception ex)
@@ -762,10 +756,8 @@ namespace DropOff_EDI_Connect.Extension.Printer
             ReportDocument reportFileReceipt = null, reportCopyPrintDocument = null;
             try
             {
-                bool okRPT = false;
                 if (!MasterData.sPrinter.licensePlate.CheckAlready())
                 {
-                    okRPT = false;
                     strReturnMsg1 = "ไม่สามารถพิมพ์ใบนำฝากได้";
                     strReturnMsg2 = resSaveReceivedModel.tb_ReceivedDropOffHead.receivedNo;
                     strReturnMsg3 = "ตรวจสอบ Printer/พิมพ์ซ้ำที่ POS";
@@ -777,7 +769,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     strReturnMsg2 = "ตรวจสอบ Offline Mode";
                     strReturnMsg3 = "เครื่องปริ้นเตอร์";
                     _logger.Error($"{MethodBase.GetCurrentMethod().Name}|{strReturnMsg1} {strReturnMsg2} {strReturnMsg3}");
-                    okRPT = false;
                 }
                 else
                 {
@@ -836,7 +827,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
 
                     PrintToPDFExtension.PrintToPDF(reportFileReceipt, resSaveReceivedModel.tb_ReceivedDropOffHead.receivedNo);
 
-                    okRPT = true;
                 }
             }
             catch (Exception ex)
@@ -901,9 +891,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
         public static void PrintLPSFCloudPrint(this string consignmentNo)
         {
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
-            var funcHelper = new FunctionHelper();
             ReportDocument reportDocument = new ReportDocument();
-            CultureInfo enCulture = new CultureInfo("en-US");
 
             var apiRequestModel = new ApiRequestModel
             {
@@ -1202,10 +1190,9 @@ namespace DropOff_EDI_Connect.Extension.Printer
             {
                 // If any key in the chain is missing, OpenSubKey returns null and the next call
                 // throws. That exception is logged as Fatal and an empty path is returned.
-                var appPath = Registry.LocalMachine
+                return Registry.LocalMachine
                 .OpenSubKey("Software").OpenSubKey("Microsoft").OpenSubKey("Windows").OpenSubKey("CurrentVersion")
                 .OpenSubKey("App Paths").OpenSubKey("AcroRd32.exe").GetValue(string.Empty).ToString();
-                return appPath;
             }
             catch(Exception ex)
             {
@@ -1220,10 +1207,9 @@ namespace DropOff_EDI_Connect.Extension.Printer
             {
                 // Same lookup as the 32 variant. A missing key gives an empty path and a Fatal log
                 // entry.
-                var appPath = Registry.LocalMachine
+                return Registry.LocalMachine
                 .OpenSubKey("Software").OpenSubKey("Microsoft").OpenSubKey("Windows").OpenSubKey("CurrentVersion")
                 .OpenSubKey("App Paths").OpenSubKey("Acrobat.exe").GetValue(string.Empty).ToString();
-                return appPath;
             }
             catch (Exception ex)
             {

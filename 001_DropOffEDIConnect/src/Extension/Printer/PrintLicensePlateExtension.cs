@@ -288,8 +288,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
         {
             _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
 
-            FunctionHelper functionHelper = new FunctionHelper();
-            CultureInfo provider = new CultureInfo("en-US");
             // packageNo equals totalPackage, so a three-package shipment yields a QR text like "X1
             // 3 3 R1".
             int packageNo = _shipment.shipmentInfo.totalPackage;
@@ -394,8 +392,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
 
             try
             {
-                FunctionHelper functionHelper = new FunctionHelper();
-                CultureInfo provider = new CultureInfo("en-US");
                 ShipmentInfoDetail _shipment = resPrintLicensePlateModel.tb_ShipmentDropOff;
                 int packageNo = _shipment.totalPackage;
                 Package package = resPrintLicensePlateModel.tb_ShipmentDropOffPackage != null ?
@@ -657,7 +653,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
         {
             try
             {
-                string quickpath = Registry.LocalMachine
+                return Registry.LocalMachine
                 .OpenSubKey("Software")
                 .OpenSubKey("Microsoft")
                 .OpenSubKey("Windows")
@@ -665,7 +661,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 .OpenSubKey("App Paths")
                 .OpenSubKey("AcroRd32.exe")
                 .GetValue(string.Empty).ToString();
-                return quickpath;
             }
             catch (Exception ex)
             {
@@ -682,7 +677,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
         {
             try
             {
-                string quickpath = Registry.LocalMachine
+                return Registry.LocalMachine
                 .OpenSubKey("Software")
                 .OpenSubKey("Microsoft")
                 .OpenSubKey("Windows")
@@ -690,7 +685,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 .OpenSubKey("App Paths")
                 .OpenSubKey("Acrobat.exe")
                 .GetValue(string.Empty).ToString();
-                return quickpath;
             }
             catch (Exception ex)
             {

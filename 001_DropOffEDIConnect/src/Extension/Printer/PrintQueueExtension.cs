@@ -195,12 +195,9 @@ namespace DropOff_EDI_Connect.Extension.Printer
 
             DBHelper oDBHelper = new DBHelper();
             UserModel oUser = new UserModel();
-            DataSet ds = new DataSet();
-            DataTable dt = new DataTable();
-            DataTable dt1 = new DataTable();
+            DataTable dt1;
 
             string cSQL = "";
-            string mobile_no = ".";
             // Each query takes today's highest number for one lane letter. Style 112 (yyyymmdd)
             // compares the day only, so numbering restarts each day. If no row exists yet, the
             // isnull default makes the first ticket 001. Styles 120 and 108, cut to 10 and 5
@@ -219,7 +216,7 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 cSQL = @"select isnull(MAX(QueueNo),'V000') as queue_no, convert(varchar(10),getdate(),120) as queue_date, convert(varchar(5),getdate(),108) as queue_time from tb_JalratroQueue with(nolock) where convert(varchar, QueueDate, 112) = convert(varchar, getdate(), 112) and left(QueueNo,1)='V'";
            
             _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql: " + cSQL);
-            dt = oDBHelper.OpenDataTable(cSQL, "tb");
+            DataTable dt = oDBHelper.OpenDataTable(cSQL, "tb");
             _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt, Newtonsoft.Json.Formatting.Indented));
 
             // A fixed en-US culture keeps the Gregorian year and ASCII digits whatever the
@@ -247,7 +244,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueA from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='A' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
                     dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
-                    mobile_no = ".";
                 }
                 else if (QueueTypes == "B")
                 {
@@ -255,7 +251,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueB from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='B' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
                     dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
-                    mobile_no = ".";
                 }
                 else if (QueueTypes == "C")
                 {
@@ -263,7 +258,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueC from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='C' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
                     dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
-                    mobile_no = ".";
                 }
                 else if (QueueTypes == "D")
                 {
@@ -271,7 +265,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueC from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='D' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
                     dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
-                    mobile_no = ".";
                 }
                 else if (QueueTypes == "E")
                 {
@@ -279,7 +272,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueC from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='E' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
                     dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
-                    mobile_no = ".";
                 }
                 else if (QueueTypes == "V")
                 {
@@ -287,7 +279,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                     cSQL = "select cast(isnull(count(QueueNo),0) as char) as QueueC from tb_JalratroQueue where CalledDateTime is null and left(QueueNo,1)='V' and convert(varchar,CreatedDate,112)=convert(varchar,getdate(),112)";
                     dt1 = oDBHelper.OpenDataTable(cSQL, "tb");
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql return: " + JsonConvert.SerializeObject(dt1, Newtonsoft.Json.Formatting.Indented));
-                    mobile_no = ".";
                 }
                     _logger.Info(MethodInfo.GetCurrentMethod().Name + "|sql: " + cSQL);
 
@@ -345,7 +336,6 @@ namespace DropOff_EDI_Connect.Extension.Printer
                 if (IsSuccess)
                 {
                     PrintGraphic(g, cQueueNo);
-                    ds.Dispose();
                 }
 
                 _logger.Info(MethodInfo.GetCurrentMethod().Name + "|End");

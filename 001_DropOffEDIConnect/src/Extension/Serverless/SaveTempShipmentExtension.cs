@@ -26,7 +26,6 @@ namespace DropOff_EDI_Connect.Extension.Serverless
             _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{ "Start" }");
             try
             {
-                var objResultModel = new ResSaveTempShipmentModel();
                 double weightDim = 0;
                 // The dimensions default to 1, not 0, so a call with no package never sends zero
                 // dimensions.
@@ -64,7 +63,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
                     }
                 };
 
-                objResultModel = apiRequest.Send<ResSaveTempShipmentModel>(true);
+                var objResultModel = apiRequest.Send<ResSaveTempShipmentModel>(true);
                 if (objResultModel != null && objResultModel.status != null)
                 {
                     // Only 200 counts as stored. Any other code, a null response or an exception
