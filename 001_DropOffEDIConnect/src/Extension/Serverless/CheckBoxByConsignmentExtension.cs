@@ -408,7 +408,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
                     // of true is never turned off.
                     if (MasterData.sProfile.isJalvidorLabel && !isPrint)
                     {
-                        isPrint = MasterData.payerIdJalvidor.Contains(oLicenceplate.tb_ShipmentDropOff.payerId) && oLicenceplate.tb_ShipmentDropOff.totalPackage.Equals(1) ? true : false;
+                        isPrint = MasterData.payerIdJalvidor.Contains(oLicenceplate.tb_ShipmentDropOff.payerId) && oLicenceplate.tb_ShipmentDropOff.totalPackage.Equals(1);
                     }
                     int iCountLicenceplate = oLicenceplate.tb_ShipmentDropOff.totalPackage;
                     // When package is given, it must hold at least totalPackage entries. With

@@ -17,7 +17,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
         /// </summary>
         public static ResSaveReceivedModel PrintReceivedDropOff(this string branchId,string receivedNo)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{ "Start" }");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
             try
             {
                 var apiRequest = new ApiRequestModel()

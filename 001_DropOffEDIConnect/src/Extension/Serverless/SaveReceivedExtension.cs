@@ -21,7 +21,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
         /// </summary>
         public static ResSaveReceivedModel SaveReceived(List<string> consignmentNo)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{ "Start" }");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
             try
             {
                 var apiRequest = new ApiRequestModel()

@@ -22,7 +22,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
         /// </summary>
         public static bool SaveShipment(this string consignment, bool isPrint, out string payerId)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{ "Start" }");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
             bool result = false;
             payerId = string.Empty;
             try
@@ -141,7 +141,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
         /// </summary>
         public static SaveShipmentResultModel SaveShipmentDropoff(this string consignment, bool isPrint, out string payerId)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{ "Start" }");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
             bool result = false;
             // Set before the try so the catch block can still return a message that names the
             // consignment.

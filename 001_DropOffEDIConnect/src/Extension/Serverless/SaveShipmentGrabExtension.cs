@@ -16,7 +16,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
 
         public static StatusModel SaveShipmentGrab(this BookingFirstMileDetail bookingFirstMileDetail)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{ "Start" }");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
             try
             {
                 var apiRequest = new ApiRequestModel()

@@ -23,7 +23,7 @@ namespace DropOff_EDI_Connect.Extension.Serverless
         /// </summary>
         public static bool SaveTempShipment(this string consignment,int packageNo, Package package = null)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{ "Start" }");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
             try
             {
                 double weightDim = 0;
