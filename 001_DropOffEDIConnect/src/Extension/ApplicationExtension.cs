@@ -52,9 +52,9 @@ namespace DropOff_EDI_Connect.Extension
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
                 var lArrAttributes = Assembly.GetCallingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute),
                     false);
-                var lStrTitle = (lArrAttributes.Length == 0) ? "" : ((AssemblyProductAttribute)lArrAttributes[0]).Product;
-                _logger.Info($"{MethodBase.GetCurrentMethod().Name}|ProductName: {lStrTitle}");
-                return lStrTitle;
+                var lStrProduct = (lArrAttributes.Length == 0) ? "" : ((AssemblyProductAttribute)lArrAttributes[0]).Product;
+                _logger.Info($"{MethodBase.GetCurrentMethod().Name}|ProductName: {lStrProduct}");
+                return lStrProduct;
             }
         }
         public static string Description
@@ -64,9 +64,9 @@ namespace DropOff_EDI_Connect.Extension
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
                 var lArrAttributes = Assembly.GetCallingAssembly().GetCustomAttributes(
                     typeof(AssemblyDescriptionAttribute), false);
-                var lStrTitle = (lArrAttributes.Length == 0) ? "" : ((AssemblyDescriptionAttribute)lArrAttributes[0]).Description;
-                _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Description: {lStrTitle}");
-                return lStrTitle;
+                var lStrDescription = (lArrAttributes.Length == 0) ? "" : ((AssemblyDescriptionAttribute)lArrAttributes[0]).Description;
+                _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Description: {lStrDescription}");
+                return lStrDescription;
             }
         }
         public static string CopyrightHolder
@@ -76,9 +76,9 @@ namespace DropOff_EDI_Connect.Extension
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
                 var lArrAttributes = Assembly.GetCallingAssembly().GetCustomAttributes(
                     typeof(AssemblyCopyrightAttribute), false);
-                var lStrTitle = (lArrAttributes.Length == 0) ? "" : ((AssemblyCopyrightAttribute)lArrAttributes[0]).Copyright;
-                _logger.Info($"{MethodBase.GetCurrentMethod().Name}|CopyrightHolder: {lStrTitle}");
-                return lStrTitle;
+                var lStrCopyright = (lArrAttributes.Length == 0) ? "" : ((AssemblyCopyrightAttribute)lArrAttributes[0]).Copyright;
+                _logger.Info($"{MethodBase.GetCurrentMethod().Name}|CopyrightHolder: {lStrCopyright}");
+                return lStrCopyright;
             }
         }
         public static string CompanyName
@@ -88,9 +88,9 @@ namespace DropOff_EDI_Connect.Extension
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Start");
                 var lArrAttributes = Assembly.GetCallingAssembly().GetCustomAttributes(
                     typeof(AssemblyCompanyAttribute), false);
-                var lStrTitle = (lArrAttributes.Length == 0) ? "" : ((AssemblyCompanyAttribute)lArrAttributes[0]).Company;
-                _logger.Info($"{MethodBase.GetCurrentMethod().Name}|CompanyName: {lStrTitle}");
-                return lStrTitle;
+                var lStrCompany = (lArrAttributes.Length == 0) ? "" : ((AssemblyCompanyAttribute)lArrAttributes[0]).Company;
+                _logger.Info($"{MethodBase.GetCurrentMethod().Name}|CompanyName: {lStrCompany}");
+                return lStrCompany;
             }
         }
 

@@ -38,13 +38,13 @@ namespace DropOff_EDI_Connect.Extension
         /// <summary>
         /// This is the interactive variant. Every outcome except success is shown in a message box.
         /// It returns true on status 200, or on 004 when the earlier drop was at this branch.
-        /// branch is set only for the configured payer on 004.
+        /// payerId is set only for the configured payer on 004.
         /// </summary>
-        public static Boolean CreateShipment(this string consignment, Boolean isPrint, string menuType,out string branch)
+        public static Boolean CreateShipment(this string consignment, Boolean isPrint, string menuType,out string payerId)
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             Boolean ret = false;
-            branch = string.Empty;
+            payerId = string.Empty;
             if (internetConnection.CheckInternetConnection())
             {
                 // This calls the two-argument overload with an empty booking. A null result skips
@@ -145,7 +145,7 @@ namespace DropOff_EDI_Connect.Extension
 
                             // Status 004 means the consignment has already been received. For the
                             // configured payer in MasterData.JalratroFriends (compared without
-                            // regard to case), the payer ID goes out through branch and false is
+                            // regard to case), the payer ID goes out through payerId and false is
                             // returned, so the caller can send the parcel to its own flow.
                             if (responseModel.receivedInfo.payerId.ToUpper()== MasterData.JalratroFriends.ToUpper())
                             {
@@ -153,7 +153,7 @@ namespace DropOff_EDI_Connect.Extension
                                 frmShowDialogConfirm fm = new frmShowDialogConfirm("ไม่สามารถนำส่งพัสดุที่เมนูนี้ได้", "เนื่องจากพัสดุนี้เป็นพัสดุของ" + Environment.NewLine + "Jalratro Friends (" + responseModel.receivedInfo.consignmentNo + ")" + Environment.NewLine + "โปรดนำส่งโดยการเรียกรถเข้ารับ" + Environment.NewLine + "ผ่านแอพลิเคชัน Jalratro Friends เท่านั้น", false);
                                 fm.ShowDialog();
                                 fm.Dispose();
-                                branch = responseModel.receivedInfo.payerId;
+                                payerId = responseModel.receivedInfo.payerId;
                                 return false;
 
                             }
@@ -266,14 +266,14 @@ namespace DropOff_EDI_Connect.Extension
         /// boxes for server or connection failures. The text is returned in the result model for
         /// the caller to show. Dialogs for reprint and payer routing are still shown.
         /// </summary>
-        public static SaveShipmentResultModel CreateShipmentDropoff(this string consignment, Boolean isPrint,string menuType, out string branch)
+        public static SaveShipmentResultModel CreateShipmentDropoff(this string consignment, Boolean isPrint,string menuType, out string payerId)
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             Boolean ret = false;
             // This default message is what the caller receives when the server returns no response
             // model.
             String msg = "หมายเลขคอน " + consignment + " ไม่สามารถทำการ drop ได้";
-            branch = string.Empty;
+            payerId = string.Empty;
             if (internetConnection.CheckInternetConnection())
             {
                 var responseModel = CreateShipment(consignment, string.Empty);
@@ -372,9 +372,9 @@ namespace DropOff_EDI_Connect.Extension
                                 // falls through to the normal already-dropped handling below.
                                 if (frm.DialogResult == DialogResult.OK)
                                 {
-                                    branch = responseModel.receivedInfo.payerId;
+                                    payerId = responseModel.receivedInfo.payerId;
                                     // This returns without a message. The caller is expected to
-                                    // act on branch instead.
+                                    // act on payerId instead.
                                     return new SaveShipmentResultModel(false);
                                 }
                                 

@@ -175,35 +175,31 @@ namespace DropOff_EDI_Connect.Extension
         public static byte[] GenBarcode128(this string code)
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
-            Barcode b1 = new Barcode();
+            Barcode barcode = new Barcode();
             try
             {
                 String strBarcode = code;
                 int iWidth = 620, iHeight = 200;
 
-                b1.Alignment = AlignmentPositions.CENTER; //Alignment of the Barcode image
-                TYPE type1 = TYPE.UNSPECIFIED;
-                // This assignment decides the symbology. The UNSPECIFIED value above is always
-                // replaced.
-                type1 = TYPE.CODE128;
-                b1.IncludeLabel = false; //Display the UPC or EAN beneath the Barcode
+                barcode.Alignment = AlignmentPositions.CENTER; //Alignment of the Barcode image
+                TYPE barcodeType = TYPE.CODE128;
+                barcode.IncludeLabel = false; //Display the UPC or EAN beneath the Barcode
                 string strRotate = "Rotate180FlipXY";
                 // Rotate180FlipXY is the same System.Drawing value as RotateNoneFlipNone, so the
                 // bars come out unrotated.
-                b1.RotateFlipType = (System.Drawing.RotateFlipType)Enum.Parse(typeof(System.Drawing.RotateFlipType), strRotate, true);
+                barcode.RotateFlipType = (System.Drawing.RotateFlipType)Enum.Parse(typeof(System.Drawing.RotateFlipType), strRotate, true);
 
-                PictureBox picbox1 = new PictureBox();
+                PictureBox pictureBox = new PictureBox();
                 // Encode has to run before SaveImage, because SaveImage writes the image from the
-                // last Encode on b1.
-                picbox1.Image = b1.Encode(type1, strBarcode, System.Drawing.Color.Black, System.Drawing.Color.White, iWidth, iHeight);
-                picbox1.Width = picbox1.Image.Width;
-                picbox1.Height = picbox1.Image.Height;
+                // last Encode on barcode.
+                pictureBox.Image = barcode.Encode(barcodeType, strBarcode, System.Drawing.Color.Black, System.Drawing.Color.White, iWidth, iHeight);
+                pictureBox.Width = pictureBox.Image.Width;
+                pictureBox.Height = pictureBox.Image.Height;
 
-                SaveTypes type2 = SaveTypes.JPG;
-                type2 = SaveTypes.JPG;
+                SaveTypes saveType = SaveTypes.JPG;
                 // The file path is fixed under the process working directory, so each call
                 // overwrites the previous LP.jpg.
-                b1.SaveImage(Directory.GetCurrentDirectory() + "\\LP.jpg", type2);
+                barcode.SaveImage(Directory.GetCurrentDirectory() + "\\LP.jpg", saveType);
 
                 FileStream fs = new FileStream(Directory.GetCurrentDirectory() + "\\LP.jpg", FileMode.Open);
                 BinaryReader br = new BinaryReader(fs);
@@ -211,8 +207,8 @@ namespace DropOff_EDI_Connect.Extension
                 fs.Close();
 
                 fs.Close();
-                picbox1.Image.Dispose();
-                picbox1.Dispose();
+                pictureBox.Image.Dispose();
+                pictureBox.Dispose();
 
                 _logger.Info(string.Format("{0}|Save image barcode before print {1}, Length {2}", MethodBase.GetCurrentMethod().Name, strBarcode, strBarcode.Length));
 

@@ -79,9 +79,9 @@ namespace DropOff_EDI_Connect.Extension
                     if (ApplicationExtension.IsNewestVersion(new_version) && enable_update)
                     {
                         // Running POSAgent processes are stopped before the updater is launched.
-                        var proc1 = Process.GetProcessesByName("POSAgent");
+                        var posAgentProcesses = Process.GetProcessesByName("POSAgent");
 
-                        foreach (var procL in proc1)
+                        foreach (var procL in posAgentProcesses)
                         {
                             Console.WriteLine(string.Format("{0}\t{1}", procL.Id, procL.ProcessName));
                             if (procL.ProcessName == "POSAgent")
@@ -108,8 +108,8 @@ namespace DropOff_EDI_Connect.Extension
                         // process named DropOff_EDI_Connect, including this one, is then killed,
                         // so the final return is not reached here.
                         Application.Exit();
-                        var proc2 = Process.GetProcessesByName("DropOff_EDI_Connect");
-                        foreach (var procL in proc2)
+                        var dropOffProcesses = Process.GetProcessesByName("DropOff_EDI_Connect");
+                        foreach (var procL in dropOffProcesses)
                         {
                             if (procL.ProcessName == "DropOff_EDI_Connect")
                             {

@@ -47,8 +47,8 @@ namespace DropOff_EDI_Connect.Extension.JalratroFriends
 				{
 					// Consignments already moved to the confirm grid are skipped so that a reload
 					// does not list them twice. Confirmed ones are skipped too.
-					var row2 = dgvConfirm.Rows.Cast<DataGridViewRow>().Where(x => Convert.ToString(x.Cells[1].Value) == row.ConsignmentNo);
-					if (row2.Count() < 1)
+					var confirmedRows = dgvConfirm.Rows.Cast<DataGridViewRow>().Where(x => Convert.ToString(x.Cells[1].Value) == row.ConsignmentNo);
+					if (confirmedRows.Count() < 1)
 					{
 						if (row.StatusCode == "dropoff_confirmed")
 						{
