@@ -121,7 +121,7 @@ namespace DropOff_EDI_Connect.Extension
                 using (var response = request.GetResponse() as HttpWebResponse)
                 using (var httpReader = new StreamReader(response.GetResponseStream()))
                 {
-                    readerResult = httpReader.ReadToEnd().ToString();
+                    readerResult = httpReader.ReadToEnd();
                 }
                 var result = JsonConvert.DeserializeObject<TResult>(readerResult);
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|Web Api return: {JsonConvert.SerializeObject(result, Formatting.Indented)}");

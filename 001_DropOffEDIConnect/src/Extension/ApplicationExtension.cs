@@ -104,13 +104,11 @@ namespace DropOff_EDI_Connect.Extension
             try
             {
                 System.Globalization.CultureInfo provider = new System.Globalization.CultureInfo("en-US");
-                string sData = DateIn.ToString(sFormat, provider);
-                return sData;
+                return DateIn.ToString(sFormat, provider);
             }
             catch (Exception ex)
             {
-                DateTime dt = new DateTime(1900, 1, 1);
-                return dt.ToString();
+                return new DateTime(1900, 1, 1).ToString();
             }
 
         }

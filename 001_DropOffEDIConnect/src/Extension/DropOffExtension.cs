@@ -576,7 +576,6 @@ namespace DropOff_EDI_Connect.Extension
             Boolean ret = false;
             try
             {
-                var model = new ShipmentToServerModel();
                 var detail = new List<ShipmentToServerDetail>();
                 ApiRequestModel apiModel;
 
@@ -636,7 +635,7 @@ namespace DropOff_EDI_Connect.Extension
                 }
 
                 // The save request goes out even when detail is empty.
-                model = new ShipmentToServerModel
+                var model = new ShipmentToServerModel
                 {
                     branchId = MasterData.sProfile.branchId,
                     receivedNo = receivedNo,

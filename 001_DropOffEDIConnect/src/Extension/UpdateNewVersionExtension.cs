@@ -98,7 +98,6 @@ namespace DropOff_EDI_Connect.Extension
                         // The call blocks, so the updater starts only after OK is pressed.
                         MessageBox.Show(new Form { TopMost = true }, "Drop-off Version [" + new_version + "] available now, please consider to update now", "Update Version", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         Process proc = new Process();
-                        proc = new Process();
                         // A bare file name, resolved relative to the working directory.
                         ProcessStartInfo procInfo = new ProcessStartInfo("DropoffAutoUpdateNew.exe");
                         proc.StartInfo = procInfo;

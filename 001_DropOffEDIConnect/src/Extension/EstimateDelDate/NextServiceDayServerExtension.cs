@@ -12,8 +12,7 @@ namespace DropOff_EDI_Connect.Extension.EstimateDelDate
         /// </summary>
         public static string NextServiceDayServer(this DateTime pupDate, int serviceDay)
         {
-            string estDelDate = pupDate.AddDays(serviceDay).FormatDateTimeEng("yyyyMMdd 22:00:00");
-            return estDelDate;
+            return pupDate.AddDays(serviceDay).FormatDateTimeEng("yyyyMMdd 22:00:00");
         }
 
         /// <summary>
@@ -34,9 +33,7 @@ namespace DropOff_EDI_Connect.Extension.EstimateDelDate
             // A NULL is_active counts as inactive.
             query.Append("AND ISNULL(is_active,0) = 1;");
 
-            DataTable dtOps = dbHelper.OpenDataTable(query.ToString(), "tb_operation_holiday");
-
-            return dtOps;
+            return dbHelper.OpenDataTable(query.ToString(), "tb_operation_holiday");
         }
     }
 }

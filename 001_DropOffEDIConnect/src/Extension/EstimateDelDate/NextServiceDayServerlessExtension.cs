@@ -18,8 +18,7 @@ namespace DropOff_EDI_Connect.Extension.EstimateDelDate
         public static string NextServiceDayServerless(this DateTime pupdate, int serviceDay)
         {
             // Adds calendar days only, and opening days are not applied here.
-            string estDelDate = pupdate.AddDays(serviceDay).FormatDateTimeEng("yyyyMMdd 22:00:00");
-            return estDelDate;
+            return pupdate.AddDays(serviceDay).FormatDateTimeEng("yyyyMMdd 22:00:00");
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace DropOff_EDI_Connect.Extension.JalratroFriends
 				List<Package> packages = new List<Package>();
 				foreach (JalratroFriendPackageDetail item in ConsignmentDetailResponse.Data.Packages)
 				{
-					Package package = new Package
+					packages.Add(new Package
 					{
 						consignmentNo = ConsignmentDetailResponse.Data.ConsignmentNo,
 						packageNo = Convert.ToInt32(item.PackageNo),
@@ -32,8 +32,7 @@ namespace DropOff_EDI_Connect.Extension.JalratroFriends
 						dimLength = string.IsNullOrWhiteSpace(item.Length) ? 0 : Convert.ToInt32(Convert.ToDouble(item.Length)),
 						dimBreadth = string.IsNullOrWhiteSpace(item.Breadth) ? 0 : Convert.ToInt32(Convert.ToDouble(item.Breadth)),
 						dimHeight = string.IsNullOrWhiteSpace(item.Height) ? 0 : Convert.ToInt32(Convert.ToDouble(item.Height)),
-					};
-					packages.Add(package);
+					});
 				}
 				return packages;
 			}

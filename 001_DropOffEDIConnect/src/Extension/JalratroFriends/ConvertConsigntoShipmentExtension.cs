@@ -21,7 +21,7 @@ namespace DropOff_EDI_Connect.Extension.JalratroFriends
 		{
 			try
 			{
-				ShipmentInfoDetail shipmentInfoDetail = new ShipmentInfoDetail
+				return new ShipmentInfoDetail
 				{
 					custId = Models.MasterData.JalratroFriends.ToUpper(),
 					payerId = Models.MasterData.JalratroFriends.ToUpper(),
@@ -60,7 +60,6 @@ namespace DropOff_EDI_Connect.Extension.JalratroFriends
 					batchType = ConsignmentDetailResponse.Data.BatchType,
 					estDelDate = DateTime.ParseExact((ConsignmentDetailResponse.Data.ConsignmentNo).GetEstDelDate(ConsignmentDetailResponse.Data.ServiceCode), "yyyyMMdd HH:mm:ss", null)
 				};
-				return shipmentInfoDetail;
 			}
 			catch (Exception ex)
 			{

@@ -35,12 +35,11 @@ namespace DropOff_EDI_Connect.Extension.JalratroFriends
 				{
 					return null;
 				}
-				ConsignmentConvertModel ConsignmentConvert = new ConsignmentConvertModel
+				return new ConsignmentConvertModel
 				{
 					shipmentInfoDetail = ResponseApi.ConvertConsigntoShipment(),
 					packages = ResponseApi.ConvertConsigntoPackage()
 				};
-				return ConsignmentConvert;
 			}
 			catch (Exception ex)
 			{

@@ -38,8 +38,7 @@ namespace DropOff_EDI_Connect.Extension.JalratroFriends
 				// An empty first message means the print succeeded.
 				if (strTmpMessageBox == "")
 				{
-					bool UpdatePrintLabel = consignmentNo.UpdatePrintLabel("MDE");
-					if (!UpdatePrintLabel)
+					if (!consignmentNo.UpdatePrintLabel("MDE"))
 					{
 						sound.Sound_SIP_Error2();
 						return false;
