@@ -18,7 +18,7 @@ namespace DropOff_EDI_Connect.Extension
         /// </summary>
         public static bool GetEODAlready(this string branchId, string reportDate)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{"Start"}");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
             try
             {
                 ApiRequestModel apiRequestModel = new ApiRequestModel()

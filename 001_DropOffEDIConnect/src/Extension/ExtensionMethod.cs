@@ -26,8 +26,6 @@ namespace DropOff_EDI_Connect.Extension
 
         /// <summary>
         /// Text that is not a number gives 0.
-        /// </summary>
-        /// <summary>
         /// Bit columns come back as "True"/"False": they give 1 and 0.
         /// </summary>
         public static short StringToInt16(this string s)

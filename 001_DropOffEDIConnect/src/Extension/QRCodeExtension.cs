@@ -206,7 +206,6 @@ namespace DropOff_EDI_Connect.Extension
                 byte[] Imagedata = br.ReadBytes((int)br.BaseStream.Length);
                 fs.Close();
 
-                fs.Close();
                 pictureBox.Image.Dispose();
                 pictureBox.Dispose();
 

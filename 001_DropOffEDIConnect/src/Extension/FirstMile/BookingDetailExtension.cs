@@ -19,7 +19,7 @@ namespace DropOff_EDI_Connect.Extension.FirstMile
         /// </summary>
         public static ResBookingModel BookingDetail(this string booking)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{ "Start" }");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
             try
             {
                 var apiRequest = new ApiRequestModel()

@@ -19,7 +19,7 @@ namespace DropOff_EDI_Connect.Extension.FirstMile
         /// </summary>
         public static bool SaveBooking(this string branchId, string booking)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{ "Start" }");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
             try
             {
                 bool status = false;
