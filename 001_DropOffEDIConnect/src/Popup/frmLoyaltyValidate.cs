@@ -59,9 +59,9 @@ namespace DropOff_EDI_Connect.Popup
         {
             this.Close();
             this.Dispose();
-            using (IDisposable openForm = new OpenForm())
+            using (OpenForm openForm = new OpenForm())
             {
-                ((OpenForm)openForm).OpenActiveForm();
+                openForm.OpenActiveForm();
             }
         }
     }

@@ -60,9 +60,9 @@ namespace DropOff_EDI_Connect.Views
         {
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|Start");
             this.Close();
-            using (IDisposable openForm = new OpenForm())
+            using (OpenForm openForm = new OpenForm())
             {
-                ((OpenForm)openForm).OpenActiveForm();
+                openForm.OpenActiveForm();
             }
             _logger.Info(MethodBase.GetCurrentMethod().Name + "|End");
         }

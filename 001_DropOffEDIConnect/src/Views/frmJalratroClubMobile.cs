@@ -96,9 +96,9 @@ namespace DropOff_EDI_Connect.Views
         {
             this.Close();
             this.Dispose();
-            using (IDisposable openForm = new OpenForm())
+            using (OpenForm openForm = new OpenForm())
             {
-                ((OpenForm)openForm).OpenActiveForm();
+                openForm.OpenActiveForm();
             }
         }
     }
