@@ -128,7 +128,7 @@ namespace DropOff_EDI_Connect.Views
             if (txtConsignment.Text.Length >= 8 && txtConsignment.Text != placeText)
             {
                 bool isPrint = true;
-                var riderPhone = string.Empty;
+                var consignment = string.Empty;
                 if (qrCode)
                 {
                     string[] tokens = txtConsignment.Text.Split(' ');
@@ -154,11 +154,11 @@ namespace DropOff_EDI_Connect.Views
                         timer1.Start();
                         return;
                     }
-                    riderPhone = tokens[0];
+                    consignment = tokens[0];
                 }
                 else
                 {
-                    riderPhone = txtConsignment.Text;
+                    consignment = txtConsignment.Text;
                 }
                 txtConsignment.SelectAll();
                 txtConsignment.Focus();
@@ -168,9 +168,9 @@ namespace DropOff_EDI_Connect.Views
                 if (!FeatureSettingExtensions.FeatureActive(FeatureNames.JalratroGo))
                 {
                     SaveShipmentResultModel result;
-                    string displayText;
+                    string payerId;
 
-                    result = DropOffExtension.CreateShipmentDropoff(riderPhone, isPrint, "DROP", out displayText);
+                    result = DropOffExtension.CreateShipmentDropoff(consignment, isPrint, "DROP", out payerId);
                     if (result.IsSuccess)
                     {
                         _logger.Info($"{System.Reflection.MethodBase.GetCurrentMethod().Name}|GetShipment Success");
@@ -179,9 +179,9 @@ namespace DropOff_EDI_Connect.Views
                     else
                     {
                         //KF
-                        if (displayText.ToUpper() == MasterData.JalratroFriends.ToUpper())
+                        if (payerId.ToUpper() == MasterData.JalratroFriends.ToUpper())
                         {
-                            // The display text is compared case-insensitively. A match opens the
+                            // The payer id is compared case-insensitively. A match opens the
                             // KF drop-off screen instead of showing an error and returns before
                             // the input is cleared.
                             GlobalsForm.vfrmKeyboardV2.Close();
@@ -200,9 +200,9 @@ namespace DropOff_EDI_Connect.Views
                 else
                 {
                     SaveShipmentResultModel result;
-                    string displayText;
+                    string payerId;
 
-                    result = SaveShipmentExtension.SaveShipmentDropoff(riderPhone, isPrint,out displayText);
+                    result = SaveShipmentExtension.SaveShipmentDropoff(consignment, isPrint,out payerId);
                     if (result.IsSuccess)
                     {
                         _logger.Info($"{System.Reflection.MethodBase.GetCurrentMethod().Name}|GetShipment Success");
@@ -211,7 +211,7 @@ namespace DropOff_EDI_Connect.Views
                     else
                     {
                         //KF
-                        if (displayText.ToUpper() == MasterData.JalratroFriends.ToUpper())
+                        if (payerId.ToUpper() == MasterData.JalratroFriends.ToUpper())
                         {
                             GlobalsForm.vfrmKeyboardV2.Close();
                             GlobalsForm.vfrmKeyboardV2.Dispose();
