@@ -31,8 +31,8 @@ namespace DropOff_EDI_Connect.Views
         {
             if (clsGlobals.uAdsCount > 0)
             {
-                int s = xMax / clsGlobals.uAdsCount;
-                if (X % s == 0)
+                int ticksPerPicture = xMax / clsGlobals.uAdsCount;
+                if (X % ticksPerPicture == 0)
                 {
                     pictureBox4.Image = PictureCommon.images[round];
                     round = round + 1;
