@@ -2,7 +2,7 @@ using DropOff_EDI_Connect.Extension;
 using DropOff_EDI_Connect.Helpers;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models;
-using C = DropOff_EDI_Connect.Models.Feature;
+using FeatureModels = DropOff_EDI_Connect.Models.Feature;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -18,7 +18,7 @@ namespace DropOff_EDI_Connect.Bussiness.Feature
         /// it must not contain '&amp;' or '#'. The "DOF" app name must match the AppName that
         /// UpdateFeatureSettings sends.
         /// </summary>
-        public static C.ResGetFeatureSetting GetFeatureSettings(this string branchId)
+        public static FeatureModels.ResGetFeatureSetting GetFeatureSettings(this string branchId)
         {
             _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{"Start"}");
             try
@@ -34,7 +34,7 @@ namespace DropOff_EDI_Connect.Bussiness.Feature
 
                 // The Send result is returned unchanged; only an exception yields an empty
                 // ResGetFeatureSetting.
-                var response = request.Send<C.ResGetFeatureSetting>(true);
+                var response = request.Send<FeatureModels.ResGetFeatureSetting>(true);
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
                 return response;
             }
@@ -42,7 +42,7 @@ namespace DropOff_EDI_Connect.Bussiness.Feature
             {
                 _logger.Fatal(ex, $"{MethodBase.GetCurrentMethod().Name}()");
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
-                return new C.ResGetFeatureSetting();
+                return new FeatureModels.ResGetFeatureSetting();
             }
 
 
@@ -58,22 +58,22 @@ namespace DropOff_EDI_Connect.Bussiness.Feature
             try
             {
                 // AllBranches is false so the change applies only to the listed branch.
-                var reqData = new C.ReqUpdateFeatureSetting()
+                var reqData = new FeatureModels.ReqUpdateFeatureSetting()
                 {
                     Branches = new List<string>() { branchId },
                     AllBranches = false,
-                    AppFeatureSettings = new List<C.ResGetFeatureSetting>()
+                    AppFeatureSettings = new List<FeatureModels.ResGetFeatureSetting>()
                 };
 
                 // The GET response type is reused as the payload element, so the posted shape
                 // mirrors what GetFeatureSettings reads.
-                var appFeature = new C.ResGetFeatureSetting()
+                var appFeature = new FeatureModels.ResGetFeatureSetting()
                 {
                     AppName = "DOF",
-                    FeatureSettings = new List<C.FeatureSettings>()
+                    FeatureSettings = new List<FeatureModels.FeatureSettings>()
                 };
 
-                var featureSettings = new C.FeatureSettings()
+                var featureSettings = new FeatureModels.FeatureSettings()
                 {
                     Name = featureName,
                     Active = active

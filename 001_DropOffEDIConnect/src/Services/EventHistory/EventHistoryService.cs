@@ -95,7 +95,7 @@ namespace DropOff_EDI_Connect.Services.EventHistory
         /// Rewrites the whole file with the full model; the model already holds the day's complete
         /// counts.
         /// </summary>
-        private static bool AppendFile(string filename, EventHistoriesModel data)
+        private static bool WriteFile(string filename, EventHistoriesModel data)
         {
             var methodName = GetCurrentMethod(MethodBase.GetCurrentMethod());
             try
@@ -144,7 +144,7 @@ namespace DropOff_EDI_Connect.Services.EventHistory
                 fileContent = IncreaseCount(fileContent, eventName);
 
                 //WRITE FILE
-                var isAppendSuccess = AppendFile(Path.Combine(_path, filename), fileContent);
+                var isAppendSuccess = WriteFile(Path.Combine(_path, filename), fileContent);
                 return isAppendSuccess;
             }
             catch (Exception ex)
@@ -175,7 +175,7 @@ namespace DropOff_EDI_Connect.Services.EventHistory
                         var fileContent = ReadFile(filename, string.Empty);
 
                         //CALL API UPLOAD EVENT
-                        var requestApiResult = new ApiRequestModel
+                        var apiRequest = new ApiRequestModel
                         {
                             method = HttpMethod.Post,
                             endpoint = "EventHistory/Save",
@@ -183,7 +183,7 @@ namespace DropOff_EDI_Connect.Services.EventHistory
                             data = fileContent,
                             contentType = "application/json"
                         };
-                        var apiResult = requestApiResult.Send<EventHistoryApiResponse>(true);
+                        var apiResult = apiRequest.Send<EventHistoryApiResponse>(true);
                         if (apiResult != null && apiResult.IsSuccess)
                         {
                             // Files that fail to upload stay on disk and are sent again on the
