@@ -26,7 +26,7 @@ namespace DropOff_EDI_Connect.EnumCommon.Base
         /// </summary>
         public static Dictionary<string, Locale> Data()
         {
-            var data =
+            return
                             new Dictionary<string, Locale>()
                             {
                                 {QueueType.Easyship.Code(), Locale.Create("Easyship", "Easyship", null)},
@@ -36,7 +36,6 @@ namespace DropOff_EDI_Connect.EnumCommon.Base
                                 {QueueType.Morefivebox.Code(), Locale.Create("Morefivebox", "Morefivebox", null)},
                                 {QueueType.Lessfivebox.Code(), Locale.Create("Lessfivebox", "Lessfivebox", null)}
                             };
-            return data;
         }
     }
 }

@@ -32,8 +32,7 @@ namespace DropOff_EDI_Connect.Services.CutOffTime
                 MasterData.CutoffTimeToday = null;
                 var branchId = MasterData.sProfile.branchId;
 
-                var cutoffTime = GetCutoffTimeHistoryAPI(branchId);
-                MasterData.CutoffTimeToday = cutoffTime;
+                MasterData.CutoffTimeToday = GetCutoffTimeHistoryAPI(branchId);
                 return MasterData.CutoffTimeToday;
             }
             catch (Exception ex)

@@ -46,8 +46,7 @@ namespace DropOff_EDI_Connect.Services.EventHistory
                 {
                     Directory.CreateDirectory(_path);
                 }
-                var filesInDirectory = Directory.GetFiles(_path).ToList();
-                return filesInDirectory;
+                return Directory.GetFiles(_path).ToList();
             }
             catch (Exception ex)
             {
@@ -82,8 +81,7 @@ namespace DropOff_EDI_Connect.Services.EventHistory
                 // An empty file deserializes to null. Like the null returned on error, it makes
                 // IncreaseCount throw, and SaveEvent then returns false.
                 var fileJsonContent = File.ReadAllText(filename);
-                var jsonObject = JsonConvert.DeserializeObject<EventHistoriesModel>(fileJsonContent);
-                return jsonObject;
+                return JsonConvert.DeserializeObject<EventHistoriesModel>(fileJsonContent);
             }
             catch (Exception ex)
             {
@@ -144,8 +142,7 @@ namespace DropOff_EDI_Connect.Services.EventHistory
                 fileContent = IncreaseCount(fileContent, eventName);
 
                 //WRITE FILE
-                var isAppendSuccess = WriteFile(Path.Combine(_path, filename), fileContent);
-                return isAppendSuccess;
+                return WriteFile(Path.Combine(_path, filename), fileContent);
             }
             catch (Exception ex)
             {
