@@ -20,7 +20,7 @@ namespace DropOff_EDI_Connect.Bussiness.Feature
         /// </summary>
         public static FeatureModels.ResGetFeatureSetting GetFeatureSettings(this string branchId)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{"Start"}");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
             try
             {
                 var request = new ApiRequestModel
@@ -54,7 +54,7 @@ namespace DropOff_EDI_Connect.Bussiness.Feature
         /// </summary>
         public static StatusModel UpdateFeatureSettings(string branchId, string featureName, bool active)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{"Start"}");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
             try
             {
                 // AllBranches is false so the change applies only to the listed branch.
@@ -92,7 +92,7 @@ namespace DropOff_EDI_Connect.Bussiness.Feature
                     data = reqData
                 };
 
-                var response = request.Send<StatusModel>(true); ;
+                var response = request.Send<StatusModel>(true);
                 _logger.Info($"{MethodBase.GetCurrentMethod().Name}|End");
                 return response;
             }

@@ -20,7 +20,7 @@ namespace DropOff_EDI_Connect.Bussiness.Queue
         /// </summary>
         public static QueueIncreaseResponse IncreaseQueue(this EnumCommon.Base.QueueType queueType, string customerName, string customerTier, string customerTel)
         {
-            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|{"Start"}");
+            _logger.Info($"{MethodBase.GetCurrentMethod().DeclaringType}|Start");
 
             QueueIncreaseResponse result = new QueueIncreaseResponse();
             try
