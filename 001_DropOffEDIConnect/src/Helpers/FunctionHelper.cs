@@ -1,9 +1,0 @@
-namespace DropOff_EDI_Connect.Helpers
-{
-    public class FunctionHelper
-    {
-        public FunctionHelper()
-        {
-        }
-    }
-}
