@@ -228,7 +228,7 @@ namespace DropOff_EDI_Connect
                                 // "GRAB-<refNo>|<row count>", for example "GRAB-R1|3" for three
                                 // rows. If staff decline, the scan continues through the checks
                                 // below.
-                                if (dropOff.payerid == "GRAB")
+                                if (dropOff.payerid == MasterData.payerIdGrab)
                                 {
                                     var dt = db.GetShipmentDetailGrab(dropOff.refNo);
                                     frmPopupSOK formPopupSok = new frmPopupSOK(OrderEnum.CheckGrab.First.Name, OrderEnum.CheckGrab.Second.Name, OrderEnum.CheckGrab.Third.Name);
@@ -341,7 +341,7 @@ namespace DropOff_EDI_Connect
                                 // the booking lookup succeeds and staff accept, the screen
                                 // switches to the Grab order screen with "GRAB-<RefNo>|<booking
                                 // count>". Otherwise the scan ends with the text left in the box.
-                                if (resGetConsignment.shipmentDropOff.PayerId == "GRAB")
+                                if (resGetConsignment.shipmentDropOff.PayerId == MasterData.payerIdGrab)
                                 {
                                     var resBookingModel = resGetConsignment.shipmentDropOff.RefNo.BookingDetail();
 
