@@ -2,7 +2,6 @@ using BusCom;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using DropOff_EDI_Connect.Common;
-using DropOff_EDI_Connect.Helpers;
 using DropOff_EDI_Connect.Log;
 using DropOff_EDI_Connect.Models;
 using DropOff_EDI_Connect.Models.Feature;
