@@ -320,7 +320,7 @@ namespace DropoffAutoUpdate
 
         private void PnExit_DoubleClick(object sender, EventArgs e)
         {
-            Application.Exit();
+            Environment.Exit(0);
         }
     }
 }
